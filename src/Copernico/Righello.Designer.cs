@@ -1,0 +1,43 @@
+namespace Copernico
+{
+    partial class Righello
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Method required for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Righello
+            // 
+            this.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.Resize += new System.EventHandler(this.Righello_Resize);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}
