@@ -1,4 +1,4 @@
-using Barcodes;
+using Barcode = Barcodes.Barcode;
 
 namespace Aldeza
 {

@@ -1,3 +1,4 @@
+using Copernico;
 namespace Aldeza
 {
     using System;

@@ -1,4 +1,5 @@
 using System;
+using Copernico;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -70,7 +71,7 @@ namespace Aldeza
         /// </summary>
         private void InitializeComponent()
         {
-            this.tavolozza1 = new Aldeza.Tavolozza(_main);
+            this.tavolozza1 = new Copernico.Tavolozza(_main);
             this.btHide = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 

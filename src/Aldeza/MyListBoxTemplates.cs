@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Aldeza.Properties;
+using Copernico.Properties;
 using System.Drawing.Drawing2D;
 
 namespace Aldeza

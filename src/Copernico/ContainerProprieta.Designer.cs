@@ -29,7 +29,7 @@ namespace Copernico
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ContainerProprieta));
             this.btOrder = new Copernico.ToggleButton();
-            this.Tools = new Copernico.GradientPanel();
+            this.Tools = new Aldeza.GradientPanel();
             this.SuspendLayout();
             // 
             // btOrder

@@ -1,5 +1,6 @@
 //---[REGION No.0]
 using System;
+using Aldeza;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;

@@ -8,7 +8,6 @@ namespace Copernico
     using System.Drawing.Text;
     using Barcodes.Barcode;
     using System.Windows.Forms;
-    using USBClassLibrary;
     using ThoughtWorks.QRCode.Codec;
 
 

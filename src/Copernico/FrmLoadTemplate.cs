@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Aldeza;
 using System.IO;
 
 
@@ -309,7 +310,7 @@ namespace Copernico
             this.backgroundWorkerload = new System.ComponentModel.BackgroundWorker();
             this.tb_template_search = new System.Windows.Forms.TextBox();
             this.labelType = new System.Windows.Forms.Label();
-            this.lbtemplate = new Copernico.MyListBoxTemplates();
+            this.lbtemplate = new Aldeza.MyListBoxTemplates();
             this.SuspendLayout();
             // 
             // buttonLoadTemplate

@@ -1,4 +1,5 @@
 using System;
+using Aldeza;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;

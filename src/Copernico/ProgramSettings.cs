@@ -1,4 +1,5 @@
 using System;
+using Aldeza;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing.Imaging;
@@ -8,9 +9,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Management;
 using ThoughtWorks.QRCode.Codec;
-using Copernico.Printing.Drawing.DataMatrix;
 
-using TorreTro.CopernicoPrinting;
 
 namespace Copernico {
     /// <summary>

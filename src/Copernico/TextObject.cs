@@ -1,4 +1,5 @@
 using System;
+using Aldeza;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;

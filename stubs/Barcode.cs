@@ -1,0 +1,1 @@
+namespace Barcodes.Barcode { class X{} }
