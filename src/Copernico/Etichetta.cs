@@ -361,7 +361,7 @@ namespace Copernico
                             case EditorSettings.ObjectTypes.QRCODE:
                                 FrmQrCodeSettings QRCodeConfig = null;
 
-                                QRCodeConfig = new FrmQrCodeSettings();
+                                QRCodeConfig = new FrmQrCodeSettings(null);
                                 QRCodeConfig.StartPosition = FormStartPosition.CenterScreen;
                                 if (QRCodeConfig.ShowDialog() == DialogResult.OK)
                                 {
@@ -503,7 +503,7 @@ namespace Copernico
                                 // Settings from the prompt dialog replace the defaults set above.
                                 // Cancelling keeps the defaults but still leaves the object on the
                                 // canvas.
-                                FrmImpostazioniPrompt_dragAndDrop frmPrompt = new FrmImpostazioniPrompt_dragAndDrop(ftt, this);
+                                FrmImpostazioniPrompt frmPrompt = new FrmImpostazioniPrompt(ftt);
                                 frmPrompt.StartPosition = FormStartPosition.CenterScreen;
                                 if (frmPrompt.ShowDialog() == DialogResult.OK)
                                 {
@@ -668,7 +668,7 @@ namespace Copernico
                                 }
                                 break;
                             case EditorSettings.ObjectTypes.ORA:
-                                FrmSceltaFieldOra frmOra = new FrmSceltaFieldOra(2);
+                                FrmSceltaFieldOra frmOra = new FrmSceltaFieldOra(2, null);
                                 frmOra.StartPosition = FormStartPosition.CenterScreen;
                                 if (frmOra.ShowDialog() == DialogResult.OK)
                                 {
@@ -711,7 +711,7 @@ namespace Copernico
                                 }
                                 break;
                             case EditorSettings.ObjectTypes.COUNTER:
-                                FrmSceltaFieldCounter frmCount = new FrmSceltaFieldCounter(2);
+                                FrmSceltaFieldCounter frmCount = new FrmSceltaFieldCounter(2, null);
                                 frmCount.StartPosition = FormStartPosition.CenterScreen;
                                 if (frmCount.ShowDialog() == DialogResult.OK)
                                 {

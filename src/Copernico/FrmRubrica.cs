@@ -185,7 +185,7 @@ namespace Copernico
                 DBManager manager = new DBManager();
                 string query = "INSERT INTO rubrica (rubrica_indirizzo) VALUES(" + SQLUtility.validateSQLString(this.tboxInputText.Text.Trim()) + ")";
                 SqlCeConnection con = manager.openConnection();
-                int res = manager.runInsert(con, query);
+                manager.runInsert(con, query);
                 manager.closeConnection(con);
                 // The new row appears in an unfiltered list, even if the filter box still holds
                 // text.

@@ -5,8 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Media;
 using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
-using ThoughtWorks.QRCode.Codec.Util;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Drawing.Drawing2D;

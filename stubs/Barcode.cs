@@ -1,1 +1,0 @@
-namespace Barcodes.Barcode { class X{} }
