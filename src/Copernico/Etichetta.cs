@@ -3958,9 +3958,9 @@ namespace Copernico
                             {
                                 if (!EditorSettings.SelectedLanguages[i].Equals("Giapponese"))
                                 {
-                                    nomeLingua += "'" + EscapeSql(EditorSettings.SelectedLanguages[i]) + "'";
-                                    if (i < EditorSettings.SelectedLanguages.Length - 1)
+                                    if (nomeLingua != "")
                                         nomeLingua += " OR b.[NomeLingua]= ";
+                                    nomeLingua += "'" + EscapeSql(EditorSettings.SelectedLanguages[i]) + "'";
                                 }
                             }
                             nomeLingua += ")";
@@ -4142,9 +4142,9 @@ namespace Copernico
                             {
                                 if (EditorSettings.SelectedLanguages[i].Equals("Giapponese"))
                                 {
-                                    nomeLingua += "'" + EscapeSql(EditorSettings.SelectedLanguages[i]) + "'";
-                                    if (i < EditorSettings.SelectedLanguages.Length - 1)
+                                    if (nomeLingua != "")
                                         nomeLingua += " OR b.[NomeLingua]= ";
+                                    nomeLingua += "'" + EscapeSql(EditorSettings.SelectedLanguages[i]) + "'";
                                 }
                             }
                             nomeLingua += ")";
