@@ -1130,10 +1130,10 @@ namespace Copernico
                 {
                     if (MetricScale == unities.MM)
                     {
-                        // The spacing is worked out at a fixed 200 dpi, whatever the project
-                        // resolution, and then scaled by the zoom. A non-numeric grid size makes
-                        // double.Parse throw here, during painting.
-                        float interval = Convert.ToSingle(Tools.MMToPX((double.Parse(_main.cboxGridDimension.Text)) * (ZoomFactor / 100.0), Convert.ToInt32(200)));
+                        // The spacing is worked out at the project resolution and then scaled
+                        // by the zoom. A non-numeric grid size makes double.Parse throw here,
+                        // during painting.
+                        float interval = Convert.ToSingle(Tools.MMToPX((double.Parse(_main.cboxGridDimension.Text)) * (ZoomFactor / 100.0), Resolution));
                         for (float iL = 0; iL < this.Width; iL += interval)
                         {
                             for (float jL = 0; jL < this.Height; jL += interval)
