@@ -1,12 +1,17 @@
 using System;
-using System.Data;
-using System.Windows.Forms;
 
 namespace Copernico
 {
-    // SKELETON (to be written)
     public static class SQLUtility
     {
-        public static string validateSQLString(string s) { return "'" + s.Replace("'", "''") + "'"; }
+        /// <summary>
+        /// Returns the whole SQL string literal, quotes included, with each single quote doubled:
+        /// D'Amico becomes 'D''Amico'. Callers paste the result as it is, with no quotes of their
+        /// own.
+        /// </summary>
+        public static string validateSQLString(string s)
+        {
+            return "'" + s.Replace("'", "''") + "'";
+        }
     }
 }

@@ -843,20 +843,20 @@ namespace Copernico
                         if (part is TextObject)
                         {
                             // Columns are named after the prompt alias. Two active prompts with
-                            // the same alias on front and rear make DataTable.Columns.Add throw.
+                            // the same alias, on one face or both, share one column.
                             dc = new DataColumn(((TextObject)part).PromptSettings.alias, 
                                 ConvertType(((TextObject)part).PromptSettings.tipo));
-                            dc.MaxLength = ((TextObject)part).PromptSettings.lMax;
+                            if (dc.DataType == typeof(string)) dc.MaxLength = ((TextObject)part).PromptSettings.lMax;
 
-                            dt.Columns.Add(dc);
+                            if (!dt.Columns.Contains(dc.ColumnName)) dt.Columns.Add(dc);
                         }
                         if (part is BarcodeObject)
                         {
                             dc = new DataColumn(((BarcodeObject)part).PromptSettings.alias, 
                                 ConvertType(((BarcodeObject)part).PromptSettings.tipo));
-                            dc.MaxLength = ((BarcodeObject)part).PromptSettings.lMax;
+                            if (dc.DataType == typeof(string)) dc.MaxLength = ((BarcodeObject)part).PromptSettings.lMax;
 
-                            dt.Columns.Add(dc);
+                            if (!dt.Columns.Contains(dc.ColumnName)) dt.Columns.Add(dc);
                         }
 
                     }
@@ -874,17 +874,17 @@ namespace Copernico
                         {
                             dc = new DataColumn(((TextObject)part).PromptSettings.alias, 
                                 ConvertType(((TextObject)part).PromptSettings.tipo));
-                            dc.MaxLength = ((TextObject)part).PromptSettings.lMax;
+                            if (dc.DataType == typeof(string)) dc.MaxLength = ((TextObject)part).PromptSettings.lMax;
 
-                            dt.Columns.Add(dc);
+                            if (!dt.Columns.Contains(dc.ColumnName)) dt.Columns.Add(dc);
                         }
                         if (part is BarcodeObject)
                         {
                             dc = new DataColumn(((BarcodeObject)part).PromptSettings.alias, 
                                 ConvertType(((BarcodeObject)part).PromptSettings.tipo));
-                            dc.MaxLength = ((BarcodeObject)part).PromptSettings.lMax;
+                            if (dc.DataType == typeof(string)) dc.MaxLength = ((BarcodeObject)part).PromptSettings.lMax;
 
-                            dt.Columns.Add(dc);
+                            if (!dt.Columns.Contains(dc.ColumnName)) dt.Columns.Add(dc);
                         }
                     }
                 }
@@ -930,7 +930,7 @@ namespace Copernico
                             dc = new DataColumn(((TextObject)part).PromptSettings.testo, 
                                 ConvertType(((TextObject)part).PromptSettings.tipo));
                             
-                            dc.MaxLength = ((TextObject)part).PromptSettings.lMax;
+                            if (dc.DataType == typeof(string)) dc.MaxLength = ((TextObject)part).PromptSettings.lMax;
 
                             // Prompts sharing the same text are asked once. The type and maximum
                             // length come from the first one met.
@@ -941,7 +941,7 @@ namespace Copernico
                         {
                             dc = new DataColumn(((BarcodeObject)part).PromptSettings.testo, 
                                 ConvertType(((BarcodeObject)part).PromptSettings.tipo));
-                            dc.MaxLength = ((BarcodeObject)part).PromptSettings.lMax;
+                            if (dc.DataType == typeof(string)) dc.MaxLength = ((BarcodeObject)part).PromptSettings.lMax;
 
                             if (!dt.Columns.Contains(dc.ColumnName))
                                 dt.Columns.Add(dc);
@@ -961,7 +961,7 @@ namespace Copernico
                         {
                             dc = new DataColumn(((TextObject)part).PromptSettings.testo, 
                                 ConvertType(((TextObject)part).PromptSettings.tipo));
-                            dc.MaxLength = ((TextObject)part).PromptSettings.lMax;
+                            if (dc.DataType == typeof(string)) dc.MaxLength = ((TextObject)part).PromptSettings.lMax;
 
                             if (!dt.Columns.Contains(dc.ColumnName))
                                 dt.Columns.Add(dc);
@@ -970,7 +970,7 @@ namespace Copernico
                         {
                             dc = new DataColumn(((BarcodeObject)part).PromptSettings.testo, 
                                 ConvertType(((BarcodeObject)part).PromptSettings.tipo));
-                            dc.MaxLength = ((BarcodeObject)part).PromptSettings.lMax;
+                            if (dc.DataType == typeof(string)) dc.MaxLength = ((BarcodeObject)part).PromptSettings.lMax;
 
                             if (!dt.Columns.Contains(dc.ColumnName))
                                 dt.Columns.Add(dc);
