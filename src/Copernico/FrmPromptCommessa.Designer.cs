@@ -50,6 +50,7 @@ namespace Copernico
             this.dgvCommesse.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
+            this.dgvCommesse.AllowUserToResizeRows = false;
             this.dgvCommesse.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvCommesse.Location = new System.Drawing.Point(12, 30);
             this.dgvCommesse.Name = "dgvCommesse";
@@ -83,7 +84,6 @@ namespace Copernico
             // btOK
             // 
             this.btOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btOK.Location = new System.Drawing.Point(487, 298);
             this.btOK.Name = "btOK";
             this.btOK.Size = new System.Drawing.Size(85, 30);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using Barcodes.Barcode;
 using System.Windows.Forms;
 using Copernico;
 using Xunit;
@@ -47,6 +48,65 @@ namespace Copernico.Tests
             Assert.Equal(DialogResult.OK, frm.DialogResult);
             Assert.Equal("L'24", frm.ResultDT.Rows[0]["Lotto"]);
             Assert.Equal(12, frm.ResultDT.Rows[0]["Pezzi"]);
+        }
+
+        [Fact]
+        public void OgniCommessaDigitataNellaGrigliaEUnaRigaDiResultDT()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("LOTTO", typeof(string));
+            FrmPromptCommessa frm = new FrmPromptCommessa(dt);
+            frm.Show();
+            DataGridView griglia = Trova<DataGridView>(frm, "dgvCommesse");
+            griglia.CurrentCell = griglia[0, 0];
+            griglia.BeginEdit(true);
+            griglia.EditingControl.Text = "L24";
+            Trova<CheckBox>(frm, "ckSeparatore").Checked = false;
+            Trova<Button>(frm, "btOK").PerformClick();
+            frm.Close();
+
+            Assert.Equal(new object[] { "L24" }, frm.ResultDT.Rows[0].ItemArray);
+            Assert.Equal(1, frm.ResultDT.Rows.Count);
+            Assert.False(frm.sep);
+        }
+
+        [Fact]
+        public void IndirizzoSceltoDallaRubricaDiventaIlTestoDellOggetto()
+        {
+            DatabaseDiProva.Prepara();
+            DBManager manager = new DBManager();
+            System.Data.SqlServerCe.SqlCeConnection con = manager.openConnection();
+            manager.runInsert(con, "INSERT INTO rubrica (rubrica_indirizzo) VALUES(" + SQLUtility.validateSQLString("Bianchi Srl\nVia Po' 7, Torino") + ")");
+            manager.closeConnection(con);
+
+            FrmInputRubrica frm = new FrmInputRubrica();
+            frm.Show();
+            Trova<TextBox>(frm, "tb_filtro").Text = "Po'";
+            Trova<ListBox>(frm, "lb_addresses").SelectedIndex = 0;
+            Trova<Button>(frm, "btInputOK").PerformClick();
+
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.Equal("Bianchi Srl\nVia Po' 7, Torino", frm.testo);
+        }
+
+        [Fact]
+        public void CodiceATestoDiUnAltroOggettoImpostaIlProssimoBarcode()
+        {
+            Etichetta etichetta = new Etichetta(null);
+            TextObject testo = new TextObject(null, "ABC");
+            testo.Name = "@TEXT001";
+            etichetta.oggetti.Add(testo);
+            FrmBarcodeSettings frm = new FrmBarcodeSettings(etichetta);
+            frm.Show();
+            Trova<ComboBox>(frm, "cboxTipoBc").SelectedItem = "Code39";
+            Trova<TextBox>(frm, "tboxTestoBc").Text = "ABC-1";
+            Trova<ComboBox>(frm, "cboxSorgenteBc").SelectedItem = "@TEXT001";
+            Trova<Button>(frm, "btOKBc").PerformClick();
+
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.Equal(BarcodeTypes.Code39, EditorSettings.getNewBarcodeSettings().BarType);
+            Assert.Equal("ABC-1", EditorSettings.getNewBarcodeSettings().BarText);
+            Assert.Equal("@TEXT001", EditorSettings.barcodeSourceObject);
         }
     }
 }
