@@ -1241,7 +1241,7 @@ namespace Copernico
             public void MoveSelected(BaseObject sender, int x, int y)
             {
                 foreach (BaseObject bo in oggetti)
-                    if (bo.isSelected() && bo != sender)
+                    if (bo.isSelected() && bo != sender && !bo.Locked)
                     {
 
                         bo.suspendGrip = true;
