@@ -46,6 +46,19 @@ namespace Copernico
                 s += "</tbody> </table> <br> </body> </html> ";
 
                 webBrowser1.DocumentText = s;
+
+                // Sotto Mono il WebBrowser non disegna nulla: la stessa tabella va in una griglia
+                // al suo posto.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    DataGridView dgAnteprima = new DataGridView { Name = "dgAnteprima", Bounds = webBrowser1.Bounds, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false };
+                    foreach (string[] r in righe[0])
+                        dgAnteprima.Columns.Add(r[0], r[0]);
+                    foreach (List<string[]> riga in righe)
+                        dgAnteprima.Rows.Add(riga.ConvertAll(r => (object)r[1]).ToArray());
+                    webBrowser1.Visible = false;
+                    Controls.Add(dgAnteprima);
+                }
             }
 
             if (EditorSettings.ExtractControls)

@@ -14,7 +14,7 @@ namespace Copernico
         /// <summary>
         /// Tipo di codifica file di testo
         /// </summary>
-        private EditorSettings.EncodingType tipoCodifica;
+        private EditorSettings.EncodingType tipoCodifica = EditorSettings.EncodingType.ANSI;
         /// <summary>
         /// Lunghezza file di testo
         /// </summary>
@@ -32,6 +32,11 @@ namespace Copernico
         /// Separatore file di testo
         /// </summary>
         private char separatore = ';';
+        /// <summary>
+        /// Primo passo dell'importazione in rubrica: Avanti chiude con OK e FrmRubrica apre
+        /// FrmImportDataStep2
+        /// </summary>
+        private bool importaRubrica = false;
 
         #endregion Properties
 
@@ -68,6 +73,13 @@ namespace Copernico
                 List<Copernico.SdfManager.controllo> lista_controlli = Copernico.SdfManager.LeggiControlli(this.Name);
                 Copernico.Tools.ApplyControlsNames(this, lista_controlli);
             }
+        }
+        /// <summary>
+        /// Finestra del file di testo da importare nella rubrica (FrmRubrica, Importa).
+        /// </summary>
+        public FrmDBText(bool importaRubrica) : this()
+        {
+            this.importaRubrica = importaRubrica;
         }
         #endregion CostructorMethods
 
@@ -114,7 +126,7 @@ namespace Copernico
                         stringa = File.ReadAllText(tboxFilename.Text, Encoding.BigEndianUnicode);
                         break;
                     case EditorSettings.EncodingType.ANSI:
-                        stringa = File.ReadAllText(tboxFilename.Text, Encoding.Default);
+                        stringa = File.ReadAllText(tboxFilename.Text, Encoding.GetEncoding(1252));
                         break;
                     case EditorSettings.EncodingType.ASCHII:
                         stringa = File.ReadAllText(tboxFilename.Text, Encoding.ASCII);
@@ -448,6 +460,8 @@ namespace Copernico
                 // shown if storing fails. This window stays open.
                 if (storeSettings())
                 {
+                    // Importazione in rubrica: le colonne passano a FrmImportDataStep2 (FrmRubrica)
+                    if (importaRubrica) { DialogResult = DialogResult.OK; return; }
                     FrmDBTextDefinition frmdefcolonne = new FrmDBTextDefinition(false);
                     frmdefcolonne.Show();
                 }

@@ -11,6 +11,11 @@ namespace Copernico
 {
     public partial class FrmDBTextDefinition : Form
     {
+        /// <summary>
+        /// Vero mentre un valore digitato viene corretto: sotto Mono la cella rilancia
+        /// CellValueChanged anche quando il testo corretto e' uguale, e la correzione non finirebbe.
+        /// </summary>
+        private bool correggendo = false;
 
         /// <summary>
         /// Fills the column grid from the settings. When justConfiured is true, the saved filters
@@ -204,8 +209,9 @@ namespace Copernico
                 // Normalises a typed value to the column type through the Tools checks, reading
                 // the type from the "(Integer)", "(Currency)", "(Double)" or "(Date)" suffix of
                 // the field cell. Skipped when Prompt is ticked so the "Prompt" text stays.
-                if (e.ColumnIndex == 2 && dgFiltri.Rows[e.RowIndex].Cells[2].Value != null)// controlla la validità del campo
+                if (e.ColumnIndex == 2 && dgFiltri.Rows[e.RowIndex].Cells[2].Value != null && !correggendo)// controlla la validità del campo
                 {
+                    correggendo = true;
                     if(dgFiltri.Rows[e.RowIndex].Cells[3].Value == null  || !(bool)dgFiltri.Rows[e.RowIndex].Cells[3].Value )
                     {
                         if(dgFiltri.Rows[e.RowIndex].Cells[0].Value.ToString().Contains("(Integer)"))
@@ -216,6 +222,7 @@ namespace Copernico
                         if (dgFiltri.Rows[e.RowIndex].Cells[0].Value.ToString().Contains("(Date)"))
                             dgFiltri.Rows[e.RowIndex].Cells[2].Value = Tools.checkStringDate(dgFiltri.Rows[e.RowIndex].Cells[2].Value.ToString(), System.DateTime.Now);
                     }
+                    correggendo = false;
                  
                 }
                 
@@ -423,7 +430,7 @@ namespace Copernico
                 switch (EditorSettings.TxtSet.TipoCod)
                 {
                     case EditorSettings.EncodingType.ANSI:
-                        sr = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.Default);
+                        sr = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.GetEncoding(1252));
                         break;
                     case EditorSettings.EncodingType.ASCHII:
                         sr = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.ASCII);
@@ -505,6 +512,13 @@ namespace Copernico
                         }
                         else
                         {
+                            // Campi separati: il campo i della riga e' la riga i della griglia,
+                            // con la stessa forma {nome, testo, tipo}.
+                            string[] campi = r.Split(EditorSettings.TxtSet.Separator);
+                            for (int index = 0; index < campi.Length && index < dgColonne.RowCount; index++)
+                                columns.Add(new string[] { dgColonne.Rows[index].Cells[1].Value.ToString(), campi[index].Trim(), dgColonne.Rows[index].Cells[2].Value.ToString() });
+                            if (verificaFiltro(columns, rigaFiltro))
+                                rows.Add(columns);
                         }
 
                     }
@@ -918,14 +932,15 @@ namespace Copernico
                 UpdateValueQnt(e.RowIndex);
             }
 
-            if (e.RowIndex >= 0 && e.ColumnIndex == 1 && dgQntStampe.Rows[e.RowIndex].Cells[1].Value != null)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 1 && dgQntStampe.Rows[e.RowIndex].Cells[1].Value != null && !correggendo)
             {
+                correggendo = true;
                 // The quantity is checked only when Prompt is explicitly unticked.
                 if ( dgQntStampe.Rows[e.RowIndex].Cells[2].Value !=null && !(bool)dgQntStampe.Rows[e.RowIndex].Cells[2].Value)
                 {
                     dgQntStampe.Rows[e.RowIndex].Cells[1].Value = Tools.checkStringValue(dgQntStampe.Rows[e.RowIndex].Cells[1].Value.ToString(), 1, false, "", true);
                 }
-                
+                correggendo = false;
             }
         }
 

@@ -128,8 +128,8 @@ namespace Copernico
                     switch (EditorSettings.TxtSet.TipoCod)
                     {
                         case EditorSettings.EncodingType.ANSI:
-                            file = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.Default);
-                            file2 = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.Default);
+                            file = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.GetEncoding(1252));
+                            file2 = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.GetEncoding(1252));
                             break;
                         case EditorSettings.EncodingType.ASCHII:
                             file = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.ASCII);
@@ -379,8 +379,8 @@ namespace Copernico
                 switch (EditorSettings.TxtSet.TipoCod)
                 {
                     case EditorSettings.EncodingType.ANSI:
-                        file = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.Default);
-                        file2 = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.Default);
+                        file = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.GetEncoding(1252));
+                        file2 = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.GetEncoding(1252));
                         break;
                     case EditorSettings.EncodingType.ASCHII:
                         file = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.ASCII);

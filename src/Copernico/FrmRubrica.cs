@@ -39,6 +39,8 @@ namespace Copernico
         private Button bt_rubrica_modifica;
         private Button btInputAnnulla;
         private Label lb_numAddress;
+        private MenuStrip msRubrica;
+        private ToolStripMenuItem importaToolStripMenuItem;
 
         public FrmRubrica()
         {
@@ -322,9 +324,18 @@ namespace Copernico
             manager.runUpdate(con, query);
             manager.closeConnection(con);
         }
+        /// <summary>
+        /// Importazione di indirizzi da un file di testo: FrmDBText (file, codifica, separatore)
+        /// riempie EditorSettings.TxtSet.Columns, FrmImportDataStep2 sceglie le colonne e scrive
+        /// in rubrica. La sorgente dati dell'etichetta in TxtSet torna com'era.
+        /// </summary>
         private void importaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-          
+            EditorSettings.TxtSettings sorgenteEtichetta = EditorSettings.TxtSet;
+            if (new FrmDBText(true).ShowDialog(this) == DialogResult.OK)
+                new FrmImportDataStep2().ShowDialog(this);
+            EditorSettings.TxtSet = sorgenteEtichetta;
+            buildListBoxAddresses(string.Empty, null);
         }
         /// <summary>
         /// Hides edit, save and delete only when nothing is selected. With a selection the buttons
@@ -377,7 +388,10 @@ namespace Copernico
             this.btInputAnnulla = new System.Windows.Forms.Button();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.lb_numAddress = new System.Windows.Forms.Label();
+            this.msRubrica = new System.Windows.Forms.MenuStrip();
+            this.importaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            this.msRubrica.SuspendLayout();
             this.SuspendLayout();
             // 
             // lb_addresses
@@ -519,6 +533,22 @@ namespace Copernico
             this.lb_numAddress.TabIndex = 18;
             this.lb_numAddress.Text = "-";
             // 
+            // msRubrica
+            // 
+            this.msRubrica.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.importaToolStripMenuItem});
+            this.msRubrica.Location = new System.Drawing.Point(0, 0);
+            this.msRubrica.Name = "msRubrica";
+            this.msRubrica.Size = new System.Drawing.Size(470, 24);
+            this.msRubrica.TabIndex = 19;
+            // 
+            // importaToolStripMenuItem
+            // 
+            this.importaToolStripMenuItem.Name = "importaToolStripMenuItem";
+            this.importaToolStripMenuItem.Size = new System.Drawing.Size(60, 20);
+            this.importaToolStripMenuItem.Text = "Importa";
+            this.importaToolStripMenuItem.Click += new System.EventHandler(this.importaToolStripMenuItem_Click);
+            // 
             // FrmRubrica
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -537,6 +567,8 @@ namespace Copernico
             this.Controls.Add(this.bt_rubrica_modifica);
             this.Controls.Add(this.bt_salva_modifiche);
             this.Controls.Add(this.bt_new);
+            this.Controls.Add(this.msRubrica);
+            this.MainMenuStrip = this.msRubrica;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FrmRubrica";
@@ -544,6 +576,8 @@ namespace Copernico
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Rubrica - Gartevia LP";
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            this.msRubrica.ResumeLayout(false);
+            this.msRubrica.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -1,0 +1,100 @@
+using System;
+using System.ComponentModel;
+using System.Data.Odbc;
+using System.Data.SqlServerCe;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Copernico;
+using Xunit;
+
+namespace Copernico.Tests
+{
+    /// <summary>Data sources (text file, ODBC) and the import of addresses into the address book.</summary>
+    public class SorgentiDatiTests
+    {
+        const BindingFlags Privati = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        static T Campo<T>(object form, string nome) { return (T)form.GetType().GetField(nome, Privati).GetValue(form); }
+
+        static void Clic(object form, string gestore) { form.GetType().GetMethod(gestore, Privati).Invoke(form, new object[] { null, EventArgs.Empty }); }
+
+        /// <summary>FrmDBText as the user fills it: file, UTF-8, ';' and a header row; then Avanti.</summary>
+        static FrmDBText Passo1(FrmDBText passo1, string contenuto)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            File.WriteAllText(file, contenuto, new UTF8Encoding(false));
+            Campo<TextBox>(passo1, "tboxFilename").Text = file;
+            ComboBox codifiche = Campo<ComboBox>(passo1, "cboxCodifiche");
+            codifiche.SelectedIndex = codifiche.FindString("65001");
+            Clic(passo1, "btNext_Click");
+            return passo1;
+        }
+
+        [Fact]
+        public void FileDiTestoDaColonneTipizzateEFiltro()
+        {
+            Passo1(new FrmDBText(), "Codice;Descrizione;Quantita\nA1;Maglia;3\nA2;Gonna;12\n");
+            Assert.Equal(new[] { "Codice", "Descrizione", "Quantita" }, EditorSettings.TxtSet.Columns.Select(c => c.ColumnName));
+
+            FrmDBTextDefinition definizione = Application.OpenForms.OfType<FrmDBTextDefinition>().Last();
+            Campo<DataGridView>(definizione, "dgColonne").Rows[2].Cells["FieldType"].Value = "Integer";
+            definizione.enableFilter();
+            Assert.Equal(EditorSettings.TxtStringType.Integer, EditorSettings.TxtSet.Columns[2].Tipo);
+
+            Clic(definizione, "btAdd_Click");
+            DataGridViewRow filtro = Campo<DataGridView>(definizione, "dgFiltri").Rows[0];
+            filtro.Cells[0].Value = "Quantita (Integer)";
+            filtro.Cells[1].Value = " > ";
+            filtro.Cells[2].Value = "5";
+            var righe = definizione.getFilteredRows();
+            Assert.Equal("A2", Assert.Single(righe)[0][1]);
+            definizione.Close();
+        }
+
+        [Fact]
+        public void ImportazioneDaFileDiTestoAggiungeGliIndirizziInRubrica()
+        {
+            string appData = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(Path.Combine(appData, "Copernico"));
+            Environment.SetEnvironmentVariable("APPDATA", appData);
+            EditorSettings.dbName = "rubrica.sdf";
+            SqlCeConnection db = new DBManager().openConnection();
+            new SqlCeCommand("CREATE TABLE Rubrica (rubrica_id INTEGER PRIMARY KEY AUTOINCREMENT, rubrica_indirizzo NVARCHAR(500) NOT NULL)", db).ExecuteNonQuery();
+            db.Close();
+
+            FrmDBText passo1 = Passo1(new FrmDBText(true), "Nome;Via;Citta\nMario Rossi;Via Roma 1;Milano\nAnna Bianchi;Corso Italia 5;Torino\n");
+            Assert.Equal(DialogResult.OK, passo1.DialogResult);
+            FrmImportDataStep2 passo2 = new FrmImportDataStep2();
+            object avvio = Activator.CreateInstance(typeof(FrmImportDataStep2).GetNestedType("actionInfo", BindingFlags.NonPublic));
+            typeof(FrmImportDataStep2).GetMethod("backgroundWorkerMain_DoWork", Privati).Invoke(passo2, new object[] { null, new DoWorkEventArgs(avvio) });
+
+            ListBox indirizzi = Campo<ListBox>(new FrmRubrica(), "lb_addresses");
+            Assert.Equal(new[] { "Mario Rossi Via Roma 1 Milano ", "Anna Bianchi Corso Italia 5 Torino " },
+                indirizzi.Items.Cast<object>().Select(indirizzi.GetItemText));
+        }
+
+        [Fact]
+        public void DatabaseOdbcDaFrmDBConfigAFrmColumns()
+        {
+            string driver = FrmDBConfig.GetSystemDriverList().First(d => d.Contains("MariaDB"));
+            FrmDBConfig config = new FrmDBConfig();
+            config.Show();
+            Campo<ListBox>(config, "lbDriversList").SelectedItem = driver;
+            Campo<TextBox>(config, "tboxServerName").Text = "localhost";
+            Campo<TextBox>(config, "tboxDatabaseName").Text = "copernico";
+            Campo<ComboBox>(config, "cboxAutentication").SelectedItem = "Native Sql";
+            Campo<TextBox>(config, "tboxUserId").Text = "copernico";
+            Campo<TextBox>(config, "tboxPassword").Text = "copernico";
+            using (OdbcConnection connessione = new OdbcConnection(Campo<TextBox>(config, "tboxConnectionString").Text))
+                connessione.Open();
+
+            Clic(config, "btOk_Click");
+            TreeView tabelle = Campo<TreeView>(Application.OpenForms.OfType<FrmColumns>().Last(), "tvTabelle");
+            TreeNode articoli = tabelle.Nodes.Cast<TreeNode>().Single(n => n.Text == "Articoli");
+            Assert.Equal(new[] { "Codice", "Descrizione", "Prezzo" }, articoli.Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+    }
+}
