@@ -2062,10 +2062,12 @@ namespace Copernico
                 g2.RotateTransform(90);
                 g2.InterpolationMode = InterpolationMode.NearestNeighbor;
                 g2.DrawImage(compo, 0, 0);
+                g2.Dispose();
                 blocco.blocco = final;
             }
             else
                 blocco.blocco = compo;
+            g.Dispose();
             return blocco;
         }
         public bloccoStampa Componi(CompositionMode mode = CompositionMode.Normal, int index = 0)

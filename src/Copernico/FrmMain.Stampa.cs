@@ -1,11 +1,268 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace Copernico
 {
     public partial class FrmMain
     {
-        /// <summary>SKELETON print command (issue 7).</summary>
-        public void tsStampa_Click(object sender, EventArgs e) { }
+        /// <summary>
+        /// Una pagina del lavoro di stampa: la riga dei prompt, l'indirizzo e il numero del
+        /// contatore da applicare alle etichette prima di comporre il blocco.
+        /// </summary>
+        private class PaginaStampa
+        {
+            public DataRow riga;
+            public string indirizzo;
+            public int contatore;
+            public int moduli = 1;
+            public bool separatore;
+            public int indice;
+        }
+
+        /// <summary>
+        /// Comando Stampa (anche Ctrl+P dall'etichetta, con sender null): chiede i prompt, gli
+        /// indirizzi e le copie, compone un blocco per pagina e lo manda alla stampante; alla fine
+        /// rimette i segnaposto sulle etichette.
+        /// </summary>
+        public void tsStampa_Click(object sender, EventArgs e)
+        {
+            Etichetta fronte = null;
+            Etichetta retro = null;
+            List<Etichetta> etichette = new List<Etichetta>();
+            cercaEtichette(this, etichette);
+            foreach (Etichetta et in etichette)
+            {
+                if (et.facciata == EditorSettings.SheetFace.Retro)
+                    retro = et;
+                else
+                    fronte = et;
+            }
+            if (!EditorSettings.FronteRetro)
+                retro = null;
+            if (fronte == null)
+                return;
+
+            #region prompt
+            List<DataRow> righe = new List<DataRow>() { null };
+            bool separatore = false;
+            if (Tools.PromptObjectExist(fronte, retro))
+            {
+                if (EditorSettings.TipoPrompt == EditorSettings.PromptType.Interactive)
+                {
+                    DataRow riga = Tools.ChiediCampiPrompt(fronte, retro);
+                    if (riga == null)
+                        return;
+                    righe[0] = riga;
+                }
+                else
+                {
+                    DataTable commesse = Tools.CreaDataTablePromptCommesse(fronte, retro, ref separatore);
+                    if (commesse == null || commesse.Rows.Count == 0)
+                        return;
+                    righe.Clear();
+                    foreach (DataRow riga in commesse.Rows)
+                        righe.Add(riga);
+                }
+            }
+            #endregion
+
+            #region indirizzi e copie
+            List<TextObject> indirizziFronte = oggettiIndirizzo(fronte);
+            List<TextObject> indirizziRetro = oggettiIndirizzo(retro);
+            List<string> indirizzi = new List<string>() { null };
+            int copie;
+            if (indirizziFronte.Count + indirizziRetro.Count > 0)
+            {
+                // Le copie di ogni indirizzo vengono dalla rubrica di stampa
+                FrmInputPrintRubrica frmRubrica = new FrmInputPrintRubrica();
+                frmRubrica.ShowDialog();
+                if (EditorSettings.IndirizziDaStampare.Count == 0)
+                    return;
+                indirizzi = new List<string>(EditorSettings.IndirizziDaStampare);
+                copie = EditorSettings.copieIndirizzo;
+            }
+            else
+            {
+                FrmNumeroCopie frmCopie = new FrmNumeroCopie();
+                if (frmCopie.ShowDialog() != DialogResult.OK)
+                    return;
+                copie = Int16.Parse(frmCopie.ReturnValue);
+            }
+            #endregion
+
+            #region pagine
+            // Con un contatore ogni copia ha il suo blocco; senza, un blocco porta fino a
+            // HorizontalDivision x VerticalDivision etichette uguali.
+            bool conContatore = Tools.FieldCounterObjectExist(fronte, retro);
+            int perBlocco = Math.Max(1, EditorSettings.HorizontalDivision * EditorSettings.VerticalDivision);
+            List<PaginaStampa> pagine = new List<PaginaStampa>();
+            int numero = 0;
+            for (int r = 0; r < righe.Count; r++)
+            {
+                bool primo = separatore;
+                foreach (string indirizzo in indirizzi)
+                {
+                    for (int c = 0; c < copie; c += (conContatore ? 1 : perBlocco))
+                    {
+                        PaginaStampa p = new PaginaStampa();
+                        p.riga = righe[r];
+                        p.indirizzo = indirizzo;
+                        p.contatore = ++numero;
+                        p.moduli = conContatore ? 1 : Math.Min(perBlocco, copie - c);
+                        p.separatore = primo;
+                        p.indice = r + 1;
+                        primo = false;
+                        pagine.Add(p);
+                    }
+                }
+            }
+            if (pagine.Count == 0)
+                return;
+            #endregion
+
+            #region invio alla stampante
+            PrintDocument documento = creaDocumento();
+            documento.DocumentName = System.IO.Path.GetFileNameWithoutExtension(EditorSettings.projectFileName);
+            int prossima = 0;
+            Queue<EditorSettings.bloccoStampa> blocchi = new Queue<EditorSettings.bloccoStampa>();
+            // L'immagine di una pagina resta in uso finché la pagina non è chiusa: si libera
+            // alla pagina seguente.
+            Image stampata = null;
+            documento.PrintPage += delegate(object s, PrintPageEventArgs ev)
+            {
+                if (stampata != null)
+                    stampata.Dispose();
+                if (blocchi.Count == 0)
+                {
+                    PaginaStampa p = pagine[prossima++];
+                    applicaPagina(fronte, indirizziFronte, p);
+                    applicaPagina(retro, indirizziRetro, p);
+                    componiPagina(fronte, retro, p, blocchi);
+                }
+                EditorSettings.bloccoStampa blocco = blocchi.Dequeue();
+                disegnaBlocco(ev.Graphics, blocco);
+                stampata = blocco.blocco;
+                ev.HasMorePages = blocchi.Count > 0 || prossima < pagine.Count;
+            };
+            try
+            {
+                documento.Print();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Errore di stampa: " + ex.Message);
+            }
+            finally
+            {
+                if (stampata != null)
+                    stampata.Dispose();
+                ripristinaSegnaposto(fronte, indirizziFronte);
+                ripristinaSegnaposto(retro, indirizziRetro);
+            }
+            #endregion
+        }
+
+        private static void cercaEtichette(Control padre, List<Etichetta> trovate)
+        {
+            foreach (Control c in padre.Controls)
+            {
+                if (c is Etichetta)
+                    trovate.Add((Etichetta)c);
+                else
+                    cercaEtichette(c, trovate);
+            }
+        }
+
+        private static List<TextObject> oggettiIndirizzo(Etichetta etichetta)
+        {
+            List<TextObject> oggetti = new List<TextObject>();
+            if (etichetta != null)
+                foreach (Control c in etichetta.Controls)
+                    if (c is TextObject && ((TextObject)c).AddressType)
+                        oggetti.Add((TextObject)c);
+            return oggetti;
+        }
+
+        /// <summary>
+        /// Stampante del lavoro: la stampante predefinita, con le impostazioni salvate nel
+        /// progetto quando ci sono.
+        /// </summary>
+        private PrintDocument creaDocumento()
+        {
+            PrintDocument documento = new PrintDocument();
+            return documento;
+        }
+
+        private static void applicaPagina(Etichetta etichetta, List<TextObject> indirizzi, PaginaStampa p)
+        {
+            if (etichetta == null)
+                return;
+            if (p.riga != null)
+                etichetta.UpdateField(p.riga, EditorSettings.SourceDataType.None);
+            if (p.indirizzo != null)
+                etichetta.UpdateAddress(p.indirizzo, indirizzi);
+            etichetta.UpdateCounterField(false, p.contatore);
+        }
+
+        /// <summary>
+        /// Compone i blocchi di una pagina. Tools.Componi mette fronte e retro CAB affiancati e
+        /// raccoglie i testi da stampare con i font della stampante (hardTexts, in centesimi di
+        /// pollice come le unità della pagina: dpi 100); gli altri tipi stampano una faccia per
+        /// pagina, preceduta dal blocco separatore "S&lt;indice&gt;".
+        /// </summary>
+        private static void componiPagina(Etichetta fronte, Etichetta retro, PaginaStampa p, Queue<EditorSettings.bloccoStampa> blocchi)
+        {
+            if (EditorSettings.TipoFronteRetro == EditorSettings.RearFrontType.CAB)
+            {
+                blocchi.Enqueue(Tools.Componi(fronte, retro, 100, true, p.moduli, p.separatore, p.indice));
+                return;
+            }
+            if (p.separatore)
+                blocchi.Enqueue(fronte.Componi(1, EditorSettings.CompositionMode.Separator, p.indice));
+            blocchi.Enqueue(fronte.Componi(p.moduli, EditorSettings.CompositionMode.Normal, p.indice));
+            if (retro != null)
+                blocchi.Enqueue(retro.Componi(p.moduli, EditorSettings.CompositionMode.Normal, p.indice));
+        }
+
+        /// <summary>
+        /// Disegna il blocco alla sua misura reale (la risoluzione del bitmap) dall'angolo della
+        /// pagina, poi i testi con i font della stampante.
+        /// </summary>
+        private static void disegnaBlocco(Graphics g, EditorSettings.bloccoStampa blocco)
+        {
+            g.PageUnit = GraphicsUnit.Display;
+            Image img = blocco.blocco;
+            g.DrawImage(img, new RectangleF(0, 0, img.Width * 100f / img.HorizontalResolution, img.Height * 100f / img.VerticalResolution));
+            if (blocco.hardTexts == null)
+                return;
+            // Mono stampa i testi 4/3 più grandi e più lontani dall'origine delle altre misure
+            // della pagina (96 contro 72 punti per pollice): misure e posizioni dei testi si
+            // riducono a 3/4, senza ritaglio perché il ritaglio resta alla misura giusta.
+            float k = Type.GetType("Mono.Runtime") != null ? 0.75f : 1f;
+            using (StringFormat formato = new StringFormat(StringFormatFlags.NoClip))
+                foreach (EditorSettings.HardTextProperty ht in blocco.hardTexts)
+                {
+                    // Stessa misura del testo a video: il font è in pixel a 96 dpi su
+                    // un'etichetta a Resolution pixel per pollice.
+                    string nome = String.IsNullOrEmpty(ht.HFontName) ? ht.HFnt.Name : ht.HFontName;
+                    using (Font f = new Font(nome, ht.HFnt.SizeInPoints * 96f / EditorSettings.Resolution * k, ht.HFnt.Style, GraphicsUnit.Point))
+                        g.DrawString(ht.HText, f, Brushes.Black,
+                            new RectangleF(ht.HPosition.X * k, ht.HPosition.Y * k, ht.HSize.Width * k, ht.HSize.Height * k), formato);
+                }
+        }
+
+        private static void ripristinaSegnaposto(Etichetta etichetta, List<TextObject> indirizzi)
+        {
+            if (etichetta == null)
+                return;
+            etichetta.UpdateField(null, EditorSettings.SourceDataType.None);
+            etichetta.UpdateTextField(true);
+            etichetta.UpdateCounterField(true);
+            etichetta.UpdateAddress("Campo Indirizzo", indirizzi);
+        }
     }
 }

@@ -1429,11 +1429,13 @@ namespace Copernico
                 graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
 
                 graphics.DrawImage(bit15x5, 0, 0); // ricopio l'immagine del testo contenuta dentro un altra immagine ruotata di 90°
+                graphics.Dispose();
                 retBlocco.blocco = rotBlocco; // il tutto viene passato come retBlocco
             }
             else
                 retBlocco.blocco = bit15x5; // altrimenti viene passato il blocco normale
 
+            tempGraph.Dispose();
             return retBlocco; // il tutto ritornato come retBlocco
         }
 

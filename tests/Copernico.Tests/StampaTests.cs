@@ -1,0 +1,121 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Copernico;
+using Xunit;
+
+namespace Copernico.Tests
+{
+    /// <summary>
+    /// The print job through FrmMain.tsStampa_Click to the CUPS PDF queue (.ci/setup-printer.sh).
+    /// The dialogs of the job are answered through Application.OpenForms from Application.Idle,
+    /// which runs inside their modal loop; the texts that must print print with the printer's
+    /// fonts (mustSobstituteFont), so pdftotext reads them from the PDF in $HOME/PDF.
+    /// </summary>
+    public class StampaTests
+    {
+        static readonly string cartellaPdf = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+
+        [Fact]
+        public void DueCopieConContatoreStampanoDuePagineNumerateInOrdine()
+        {
+            FrmMain main;
+            Etichetta fronte = NuovaEtichetta(out main);
+            fronte.addObject(Testo(main, new TextObject(main, "Lotto A"), 10));
+            EditorSettings.fieldDataPop contatore = new EditorSettings.fieldDataPop();
+            contatore.type = EditorSettings.VariableFieldType.CounterType;
+            contatore.preCounterString = "N.";
+            contatore.zeroNumber = 2;
+            fronte.addObject(Testo(main, new FieldObject(main, contatore), 60));
+            BarcodeObject barcode = new BarcodeObject(main, 200, 60);
+            barcode.Location = new Point(10, 110);
+            fronte.addObject(barcode);
+
+            Rispondi<FrmNumeroCopie>(f =>
+            {
+                f.Controls["tb_copie"].Text = "2";
+                ((Button)f.Controls["bt_stampa"]).PerformClick();
+            });
+            string[] pagine = Stampa(main);
+
+            Assert.Equal(2, pagine.Length);
+            Assert.Contains("N.001", pagine[0]);
+            Assert.Contains("N.002", pagine[1]);
+            Assert.Contains("Lotto A", pagine[1]);
+        }
+
+        static Etichetta NuovaEtichetta(out FrmMain main)
+        {
+            EditorSettings.MetricScale = EditorSettings.unities.MM;
+            EditorSettings.totalWidth = 60;
+            EditorSettings.totalHeight = 40;
+            EditorSettings.Resolution = 200;
+            EditorSettings.HorizontalDivision = 1;
+            EditorSettings.VerticalDivision = 1;
+            EditorSettings.FronteRetro = false;
+            EditorSettings.TipoFronteRetro = EditorSettings.RearFrontType.CAB;
+            main = new FrmMain();
+            Etichetta fronte = new Etichetta(main);
+            fronte.facciata = EditorSettings.SheetFace.Fronte;
+            fronte.Size = new Size(472, 315);
+            main.Controls.Add(fronte);
+            return fronte;
+        }
+
+        static TextObject Testo(FrmMain main, TextObject t, int y)
+        {
+            t.mustSobstituteFont = true;
+            t.fontTesto = new Font("DejaVu Sans", 24);
+            t.Location = new Point(10, y);
+            t.Size = new Size(400, 50);
+            return t;
+        }
+
+        /// <summary>Runs the job and returns the text of each page of the PDF it made.</summary>
+        static string[] Stampa(FrmMain main)
+        {
+            Directory.CreateDirectory(cartellaPdf);
+            string[] prima = Directory.GetFiles(cartellaPdf, "*.pdf");
+            main.tsStampa_Click(null, EventArgs.Empty);
+
+            for (int i = 0; i < 300; i++)
+            {
+                string nuovo = Directory.GetFiles(cartellaPdf, "*.pdf").Except(prima).FirstOrDefault();
+                if (nuovo != null && Esegui("pdfinfo", "\"" + nuovo + "\"") != null)
+                    return Esegui("pdftotext", "-layout \"" + nuovo + "\" -").Split('\f').Where(p => p.Trim().Length > 0).ToArray();
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException("nessun PDF in " + cartellaPdf);
+        }
+
+        static string Esegui(string programma, string argomenti)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo(programma, argomenti) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (Process p = Process.Start(psi))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return p.ExitCode == 0 ? output : null;
+            }
+        }
+
+        /// <summary>Answers the next dialog of type T once it is shown.</summary>
+        static void Rispondi<T>(Action<T> risposta) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null)
+                    return;
+                Application.Idle -= idle;
+                risposta(f);
+            };
+            Application.Idle += idle;
+        }
+    }
+}
