@@ -96,6 +96,7 @@ namespace Copernico
 
             // Runs WMI queries on the UI thread before the form appears. fillPortList runs in both
             // branches, so counter is set before Shown fires.
+            try {
             if (this.printerExist())
             {
                 bt_install.Visible = false;
@@ -114,6 +115,10 @@ namespace Copernico
                 // The list stays disabled until an install completes.
                 lb_usbport.Enabled = false;
 
+            }
+            } catch (Exception ex) {
+                // Senza WMI e winspool (Mono) non si leggono stampanti né porte: counter resta 0 e Shown chiude.
+                System.Windows.Forms.MessageBox.Show("Stampanti e porte del sistema non leggibili:" + Environment.NewLine + ex.Message);
             }
 
             
