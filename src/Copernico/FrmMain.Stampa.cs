@@ -125,7 +125,7 @@ namespace Copernico
             #endregion
 
             #region invio alla stampante
-            PrintDocument documento = creaDocumento();
+            PrintDocument documento = creaDocumento(null);
             documento.DocumentName = System.IO.Path.GetFileNameWithoutExtension(EditorSettings.projectFileName);
             int prossima = 0;
             Queue<EditorSettings.bloccoStampa> blocchi = new Queue<EditorSettings.bloccoStampa>();
@@ -188,12 +188,25 @@ namespace Copernico
         }
 
         /// <summary>
-        /// Stampante del lavoro: la stampante predefinita, con le impostazioni salvate nel
-        /// progetto quando ci sono.
+        /// Stampante del lavoro: quella indicata da MyDafaultPrinterInfo (la stessa che
+        /// FrmNumeroCopie mostra), con le impostazioni salvate nel progetto quando ci sono.
         /// </summary>
-        private PrintDocument creaDocumento()
+        private PrintDocument creaDocumento(CopernicoPrinterSettings impostazioni)
         {
             PrintDocument documento = new PrintDocument();
+            if (impostazioni != null)
+            {
+                try
+                {
+                    documento.PrinterSettings = impostazioni.getPrinterSettings();
+                }
+                catch (Exception)
+                {
+                    // Senza kernel32 e DEVMODE (Mono) restano le impostazioni predefinite della stampante
+                }
+            }
+            if (!String.IsNullOrEmpty(MyDafaultPrinterInfo.printerName))
+                documento.PrinterSettings.PrinterName = MyDafaultPrinterInfo.printerName;
             return documento;
         }
 
