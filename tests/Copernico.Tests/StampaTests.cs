@@ -48,6 +48,31 @@ namespace Copernico.Tests
             Assert.Contains("Lotto A", pagine[1]);
         }
 
+        [Fact]
+        public void PrinterUtilitySenzaWmiSiApreConUnMessaggioInveceDiFermareIlProgramma()
+        {
+            // Under Mono WMI is not implemented: the constructor tells it in a message box.
+            int messaggi = 0;
+            EventHandler idle = (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (box == null)
+                    return;
+                messaggi++;
+                box.Close();
+            };
+            Application.Idle += idle;
+            try
+            {
+                new FrmPrinterPort().Dispose();
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+            Assert.Equal(1, messaggi);
+        }
+
         static Etichetta NuovaEtichetta(out FrmMain main)
         {
             EditorSettings.MetricScale = EditorSettings.unities.MM;
