@@ -1241,7 +1241,7 @@ namespace Copernico
             public void MoveSelected(BaseObject sender, int x, int y)
             {
                 foreach (BaseObject bo in oggetti)
-                    if (bo.isSelected() && bo != sender)
+                    if (bo.isSelected() && bo != sender && !bo.Locked)
                     {
 
                         bo.suspendGrip = true;
@@ -2062,10 +2062,12 @@ namespace Copernico
                 g2.RotateTransform(90);
                 g2.InterpolationMode = InterpolationMode.NearestNeighbor;
                 g2.DrawImage(compo, 0, 0);
+                g2.Dispose();
                 blocco.blocco = final;
             }
             else
                 blocco.blocco = compo;
+            g.Dispose();
             return blocco;
         }
         public bloccoStampa Componi(CompositionMode mode = CompositionMode.Normal, int index = 0)
