@@ -2,8 +2,14 @@ using System;
 using System.Data;
 using Barcodes.Barcode;
 using System.Windows.Forms;
+using System.IO;
+using Aldeza;
 using Copernico;
 using Xunit;
+
+// The tests share process-wide state (APPDATA, EditorSettings) and Mono's WinForms does not bear
+// forms on several threads at once: they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Copernico.Tests
 {
@@ -73,7 +79,9 @@ namespace Copernico.Tests
         [Fact]
         public void IndirizzoSceltoDallaRubricaDiventaIlTestoDellOggetto()
         {
-            DatabaseDiProva.Prepara();
+            // A database of its own: other tests point APPDATA and dbName elsewhere.
+            Environment.SetEnvironmentVariable("APPDATA", Path.Combine(Path.GetTempPath(), "copernico-" + Guid.NewGuid().ToString("N")));
+            FrmStart.inizializzaDatabase();
             DBManager manager = new DBManager();
             System.Data.SqlServerCe.SqlCeConnection con = manager.openConnection();
             manager.runInsert(con, "INSERT INTO rubrica (rubrica_indirizzo) VALUES(" + SQLUtility.validateSQLString("Bianchi Srl\nVia Po' 7, Torino") + ")");
