@@ -142,6 +142,7 @@ namespace Copernico
             this.numGG.Size = new System.Drawing.Size(55, 20);
             this.numGG.TabIndex = 6;
             this.numGG.ValueChanged += new System.EventHandler(this.numIncremento_ValueChanged);
+            this.numGG.Leave += new System.EventHandler(this.numIncremento_Leave);
             // 
             // lbMM
             // 
@@ -170,6 +171,7 @@ namespace Copernico
             this.numMM.Size = new System.Drawing.Size(55, 20);
             this.numMM.TabIndex = 8;
             this.numMM.ValueChanged += new System.EventHandler(this.numIncremento_ValueChanged);
+            this.numMM.Leave += new System.EventHandler(this.numIncremento_Leave);
             // 
             // lbAA
             // 
@@ -198,6 +200,7 @@ namespace Copernico
             this.numAA.Size = new System.Drawing.Size(55, 20);
             this.numAA.TabIndex = 10;
             this.numAA.ValueChanged += new System.EventHandler(this.numIncremento_ValueChanged);
+            this.numAA.Leave += new System.EventHandler(this.numIncremento_Leave);
             // 
             // lstAnteprima
             // 

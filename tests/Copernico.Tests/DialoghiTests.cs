@@ -28,7 +28,8 @@ namespace Copernico.Tests
             Trova<RadioButton>(frm, "rbDataSet").Checked = true;
             Trova<DateTimePicker>(frm, "dtDataFieldSet").Value = new DateTime(2024, 1, 25);
             Trova<CheckBox>(frm, "ckDataIncrement").Checked = true;
-            Trova<NumericUpDown>(frm, "numGG").Value = 10;
+            // Typed, not spun: the digits reach Value only through the dialog (Mono).
+            Trova<NumericUpDown>(frm, "numGG").Text = "10";
             Trova<Button>(frm, "btOkCampi").PerformClick();
             EditorSettings.fieldDataPop dati = frm.getDati();
             frm.Close();
