@@ -271,7 +271,7 @@ namespace Copernico
             // 
             // previewer
             // 
-            this.previewer.BackColor = System.Drawing.Color.White;
+            this.previewer.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(160)))), ((int)(((byte)(160)))));
             this.previewer.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.previewer.Location = new System.Drawing.Point(232, 12);
             this.previewer.Name = "previewer";
@@ -334,6 +334,7 @@ namespace Copernico
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Formato etichetta";
+            this.Shown += new System.EventHandler(this.campo_ValueChanged);
             ((System.ComponentModel.ISupportInitialize)(this.numLarghezzaFoglio)).EndInit();
             this.ResumeLayout(false);
 

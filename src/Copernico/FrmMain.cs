@@ -28,7 +28,7 @@ namespace Copernico
         /// <summary>
         /// The face shown; the forwarders below act on it.
         /// </summary>
-        Etichetta corrente = null;
+        internal Etichetta corrente = null;
         FrmTavolozza frmTavolozza = null;
         FrmProperties frmProperties = null;
         /// <summary>
