@@ -1130,10 +1130,10 @@ namespace Copernico
                 {
                     if (MetricScale == unities.MM)
                     {
-                        // The spacing is worked out at a fixed 200 dpi, whatever the project
-                        // resolution, and then scaled by the zoom. A non-numeric grid size makes
-                        // double.Parse throw here, during painting.
-                        float interval = Convert.ToSingle(Tools.MMToPX((double.Parse(_main.cboxGridDimension.Text)) * (ZoomFactor / 100.0), Convert.ToInt32(200)));
+                        // The spacing is worked out at the project resolution and then scaled
+                        // by the zoom. A non-numeric grid size makes double.Parse throw here,
+                        // during painting.
+                        float interval = Convert.ToSingle(Tools.MMToPX((double.Parse(_main.cboxGridDimension.Text)) * (ZoomFactor / 100.0), Resolution));
                         for (float iL = 0; iL < this.Width; iL += interval)
                         {
                             for (float jL = 0; jL < this.Height; jL += interval)
@@ -1241,7 +1241,7 @@ namespace Copernico
             public void MoveSelected(BaseObject sender, int x, int y)
             {
                 foreach (BaseObject bo in oggetti)
-                    if (bo.isSelected() && bo != sender)
+                    if (bo.isSelected() && bo != sender && !bo.Locked)
                     {
 
                         bo.suspendGrip = true;
@@ -2062,10 +2062,12 @@ namespace Copernico
                 g2.RotateTransform(90);
                 g2.InterpolationMode = InterpolationMode.NearestNeighbor;
                 g2.DrawImage(compo, 0, 0);
+                g2.Dispose();
                 blocco.blocco = final;
             }
             else
                 blocco.blocco = compo;
+            g.Dispose();
             return blocco;
         }
         public bloccoStampa Componi(CompositionMode mode = CompositionMode.Normal, int index = 0)
@@ -3958,9 +3960,9 @@ namespace Copernico
                             {
                                 if (!EditorSettings.SelectedLanguages[i].Equals("Giapponese"))
                                 {
-                                    nomeLingua += "'" + EscapeSql(EditorSettings.SelectedLanguages[i]) + "'";
-                                    if (i < EditorSettings.SelectedLanguages.Length - 1)
+                                    if (nomeLingua != "")
                                         nomeLingua += " OR b.[NomeLingua]= ";
+                                    nomeLingua += "'" + EscapeSql(EditorSettings.SelectedLanguages[i]) + "'";
                                 }
                             }
                             nomeLingua += ")";
@@ -4142,9 +4144,9 @@ namespace Copernico
                             {
                                 if (EditorSettings.SelectedLanguages[i].Equals("Giapponese"))
                                 {
-                                    nomeLingua += "'" + EscapeSql(EditorSettings.SelectedLanguages[i]) + "'";
-                                    if (i < EditorSettings.SelectedLanguages.Length - 1)
+                                    if (nomeLingua != "")
                                         nomeLingua += " OR b.[NomeLingua]= ";
+                                    nomeLingua += "'" + EscapeSql(EditorSettings.SelectedLanguages[i]) + "'";
                                 }
                             }
                             nomeLingua += ")";
