@@ -4,6 +4,10 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
+// The program keeps its state in the static EditorSettings (a load rewrites it): test classes
+// run one at a time so they do not overwrite each other's settings.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Copernico.Tests
 {
     /// <summary>Main window jobs: save and reopen, copy and paste, delete and undo.</summary>
