@@ -79,16 +79,15 @@ namespace Copernico
         /// </summary>
         void preparaDocumento()
         {
+            preparaVista();
+            iniziaStoria();
+        }
+
+        void preparaVista()
+        {
             cboxFacciata.Enabled = EditorSettings.FronteRetro;
             cboxFacciata.SelectedIndex = 0;
             mostraFacciata(etichettaFronte);
-            foreach (Etichetta e in facciate())
-            {
-                e.doZoom();
-                e.UpdateTextField();
-                e.undoZero = e.getListCopy();
-                e.clearUndo();
-            }
             righelloH.Risoluzione = righelloV.Risoluzione = EditorSettings.Resolution;
             righelloH.SetScale(EditorSettings.MetricScale);
             righelloV.SetScale(EditorSettings.MetricScale);
@@ -98,6 +97,19 @@ namespace Copernico
             aggiornaIncolla();
             Text = "Copernico - " + (EditorSettings.projectFileName == "" ? "Nuovo progetto" : Path.GetFileName(EditorSettings.projectFileName));
             slSelectedObject.Text = "Nessuno";
+        }
+
+        /// <summary>
+        /// The objects on the canvases become the undo baseline of a project just opened.
+        /// </summary>
+        void iniziaStoria()
+        {
+            foreach (Etichetta e in facciate())
+            {
+                e.UpdateTextField();
+                e.undoZero = e.getListCopy();
+                e.clearUndo();
+            }
             Saved = true;
         }
 
@@ -229,14 +241,23 @@ namespace Copernico
 
         public void updatePosition()
         {
-            BaseObject[] sel = corrente.getSelectedList();
-            slPosizione.Text = sel.Length == 0 ? "" : "X: " + misura(sel[0].Left + 6) + "   Y: " + misura(sel[0].Top + 6);
+            BaseObject bo = selezionato();
+            slPosizione.Text = bo == null ? "" : "X: " + misura(bo.Left + 6) + "   Y: " + misura(bo.Top + 6);
         }
 
         public void updateDimendion()
         {
+            BaseObject bo = selezionato();
+            slDimensione.Text = bo == null ? "" : "L: " + misura(bo.Width - 13) + "   A: " + misura(bo.Height - 13);
+        }
+
+        /// <summary>
+        /// The object named in the status bar, else the last one selected.
+        /// </summary>
+        BaseObject selezionato()
+        {
             BaseObject[] sel = corrente.getSelectedList();
-            slDimensione.Text = sel.Length == 0 ? "" : "L: " + misura(sel[0].Width - 13) + "   A: " + misura(sel[0].Height - 13);
+            return sel.FirstOrDefault(o => o.Name == slSelectedObject.Text) ?? sel.LastOrDefault();
         }
 
         /// <summary>
@@ -653,13 +674,17 @@ namespace Copernico
             svuota();
             applicaImpostazioni(ps);
             EditorSettings.projectFileName = path;
+            // The canvases are sized before the objects arrive: a doZoom over children never
+            // painted makes the canvas repaint them inside its own paint, which Mono's drawing
+            // does not survive.
+            preparaVista();
             int totale = (ps.OggettiFronte == null ? 0 : ps.OggettiFronte.Count) + (ps.OggettiRetro == null ? 0 : ps.OggettiRetro.Count);
             sbProgressBar.Maximum = Math.Max(totale, 1);
             caricaOggetti(etichettaFronte, ps.OggettiFronte, mostraAvanzamento);
             caricaOggetti(etichettaRetro, ps.OggettiRetro, mostraAvanzamento);
             // addObject counted every object: the file's counter goes in afterwards.
             objectCounter = ps.objectCounter;
-            preparaDocumento();
+            iniziaStoria();
             foreach (Etichetta e in facciate())
             {
                 e.updateSourceText();
@@ -680,6 +705,7 @@ namespace Copernico
                 BaseObject bo = costruisci(bop);
                 if (bo != null)
                 {
+                    bo.setZoom(EditorSettings.ZoomFactor);
                     e.addObject(bo);
                     bo.setSelected(false);
                 }
@@ -698,7 +724,7 @@ namespace Copernico
         {
             if (Saved)
                 return true;
-            DialogResult r = MessageBox.Show(this, Tools.getMessage("Carica-CloseText"), Tools.getMessage("Carica-CloseTitle"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult r = MessageBox.Show(this, Tools.getMessage("Carica-CloseText") + Environment.NewLine + "Salvare le modifiche?", Tools.getMessage("Carica-CloseTitle"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (r == DialogResult.Yes)
                 return salva(false);
             return r == DialogResult.No;
