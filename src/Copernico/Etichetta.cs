@@ -1153,8 +1153,8 @@ namespace Copernico
                 // flag is cleared, so the work happens once per paint.
                 if (mustRefreshChildren)
                 {
-                    refreshChildren();
                     mustRefreshChildren = false;
+                    refreshChildren();
                 }
             }
 
@@ -1205,6 +1205,9 @@ namespace Copernico
                     {
                         if (((BaseObject)this.Controls[i]).mustResfresh || forceAll)
                         {
+                            // Cleared first: a transparent child repaints this canvas while it
+                            // paints, and under Mono that reaches here again.
+                            ((BaseObject)this.Controls[i]).mustResfresh = false;
                             // Graphics objects rebuild their path before they repaint; other
                             // objects just repaint.
                             if (this.Controls[i] is GraphicsObject)
@@ -1215,7 +1218,6 @@ namespace Copernico
                             }
                             else
                                 this.Controls[i].Refresh();
-                            ((BaseObject)this.Controls[i]).mustResfresh = false;
                         }
                     }
 

@@ -79,12 +79,6 @@ namespace Copernico
         /// </summary>
         void preparaDocumento()
         {
-            preparaVista();
-            iniziaStoria();
-        }
-
-        void preparaVista()
-        {
             cboxFacciata.Enabled = EditorSettings.FronteRetro;
             cboxFacciata.SelectedIndex = 0;
             mostraFacciata(etichettaFronte);
@@ -97,13 +91,6 @@ namespace Copernico
             aggiornaIncolla();
             Text = "Copernico - " + (EditorSettings.projectFileName == "" ? "Nuovo progetto" : Path.GetFileName(EditorSettings.projectFileName));
             slSelectedObject.Text = "Nessuno";
-        }
-
-        /// <summary>
-        /// The objects on the canvases become the undo baseline of a project just opened.
-        /// </summary>
-        void iniziaStoria()
-        {
             foreach (Etichetta e in facciate())
             {
                 e.UpdateTextField();
@@ -674,17 +661,13 @@ namespace Copernico
             svuota();
             applicaImpostazioni(ps);
             EditorSettings.projectFileName = path;
-            // The canvases are sized before the objects arrive: a doZoom over children never
-            // painted makes the canvas repaint them inside its own paint, which Mono's drawing
-            // does not survive.
-            preparaVista();
             int totale = (ps.OggettiFronte == null ? 0 : ps.OggettiFronte.Count) + (ps.OggettiRetro == null ? 0 : ps.OggettiRetro.Count);
             sbProgressBar.Maximum = Math.Max(totale, 1);
             caricaOggetti(etichettaFronte, ps.OggettiFronte, mostraAvanzamento);
             caricaOggetti(etichettaRetro, ps.OggettiRetro, mostraAvanzamento);
             // addObject counted every object: the file's counter goes in afterwards.
             objectCounter = ps.objectCounter;
-            iniziaStoria();
+            preparaDocumento();
             foreach (Etichetta e in facciate())
             {
                 e.updateSourceText();
@@ -705,7 +688,6 @@ namespace Copernico
                 BaseObject bo = costruisci(bop);
                 if (bo != null)
                 {
-                    bo.setZoom(EditorSettings.ZoomFactor);
                     e.addObject(bo);
                     bo.setSelected(false);
                 }
