@@ -86,6 +86,7 @@ namespace Copernico
             lbtemplate.ItemHeight = 20;
 
             // Must run after templatesPath is chosen above.
+            templatesPath = templatesPath.Replace('\\', Path.DirectorySeparatorChar);
             populateList();
 
             

@@ -125,6 +125,9 @@ namespace Copernico
         {
             righelloH.PuntoIniziale = corrente.Parent.Left;
             righelloV.PuntoIniziale = corrente.Parent.Top;
+            // Ticks run from the label's origin to its far edge, wherever the scroll puts them.
+            righelloH.PuntoFinale = corrente.Width;
+            righelloV.PuntoFinale = corrente.Height;
             righelloH.Refresh();
             righelloV.Refresh();
         }
@@ -847,6 +850,7 @@ namespace Copernico
                 return;
             }
             FrmImpostazioniPrompt frm = new FrmImpostazioniPrompt(sel[0]);
+            frm.StartPosition = FormStartPosition.CenterScreen;
             if (frm.ShowDialog(this) != DialogResult.OK)
                 return;
             EditorSettings.PromptSettingsType p = new EditorSettings.PromptSettingsType();
@@ -869,7 +873,9 @@ namespace Copernico
 
         private void tsRubrica_Click(object sender, EventArgs e)
         {
-            new FrmRubrica().ShowDialog(this);
+            FrmRubrica frm = new FrmRubrica();
+            frm.StartPosition = FormStartPosition.CenterScreen;
+            frm.ShowDialog(this);
         }
 
         private void tsPrinterUtility_Click(object sender, EventArgs e)
