@@ -125,7 +125,7 @@ namespace Copernico
             #endregion
 
             #region invio alla stampante
-            PrintDocument documento = creaDocumento(null);
+            PrintDocument documento = creaDocumento();
             documento.DocumentName = System.IO.Path.GetFileNameWithoutExtension(EditorSettings.projectFileName);
             int prossima = 0;
             Queue<EditorSettings.bloccoStampa> blocchi = new Queue<EditorSettings.bloccoStampa>();
@@ -188,23 +188,12 @@ namespace Copernico
         }
 
         /// <summary>
-        /// Stampante del lavoro: quella indicata da MyDafaultPrinterInfo (la stessa che
-        /// FrmNumeroCopie mostra), con le impostazioni salvate nel progetto quando ci sono.
+        /// Stampante del lavoro: quella indicata da MyDafaultPrinterInfo, la stessa che
+        /// FrmNumeroCopie mostra; vuota, la stampante predefinita del sistema.
         /// </summary>
-        private PrintDocument creaDocumento(CopernicoPrinterSettings impostazioni)
+        private static PrintDocument creaDocumento()
         {
             PrintDocument documento = new PrintDocument();
-            if (impostazioni != null)
-            {
-                try
-                {
-                    documento.PrinterSettings = impostazioni.getPrinterSettings();
-                }
-                catch (Exception)
-                {
-                    // Senza kernel32 e DEVMODE (Mono) restano le impostazioni predefinite della stampante
-                }
-            }
             if (!String.IsNullOrEmpty(MyDafaultPrinterInfo.printerName))
                 documento.PrinterSettings.PrinterName = MyDafaultPrinterInfo.printerName;
             return documento;

@@ -49,6 +49,35 @@ namespace Copernico.Tests
         }
 
         [Fact]
+        public void IlValoreDigitatoNelPromptEntraNelBloccoStampatoEPoiTornaIlSegnaposto()
+        {
+            FrmMain main;
+            Etichetta fronte = NuovaEtichetta(out main);
+            EditorSettings.TipoPrompt = EditorSettings.PromptType.Interactive;
+            TextObject prompt = Testo(main, new TextObject(main, "TEXT001"), 10);
+            prompt.Name = "TEXT001";
+            prompt.PromptSettings.attivo = true;
+            prompt.PromptSettings.testo = "Lotto di produzione";
+            prompt.PromptSettings.alias = "LOTTO";
+            prompt.PromptSettings.lMax = 20;
+            fronte.addObject(prompt);
+
+            Rispondi<FrmMultiPrompt>(f =>
+            {
+                Control casella = f.Controls.Find("tboxValore", true)[0];
+                casella.Focus();
+                casella.Text = "L-4711";
+                ((Button)f.Controls.Find("btOK", true)[0]).PerformClick();
+            });
+            Rispondi<FrmNumeroCopie>(f => ((Button)f.Controls["bt_stampa"]).PerformClick());
+            string[] pagine = Stampa(main);
+
+            Assert.Single(pagine);
+            Assert.Contains("L-4711", pagine[0]);
+            Assert.Equal("TEXT001", prompt.testo);
+        }
+
+        [Fact]
         public void PrinterUtilitySenzaWmiSiApreConUnMessaggioInveceDiFermareIlProgramma()
         {
             // Under Mono WMI is not implemented: the constructor tells it in a message box.
