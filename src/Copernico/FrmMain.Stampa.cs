@@ -263,7 +263,9 @@ namespace Copernico
                 return;
             etichetta.UpdateField(null, EditorSettings.SourceDataType.None);
             etichetta.UpdateTextField(true);
-            etichetta.UpdateCounterField(true);
+            // Il contatore torna al valore che mostra appena creato (UpdateCounterField(true)
+            // mostrerebbe il valore iniziale più uno).
+            etichetta.UpdateCounterField(false, 1);
             etichetta.UpdateAddress("Campo Indirizzo", indirizzi);
         }
     }

@@ -8,6 +8,10 @@ using System.Windows.Forms;
 using Copernico;
 using Xunit;
 
+// The tests share EditorSettings, the local database and libgdiplus, whose printing and fonts
+// crash the test host when classes run side by side: one class at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Copernico.Tests
 {
     /// <summary>
@@ -30,7 +34,8 @@ namespace Copernico.Tests
             contatore.type = EditorSettings.VariableFieldType.CounterType;
             contatore.preCounterString = "N.";
             contatore.zeroNumber = 2;
-            fronte.addObject(Testo(main, new FieldObject(main, contatore), 60));
+            FieldObject campo = new FieldObject(main, contatore);
+            fronte.addObject(Testo(main, campo, 60));
             BarcodeObject barcode = new BarcodeObject(main, 200, 60);
             barcode.Location = new Point(10, 110);
             fronte.addObject(barcode);
@@ -46,6 +51,7 @@ namespace Copernico.Tests
             Assert.Contains("N.001", pagine[0]);
             Assert.Contains("N.002", pagine[1]);
             Assert.Contains("Lotto A", pagine[1]);
+            Assert.Equal("N.001", campo.testo);
         }
 
         [Fact]
