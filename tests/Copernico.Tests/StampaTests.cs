@@ -38,6 +38,7 @@ namespace Copernico.Tests
             fronte.addObject(Testo(main, campo, 60));
             BarcodeObject barcode = new BarcodeObject(main, 200, 60);
             barcode.Location = new Point(10, 110);
+            barcode.testo = "12345678";
             fronte.addObject(barcode);
 
             Rispondi<FrmNumeroCopie>(f =>
@@ -45,7 +46,7 @@ namespace Copernico.Tests
                 f.Controls["tb_copie"].Text = "2";
                 ((Button)f.Controls["bt_stampa"]).PerformClick();
             });
-            string[] pagine = Stampa(main);
+            string[] pagine = Stampa(main, "N.001");
 
             Assert.Equal(2, pagine.Length);
             Assert.Contains("N.001", pagine[0]);
@@ -76,7 +77,7 @@ namespace Copernico.Tests
                 ((Button)f.Controls.Find("btOK", true)[0]).PerformClick();
             });
             Rispondi<FrmNumeroCopie>(f => ((Button)f.Controls["bt_stampa"]).PerformClick());
-            string[] pagine = Stampa(main);
+            string[] pagine = Stampa(main, "L-4711");
 
             Assert.Single(pagine);
             Assert.Contains("L-4711", pagine[0]);
@@ -135,8 +136,11 @@ namespace Copernico.Tests
             return t;
         }
 
-        /// <summary>Runs the job and returns the text of each page of the PDF it made.</summary>
-        static string[] Stampa(FrmMain main)
+        /// <summary>
+        /// Runs the job and returns the text of each page of the new PDF holding the given text
+        /// (other jobs may print to the same queue meanwhile).
+        /// </summary>
+        static string[] Stampa(FrmMain main, string testo)
         {
             Directory.CreateDirectory(cartellaPdf);
             string[] prima = Directory.GetFiles(cartellaPdf, "*.pdf");
@@ -144,12 +148,15 @@ namespace Copernico.Tests
 
             for (int i = 0; i < 300; i++)
             {
-                string nuovo = Directory.GetFiles(cartellaPdf, "*.pdf").Except(prima).FirstOrDefault();
-                if (nuovo != null && Esegui("pdfinfo", "\"" + nuovo + "\"") != null)
-                    return Esegui("pdftotext", "-layout \"" + nuovo + "\" -").Split('\f').Where(p => p.Trim().Length > 0).ToArray();
+                foreach (string nuovo in Directory.GetFiles(cartellaPdf, "*.pdf").Except(prima))
+                {
+                    string pdf = Esegui("pdftotext", "-layout \"" + nuovo + "\" -");
+                    if (pdf != null && pdf.Contains(testo))
+                        return pdf.Split('\f').Where(p => p.Trim().Length > 0).ToArray();
+                }
                 Thread.Sleep(100);
             }
-            throw new TimeoutException("nessun PDF in " + cartellaPdf);
+            throw new TimeoutException("nessun PDF con " + testo + " in " + cartellaPdf);
         }
 
         static string Esegui(string programma, string argomenti)
