@@ -141,6 +141,8 @@ namespace Copernico
 
             // Also called explicitly so the condition list is filled for the new row.
             UpdateFilter(dgFiltri.RowCount - 1);
+            // Sotto Mono la cella corrente e' gia' in modifica con l'elenco vuoto: lo si ricarica.
+            dgFiltri.RefreshEdit();
             
             
         }
@@ -227,7 +229,10 @@ namespace Copernico
                 }
                 
 
-                if (e.ColumnIndex == 3 && dgFiltri.Rows[e.RowIndex].Cells[3].Value != null) // colonna su prompt
+                // Only a real change of Prompt (ReadOnly of the value keeps the last one applied):
+                // Mono raises the event also when the cell is left with the same value.
+                if (e.ColumnIndex == 3 && dgFiltri.Rows[e.RowIndex].Cells[3].Value != null
+                    && (bool)dgFiltri.Rows[e.RowIndex].Cells[3].Value != dgFiltri.Rows[e.RowIndex].Cells[2].ReadOnly) // colonna su prompt
                 {
                     UpdateValue(e.RowIndex);
 
@@ -926,7 +931,8 @@ namespace Copernico
 
         private void dgQntStampe_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex == 2 && dgQntStampe.Rows[e.RowIndex].Cells[2].Value != null)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 2 && dgQntStampe.Rows[e.RowIndex].Cells[2].Value != null
+                && (bool)dgQntStampe.Rows[e.RowIndex].Cells[2].Value != dgQntStampe.Rows[e.RowIndex].Cells[1].ReadOnly)
             {
 
                 UpdateValueQnt(e.RowIndex);

@@ -21,14 +21,16 @@ namespace Copernico.Tests
 
         static void Clic(object form, string gestore) { form.GetType().GetMethod(gestore, Privati).Invoke(form, new object[] { null, EventArgs.Empty }); }
 
-        /// <summary>FrmDBText as the user fills it: file, UTF-8, ';' and a header row; then Avanti.</summary>
-        static FrmDBText Passo1(FrmDBText passo1, string contenuto)
+        /// <summary>FrmDBText as the user fills it: file (read as the file button does), code page, ';'
+        /// and a header row; then Avanti.</summary>
+        static FrmDBText Passo1(FrmDBText passo1, string contenuto, int codePage)
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
-            File.WriteAllText(file, contenuto, new UTF8Encoding(false));
+            File.WriteAllBytes(file, Encoding.GetEncoding(codePage).GetBytes(contenuto));
             Campo<TextBox>(passo1, "tboxFilename").Text = file;
             ComboBox codifiche = Campo<ComboBox>(passo1, "cboxCodifiche");
-            codifiche.SelectedIndex = codifiche.FindString("65001");
+            codifiche.SelectedIndex = codifiche.FindString(codePage.ToString());
+            passo1.GetType().GetMethod("updatePreview", Privati).Invoke(passo1, new object[] { true });
             Clic(passo1, "btNext_Click");
             return passo1;
         }
@@ -36,8 +38,9 @@ namespace Copernico.Tests
         [Fact]
         public void FileDiTestoDaColonneTipizzateEFiltro()
         {
-            Passo1(new FrmDBText(), "Codice;Descrizione;Quantita\nA1;Maglia;3\nA2;Gonna;12\n");
-            Assert.Equal(new[] { "Codice", "Descrizione", "Quantita" }, EditorSettings.TxtSet.Columns.Select(c => c.ColumnName));
+            // Windows-1252, the dialog's default code page: "à" must survive under Mono too.
+            Passo1(new FrmDBText(), "Codice;Descrizione;Quantità\nA1;Maglia;3\nA2;Gonna;12\n", 1252);
+            Assert.Equal(new[] { "Codice", "Descrizione", "Quantità" }, EditorSettings.TxtSet.Columns.Select(c => c.ColumnName));
 
             FrmDBTextDefinition definizione = Application.OpenForms.OfType<FrmDBTextDefinition>().Last();
             Campo<DataGridView>(definizione, "dgColonne").Rows[2].Cells["FieldType"].Value = "Integer";
@@ -46,7 +49,7 @@ namespace Copernico.Tests
 
             Clic(definizione, "btAdd_Click");
             DataGridViewRow filtro = Campo<DataGridView>(definizione, "dgFiltri").Rows[0];
-            filtro.Cells[0].Value = "Quantita (Integer)";
+            filtro.Cells[0].Value = "Quantità (Integer)";
             filtro.Cells[1].Value = " > ";
             filtro.Cells[2].Value = "5";
             var righe = definizione.getFilteredRows();
@@ -65,7 +68,7 @@ namespace Copernico.Tests
             new SqlCeCommand("CREATE TABLE Rubrica (rubrica_id INTEGER PRIMARY KEY AUTOINCREMENT, rubrica_indirizzo NVARCHAR(500) NOT NULL)", db).ExecuteNonQuery();
             db.Close();
 
-            FrmDBText passo1 = Passo1(new FrmDBText(true), "Nome;Via;Citta\nMario Rossi;Via Roma 1;Milano\nAnna Bianchi;Corso Italia 5;Torino\n");
+            FrmDBText passo1 = Passo1(new FrmDBText(true), "Nome;Via;Citta\nMario Rossi;Via Roma 1;Milano\nAnna Bianchi;Corso Italia 5;Torino\n", 65001);
             Assert.Equal(DialogResult.OK, passo1.DialogResult);
             FrmImportDataStep2 passo2 = new FrmImportDataStep2();
             object avvio = Activator.CreateInstance(typeof(FrmImportDataStep2).GetNestedType("actionInfo", BindingFlags.NonPublic));
