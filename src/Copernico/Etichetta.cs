@@ -754,6 +754,7 @@ namespace Copernico
                                 }
                                 break;
                             case EditorSettings.ObjectTypes.REGULAR:
+                                using (Graphics gp = Graphics.FromImage(tempImage)) drawEdit(gp, false);
                                 GraphicsObject ot = new GraphicsObject(_main, pointStart, currentPath, 0, 0);
                                 ot.Resolution = EditorSettings.Resolution;
                                 ot.Parent = this.Parent;
@@ -839,6 +840,7 @@ namespace Copernico
                         else
                         {
                             endPoint = puntoDiRilascio;
+                            using (Graphics gp = Graphics.FromImage(tempImage)) drawEdit(gp, false);
 
                             int xEnd = -9999, x_prev = 0, y_prev = 0;
                             if (startPoint.X < endPoint.X)
@@ -1149,12 +1151,12 @@ namespace Copernico
                 if (startEdit)
                     drawEdit(pe.Graphics, false);
 
-                // Children marked by doZoom or the undo/redo code are redrawn here and then the
-                // flag is cleared, so the work happens once per paint.
+                // Children marked by doZoom or the undo/redo code are redrawn here. The flag is
+                // cleared first: a child's repaint paints the canvas under it again.
                 if (mustRefreshChildren)
                 {
-                    refreshChildren();
                     mustRefreshChildren = false;
+                    refreshChildren();
                 }
             }
 
@@ -4841,6 +4843,7 @@ namespace Copernico
 
                                 break;
                             case EditorSettings.ObjectTypes.REGULAR:
+                                using (Graphics gp = Graphics.FromImage(tempImage)) drawEdit(gp, false);
                                 GraphicsObject reg_ = new GraphicsObject(_main, pointStart, currentPath, 0, 0);
                                 reg_.Resolution = EditorSettings.Resolution;
                                 reg_.Parent = this.Parent;

@@ -48,6 +48,22 @@ namespace Copernico.Tests
         }
 
         [Fact]
+        public void UnQRcodeCheNonPuoContenereIlTestoLoSegnalaSenzaFermareLaStampa()
+        {
+            EditorSettings.QRCodeSettings = new QRCodeEncoder { QRCodeEncodeMode = QRCodeEncoder.ENCODE_MODE.NUMERIC };
+            EditorSettings.QRCodeText = "ABC";
+            FrmMain main = new FrmMain();
+            Etichetta canvas = new Etichetta(main);
+            canvas.addObject(new QRcodeObject(main, 213, 213) { Location = new Point(40, 40) });
+            Bitmap pagina = (Bitmap)canvas.Componi(1).blocco;
+            bool rosso = false;
+            for (int x = 46; x < 250 && !rosso; x++)
+                for (int y = 46; y < 250 && !rosso; y++)
+                    rosso = pagina.GetPixel(x, y).ToArgb() == Color.Red.ToArgb();
+            Assert.True(rosso);
+        }
+
+        [Fact]
         public void UnaFormaDisegnataSullEtichettaSiSalvaESiRicostruisce()
         {
             FrmMain main = new FrmMain();
