@@ -1132,10 +1132,10 @@ namespace Copernico
                 {
                     if (MetricScale == unities.MM)
                     {
-                        // The spacing is worked out at a fixed 200 dpi, whatever the project
-                        // resolution, and then scaled by the zoom. A non-numeric grid size makes
-                        // double.Parse throw here, during painting.
-                        float interval = Convert.ToSingle(Tools.MMToPX((double.Parse(_main.cboxGridDimension.Text)) * (ZoomFactor / 100.0), Convert.ToInt32(200)));
+                        // The spacing is worked out at the project resolution and then scaled
+                        // by the zoom. A non-numeric grid size makes double.Parse throw here,
+                        // during painting.
+                        float interval = Convert.ToSingle(Tools.MMToPX((double.Parse(_main.cboxGridDimension.Text)) * (ZoomFactor / 100.0), Resolution));
                         for (float iL = 0; iL < this.Width; iL += interval)
                         {
                             for (float jL = 0; jL < this.Height; jL += interval)
@@ -2064,10 +2064,12 @@ namespace Copernico
                 g2.RotateTransform(90);
                 g2.InterpolationMode = InterpolationMode.NearestNeighbor;
                 g2.DrawImage(compo, 0, 0);
+                g2.Dispose();
                 blocco.blocco = final;
             }
             else
                 blocco.blocco = compo;
+            g.Dispose();
             return blocco;
         }
         public bloccoStampa Componi(CompositionMode mode = CompositionMode.Normal, int index = 0)
@@ -3960,9 +3962,9 @@ namespace Copernico
                             {
                                 if (!EditorSettings.SelectedLanguages[i].Equals("Giapponese"))
                                 {
-                                    nomeLingua += "'" + EscapeSql(EditorSettings.SelectedLanguages[i]) + "'";
-                                    if (i < EditorSettings.SelectedLanguages.Length - 1)
+                                    if (nomeLingua != "")
                                         nomeLingua += " OR b.[NomeLingua]= ";
+                                    nomeLingua += "'" + EscapeSql(EditorSettings.SelectedLanguages[i]) + "'";
                                 }
                             }
                             nomeLingua += ")";
@@ -4144,9 +4146,9 @@ namespace Copernico
                             {
                                 if (EditorSettings.SelectedLanguages[i].Equals("Giapponese"))
                                 {
-                                    nomeLingua += "'" + EscapeSql(EditorSettings.SelectedLanguages[i]) + "'";
-                                    if (i < EditorSettings.SelectedLanguages.Length - 1)
+                                    if (nomeLingua != "")
                                         nomeLingua += " OR b.[NomeLingua]= ";
+                                    nomeLingua += "'" + EscapeSql(EditorSettings.SelectedLanguages[i]) + "'";
                                 }
                             }
                             nomeLingua += ")";
