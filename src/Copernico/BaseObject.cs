@@ -55,12 +55,6 @@ namespace Copernico
             hint = new ToolTip(components);
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
             BackColor = Color.Transparent;
-            // Solo testi e barcode hanno un prompt.
-            if (this is BarcodeObject || (this is TextObject && !(this is FieldObject)))
-            {
-                ContextMenuStrip = new ContextMenuStrip(components);
-                ContextMenuStrip.Items.Add("Impostazioni prompt...", null, ImpostazioniPrompt_Click);
-            }
         }
 
         #region Selezione e geometria
@@ -285,46 +279,6 @@ namespace Copernico
             editor.BringToFront();
             editor.SelectNextControl(null, true, true, true, false);
             editor.selectAll();
-        }
-
-        /// <summary>
-        /// Copia le impostazioni del dialogo come fa l'etichetta per i testi variabili: con il
-        /// prompt attivo il nome prende "@" e il testo mostra il nome.
-        /// </summary>
-        private void ImpostazioniPrompt_Click(object sender, EventArgs e)
-        {
-            FrmImpostazioniPrompt frmPrompt = new FrmImpostazioniPrompt(this);
-            frmPrompt.StartPosition = FormStartPosition.CenterScreen;
-            if (frmPrompt.ShowDialog() != DialogResult.OK)
-                return;
-            EditorSettings.PromptSettingsType ps = new EditorSettings.PromptSettingsType()
-            {
-                attivo = frmPrompt.PromptEnabled,
-                testo = frmPrompt.PromptText,
-                tipo = frmPrompt.PromptType,
-                alias = frmPrompt.PromptAlias,
-                lMax = frmPrompt.LunghezzaMax
-            };
-            if (ps.attivo && !Name.StartsWith("@"))
-                Name = "@" + Name;
-            else if (!ps.attivo && Name.StartsWith("@"))
-                Name = Name.Substring(1);
-            if (this is TextObject)
-            {
-                ((TextObject)this).PromptSettings = ps;
-                if (ps.attivo)
-                    ((TextObject)this).testo = Name;
-            }
-            else
-            {
-                ((BarcodeObject)this).PromptSettings = ps;
-                if (ps.attivo)
-                    ((BarcodeObject)this).testo = Name;
-            }
-            _main.slSelectedObject.Text = Name;
-            redraw();
-            if (Parent is Etichetta)
-                ((Etichetta)Parent).AddUndo();
         }
 
         #endregion

@@ -1000,10 +1000,8 @@ namespace Copernico
                                     fe.ObjPosition = new Point(Convert.ToInt32((fe.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                                   Convert.ToInt32((fe.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    // The line's stored size does not depend on the drawn length.
-                                    // At zoom 100 it is 237 + 13 = 250 by -3 + 13 = 10.
-                                    fe.ObjDimension = new Size(Convert.ToInt32(237.0 / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                                  Convert.ToInt32(-3.0 / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    fe.ObjDimension = new Size(Convert.ToInt32((fe.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
+                                                                  Convert.ToInt32((fe.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
 
                                     fe.zoom = EditorSettings.ZoomFactor;
                                     fe.setSelected(true);
@@ -5077,8 +5075,8 @@ namespace Copernico
                             fe.ObjPosition = new Point(Convert.ToInt32((fe.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                           Convert.ToInt32((fe.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                            fe.ObjDimension = new Size(Convert.ToInt32(237.0 / (EditorSettings.ZoomFactor / 100.0)) + grip,
-                                                          Convert.ToInt32(-3.0 / (EditorSettings.ZoomFactor / 100.0)) + grip);
+                            fe.ObjDimension = new Size(Convert.ToInt32((fe.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                          Convert.ToInt32((fe.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                             fe.zoom = EditorSettings.ZoomFactor;
                             fe.setSelected(true);
