@@ -227,7 +227,8 @@ namespace Copernico
                 EditorSettings.dbDriver = lbDriversList.SelectedItem.ToString();
                 // These values are trimmed, but the saved connection string keeps the text exactly
                 // as it was tested.
-                EditorSettings.dbName = tboxDatabaseName.Text.Trim();
+                // EditorSettings.dbName is not written: it names the local database (DBManager,
+                // SdfManager, FrmStart), and the ODBC database is already in connectionString.
                 EditorSettings.dbFileArchive = ckFileFisico.Checked;
                 
                 EditorSettings.dbServer = tboxServerName.Text.Trim();

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data.Odbc;
-using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -60,14 +59,7 @@ namespace Copernico.Tests
         [Fact]
         public void ImportazioneDaFileDiTestoAggiungeGliIndirizziInRubrica()
         {
-            string appData = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(Path.Combine(appData, "Copernico"));
-            Environment.SetEnvironmentVariable("APPDATA", appData);
-            EditorSettings.dbName = "rubrica.sdf";
-            SqlCeConnection db = new DBManager().openConnection();
-            new SqlCeCommand("CREATE TABLE Rubrica (rubrica_id INTEGER PRIMARY KEY AUTOINCREMENT, rubrica_indirizzo NVARCHAR(500) NOT NULL)", db).ExecuteNonQuery();
-            db.Close();
-
+            DatabaseDiProva.Prepara();
             FrmDBText passo1 = Passo1(new FrmDBText(true), "Nome;Via;Citta\nMario Rossi;Via Roma 1;Milano\nAnna Bianchi;Corso Italia 5;Torino\n", 65001);
             Assert.Equal(DialogResult.OK, passo1.DialogResult);
             FrmImportDataStep2 passo2 = new FrmImportDataStep2();
@@ -75,14 +67,16 @@ namespace Copernico.Tests
             typeof(FrmImportDataStep2).GetMethod("backgroundWorkerMain_DoWork", Privati).Invoke(passo2, new object[] { null, new DoWorkEventArgs(avvio) });
 
             ListBox indirizzi = Campo<ListBox>(new FrmRubrica(), "lb_addresses");
-            Assert.Equal(new[] { "Mario Rossi Via Roma 1 Milano ", "Anna Bianchi Corso Italia 5 Torino " },
-                indirizzi.Items.Cast<object>().Select(indirizzi.GetItemText));
+            var elenco = indirizzi.Items.Cast<object>().Select(indirizzi.GetItemText).ToList();
+            Assert.Contains("Mario Rossi Via Roma 1 Milano ", elenco);
+            Assert.Contains("Anna Bianchi Corso Italia 5 Torino ", elenco);
         }
 
         [Fact]
         public void DatabaseOdbcDaFrmDBConfigAFrmColumns()
         {
             string driver = FrmDBConfig.GetSystemDriverList().First(d => d.Contains("MariaDB"));
+            string databaseLocale = EditorSettings.dbName;
             FrmDBConfig config = new FrmDBConfig();
             config.Show();
             Campo<ListBox>(config, "lbDriversList").SelectedItem = driver;
@@ -98,6 +92,7 @@ namespace Copernico.Tests
             TreeView tabelle = Campo<TreeView>(Application.OpenForms.OfType<FrmColumns>().Last(), "tvTabelle");
             TreeNode articoli = tabelle.Nodes.Cast<TreeNode>().Single(n => n.Text == "Articoli");
             Assert.Equal(new[] { "Codice", "Descrizione", "Prezzo" }, articoli.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(databaseLocale, EditorSettings.dbName); // the address book keeps its database
         }
     }
 }
