@@ -8,10 +8,6 @@ using System.Windows.Forms;
 using Copernico;
 using Xunit;
 
-// The tests share EditorSettings, the local database and libgdiplus, whose printing and fonts
-// crash the test host when classes run side by side: one class at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Copernico.Tests
 {
     /// <summary>
