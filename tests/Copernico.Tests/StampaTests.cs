@@ -18,7 +18,7 @@ namespace Copernico.Tests
     /// </summary>
     public class StampaTests
     {
-        static readonly string cartellaPdf = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        static readonly string cartellaPdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
         [Fact]
         public void DueCopieConContatoreStampanoDuePagineNumerateInOrdine()
