@@ -754,6 +754,7 @@ namespace Copernico
                                 }
                                 break;
                             case EditorSettings.ObjectTypes.REGULAR:
+                                using (Graphics gp = Graphics.FromImage(tempImage)) drawEdit(gp, false);
                                 GraphicsObject ot = new GraphicsObject(_main, pointStart, currentPath, 0, 0);
                                 ot.Resolution = EditorSettings.Resolution;
                                 ot.Parent = this.Parent;
@@ -839,6 +840,7 @@ namespace Copernico
                         else
                         {
                             endPoint = puntoDiRilascio;
+                            using (Graphics gp = Graphics.FromImage(tempImage)) drawEdit(gp, false);
 
                             int xEnd = -9999, x_prev = 0, y_prev = 0;
                             if (startPoint.X < endPoint.X)
@@ -998,10 +1000,8 @@ namespace Copernico
                                     fe.ObjPosition = new Point(Convert.ToInt32((fe.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                                   Convert.ToInt32((fe.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    // The line's stored size does not depend on the drawn length.
-                                    // At zoom 100 it is 237 + 13 = 250 by -3 + 13 = 10.
-                                    fe.ObjDimension = new Size(Convert.ToInt32(237.0 / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                                  Convert.ToInt32(-3.0 / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    fe.ObjDimension = new Size(Convert.ToInt32((fe.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
+                                                                  Convert.ToInt32((fe.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
 
                                     fe.zoom = EditorSettings.ZoomFactor;
                                     fe.setSelected(true);
@@ -1149,8 +1149,8 @@ namespace Copernico
                 if (startEdit)
                     drawEdit(pe.Graphics, false);
 
-                // Children marked by doZoom or the undo/redo code are redrawn here and then the
-                // flag is cleared, so the work happens once per paint.
+                // Children marked by doZoom or the undo/redo code are redrawn here. The flag is
+                // cleared first: a child's repaint paints the canvas under it again.
                 if (mustRefreshChildren)
                 {
                     mustRefreshChildren = false;
@@ -4845,6 +4845,7 @@ namespace Copernico
 
                                 break;
                             case EditorSettings.ObjectTypes.REGULAR:
+                                using (Graphics gp = Graphics.FromImage(tempImage)) drawEdit(gp, false);
                                 GraphicsObject reg_ = new GraphicsObject(_main, pointStart, currentPath, 0, 0);
                                 reg_.Resolution = EditorSettings.Resolution;
                                 reg_.Parent = this.Parent;
@@ -5076,8 +5077,8 @@ namespace Copernico
                             fe.ObjPosition = new Point(Convert.ToInt32((fe.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                           Convert.ToInt32((fe.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                            fe.ObjDimension = new Size(Convert.ToInt32(237.0 / (EditorSettings.ZoomFactor / 100.0)) + grip,
-                                                          Convert.ToInt32(-3.0 / (EditorSettings.ZoomFactor / 100.0)) + grip);
+                            fe.ObjDimension = new Size(Convert.ToInt32((fe.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                          Convert.ToInt32((fe.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                             fe.zoom = EditorSettings.ZoomFactor;
                             fe.setSelected(true);
