@@ -153,8 +153,12 @@ namespace Copernico
 
         private void cboxFacciata_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (etichettaRetro != null)
-                mostraFacciata(cboxFacciata.SelectedIndex == 1 ? etichettaRetro : etichettaFronte);
+            if (etichettaRetro == null)
+                return;
+            mostraFacciata(cboxFacciata.SelectedIndex == 1 ? etichettaRetro : etichettaFronte);
+            slSelectedObject.Text = "Nessuno";
+            updatePosition();
+            updateDimendion();
         }
 
         private void btGridSnap_Click(object sender, EventArgs e)
