@@ -7,10 +7,6 @@ using Aldeza;
 using Copernico;
 using Xunit;
 
-// The tests share process-wide state (APPDATA, EditorSettings) and Mono's WinForms does not bear
-// forms on several threads at once: they run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Copernico.Tests
 {
     public class DialoghiTests
