@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Data.SqlServerCe;
 using System.IO;
 using Aldeza;
@@ -23,21 +25,14 @@ namespace Copernico.Tests
 
         public static void Prepara() { }
 
-        public static List<Dictionary<string, object>> Leggi(string query)
+        /// <summary>La lettura del programma: FrmMain.getData nella sua copernicoDataTable.</summary>
+        public static List<DataRow> Leggi(string query)
         {
-            DBManager manager = new DBManager();
-            SqlCeConnection con = manager.openConnection();
-            SqlCeDataReader dr = manager.runQuery(con, query);
-            List<Dictionary<string, object>> righe = new List<Dictionary<string, object>>();
-            while (dr.Read())
+            using (FrmMain main = new FrmMain())
             {
-                Dictionary<string, object> riga = new Dictionary<string, object>();
-                for (int i = 0; i < dr.FieldCount; i++) riga[dr.GetName(i)] = dr[i];
-                righe.Add(riga);
+                main.getData(query);
+                return main.copernicoDataTable.Rows.Cast<DataRow>().ToList();
             }
-            dr.Close();
-            manager.closeConnection(con);
-            return righe;
         }
     }
 
