@@ -28,7 +28,7 @@ namespace Copernico
         /// <summary>
         /// The face shown; the forwarders below act on it.
         /// </summary>
-        Etichetta corrente = null;
+        internal Etichetta corrente = null;
         FrmTavolozza frmTavolozza = null;
         FrmProperties frmProperties = null;
         /// <summary>
@@ -82,13 +82,6 @@ namespace Copernico
             cboxFacciata.Enabled = EditorSettings.FronteRetro;
             cboxFacciata.SelectedIndex = 0;
             mostraFacciata(etichettaFronte);
-            foreach (Etichetta e in facciate())
-            {
-                e.doZoom();
-                e.UpdateTextField();
-                e.undoZero = e.getListCopy();
-                e.clearUndo();
-            }
             righelloH.Risoluzione = righelloV.Risoluzione = EditorSettings.Resolution;
             righelloH.SetScale(EditorSettings.MetricScale);
             righelloV.SetScale(EditorSettings.MetricScale);
@@ -98,6 +91,12 @@ namespace Copernico
             aggiornaIncolla();
             Text = "Copernico - " + (EditorSettings.projectFileName == "" ? "Nuovo progetto" : Path.GetFileName(EditorSettings.projectFileName));
             slSelectedObject.Text = "Nessuno";
+            foreach (Etichetta e in facciate())
+            {
+                e.UpdateTextField();
+                e.undoZero = e.getListCopy();
+                e.clearUndo();
+            }
             Saved = true;
         }
 
@@ -126,6 +125,9 @@ namespace Copernico
         {
             righelloH.PuntoIniziale = corrente.Parent.Left;
             righelloV.PuntoIniziale = corrente.Parent.Top;
+            // Ticks run from the label's origin to its far edge, wherever the scroll puts them.
+            righelloH.PuntoFinale = corrente.Width;
+            righelloV.PuntoFinale = corrente.Height;
             righelloH.Refresh();
             righelloV.Refresh();
         }
@@ -151,8 +153,12 @@ namespace Copernico
 
         private void cboxFacciata_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (etichettaRetro != null)
-                mostraFacciata(cboxFacciata.SelectedIndex == 1 ? etichettaRetro : etichettaFronte);
+            if (etichettaRetro == null)
+                return;
+            mostraFacciata(cboxFacciata.SelectedIndex == 1 ? etichettaRetro : etichettaFronte);
+            slSelectedObject.Text = "Nessuno";
+            updatePosition();
+            updateDimendion();
         }
 
         private void btGridSnap_Click(object sender, EventArgs e)
@@ -229,14 +235,23 @@ namespace Copernico
 
         public void updatePosition()
         {
-            BaseObject[] sel = corrente.getSelectedList();
-            slPosizione.Text = sel.Length == 0 ? "" : "X: " + misura(sel[0].Left + 6) + "   Y: " + misura(sel[0].Top + 6);
+            BaseObject bo = selezionato();
+            slPosizione.Text = bo == null ? "" : "X: " + misura(bo.Left + 6) + "   Y: " + misura(bo.Top + 6);
         }
 
         public void updateDimendion()
         {
+            BaseObject bo = selezionato();
+            slDimensione.Text = bo == null ? "" : "L: " + misura(bo.Width - 13) + "   A: " + misura(bo.Height - 13);
+        }
+
+        /// <summary>
+        /// The object named in the status bar, else the last one selected.
+        /// </summary>
+        BaseObject selezionato()
+        {
             BaseObject[] sel = corrente.getSelectedList();
-            slDimensione.Text = sel.Length == 0 ? "" : "L: " + misura(sel[0].Width - 13) + "   A: " + misura(sel[0].Height - 13);
+            return sel.FirstOrDefault(o => o.Name == slSelectedObject.Text) ?? sel.LastOrDefault();
         }
 
         /// <summary>
@@ -698,7 +713,7 @@ namespace Copernico
         {
             if (Saved)
                 return true;
-            DialogResult r = MessageBox.Show(this, Tools.getMessage("Carica-CloseText"), Tools.getMessage("Carica-CloseTitle"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult r = MessageBox.Show(this, Tools.getMessage("Carica-CloseText") + Environment.NewLine + "Salvare le modifiche?", Tools.getMessage("Carica-CloseTitle"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (r == DialogResult.Yes)
                 return salva(false);
             return r == DialogResult.No;
@@ -839,6 +854,7 @@ namespace Copernico
                 return;
             }
             FrmImpostazioniPrompt frm = new FrmImpostazioniPrompt(sel[0]);
+            frm.StartPosition = FormStartPosition.CenterScreen;
             if (frm.ShowDialog(this) != DialogResult.OK)
                 return;
             EditorSettings.PromptSettingsType p = new EditorSettings.PromptSettingsType();
@@ -861,7 +877,9 @@ namespace Copernico
 
         private void tsRubrica_Click(object sender, EventArgs e)
         {
-            new FrmRubrica().ShowDialog(this);
+            FrmRubrica frm = new FrmRubrica();
+            frm.StartPosition = FormStartPosition.CenterScreen;
+            frm.ShowDialog(this);
         }
 
         private void tsPrinterUtility_Click(object sender, EventArgs e)

@@ -18,7 +18,7 @@ namespace Copernico.Tests
     /// </summary>
     public class StampaTests
     {
-        static readonly string cartellaPdf = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        static readonly string cartellaPdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
         [Fact]
         public void DueCopieConContatoreStampanoDuePagineNumerateInOrdine()
@@ -30,9 +30,11 @@ namespace Copernico.Tests
             contatore.type = EditorSettings.VariableFieldType.CounterType;
             contatore.preCounterString = "N.";
             contatore.zeroNumber = 2;
-            fronte.addObject(Testo(main, new FieldObject(main, contatore), 60));
+            FieldObject campo = new FieldObject(main, contatore);
+            fronte.addObject(Testo(main, campo, 60));
             BarcodeObject barcode = new BarcodeObject(main, 200, 60);
             barcode.Location = new Point(10, 110);
+            barcode.testo = "12345678";
             fronte.addObject(barcode);
 
             Rispondi<FrmNumeroCopie>(f =>
@@ -40,12 +42,42 @@ namespace Copernico.Tests
                 f.Controls["tb_copie"].Text = "2";
                 ((Button)f.Controls["bt_stampa"]).PerformClick();
             });
-            string[] pagine = Stampa(main);
+            string[] pagine = Stampa(main, "N.001");
 
             Assert.Equal(2, pagine.Length);
             Assert.Contains("N.001", pagine[0]);
             Assert.Contains("N.002", pagine[1]);
             Assert.Contains("Lotto A", pagine[1]);
+            Assert.Equal("N.001", campo.testo);
+        }
+
+        [Fact]
+        public void IlValoreDigitatoNelPromptEntraNelBloccoStampatoEPoiTornaIlSegnaposto()
+        {
+            FrmMain main;
+            Etichetta fronte = NuovaEtichetta(out main);
+            EditorSettings.TipoPrompt = EditorSettings.PromptType.Interactive;
+            TextObject prompt = Testo(main, new TextObject(main, "TEXT001"), 10);
+            prompt.Name = "TEXT001";
+            prompt.PromptSettings.attivo = true;
+            prompt.PromptSettings.testo = "Lotto di produzione";
+            prompt.PromptSettings.alias = "LOTTO";
+            prompt.PromptSettings.lMax = 20;
+            fronte.addObject(prompt);
+
+            Rispondi<FrmMultiPrompt>(f =>
+            {
+                Control casella = f.Controls.Find("tboxValore", true)[0];
+                casella.Focus();
+                casella.Text = "L-4711";
+                ((Button)f.Controls.Find("btOK", true)[0]).PerformClick();
+            });
+            Rispondi<FrmNumeroCopie>(f => ((Button)f.Controls["bt_stampa"]).PerformClick());
+            string[] pagine = Stampa(main, "L-4711");
+
+            Assert.Single(pagine);
+            Assert.Contains("L-4711", pagine[0]);
+            Assert.Equal("TEXT001", prompt.testo);
         }
 
         [Fact]
@@ -100,8 +132,11 @@ namespace Copernico.Tests
             return t;
         }
 
-        /// <summary>Runs the job and returns the text of each page of the PDF it made.</summary>
-        static string[] Stampa(FrmMain main)
+        /// <summary>
+        /// Runs the job and returns the text of each page of the new PDF holding the given text
+        /// (other jobs may print to the same queue meanwhile).
+        /// </summary>
+        static string[] Stampa(FrmMain main, string testo)
         {
             Directory.CreateDirectory(cartellaPdf);
             string[] prima = Directory.GetFiles(cartellaPdf, "*.pdf");
@@ -109,12 +144,15 @@ namespace Copernico.Tests
 
             for (int i = 0; i < 300; i++)
             {
-                string nuovo = Directory.GetFiles(cartellaPdf, "*.pdf").Except(prima).FirstOrDefault();
-                if (nuovo != null && Esegui("pdfinfo", "\"" + nuovo + "\"") != null)
-                    return Esegui("pdftotext", "-layout \"" + nuovo + "\" -").Split('\f').Where(p => p.Trim().Length > 0).ToArray();
+                foreach (string nuovo in Directory.GetFiles(cartellaPdf, "*.pdf").Except(prima))
+                {
+                    string pdf = Esegui("pdftotext", "-layout \"" + nuovo + "\" -");
+                    if (pdf != null && pdf.Contains(testo))
+                        return pdf.Split('\f').Where(p => p.Trim().Length > 0).ToArray();
+                }
                 Thread.Sleep(100);
             }
-            throw new TimeoutException("nessun PDF in " + cartellaPdf);
+            throw new TimeoutException("nessun PDF con " + testo + " in " + cartellaPdf);
         }
 
         static string Esegui(string programma, string argomenti)
