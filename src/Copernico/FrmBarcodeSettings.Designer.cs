@@ -317,7 +317,7 @@ namespace Copernico
             this.MinimumSize = new System.Drawing.Size(575, 446);
             this.Name = "FrmBarcodeSettings";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Settaggi Barcode - Gartevia LP";
+            this.Text = "Settaggi Barcode";
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.panel2.ResumeLayout(false);

@@ -130,7 +130,7 @@ namespace Copernico
             this.Name = "FrmInputRubrica";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Rubrica - Gartevia LP";
+            this.Text = "Rubrica";
             this.ResumeLayout(false);
             this.PerformLayout();
 

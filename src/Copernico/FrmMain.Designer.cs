@@ -61,6 +61,7 @@ namespace Copernico
             this.tsLingue = new System.Windows.Forms.ToolStripMenuItem();
             this.tsSep6 = new System.Windows.Forms.ToolStripSeparator();
             this.tsPrompt = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsPromptCommessa = new System.Windows.Forms.ToolStripMenuItem();
             this.tsDati = new System.Windows.Forms.ToolStripMenuItem();
             this.tsSorgenteDati = new System.Windows.Forms.ToolStripMenuItem();
             this.tsRubrica = new System.Windows.Forms.ToolStripMenuItem();
@@ -297,9 +298,11 @@ namespace Copernico
             this.tsComposizioni,
             this.tsLingue,
             this.tsSep6,
-            this.tsPrompt});
+            this.tsPrompt,
+            this.tsPromptCommessa});
             this.tsEtichetta.Name = "tsEtichetta";
             this.tsEtichetta.Text = "&Etichetta";
+            this.tsEtichetta.DropDownOpening += new System.EventHandler(this.tsEtichetta_DropDownOpening);
             // 
             // tsFormato
             // 
@@ -332,6 +335,13 @@ namespace Copernico
             this.tsPrompt.Name = "tsPrompt";
             this.tsPrompt.Text = "Impostazioni &prompt...";
             this.tsPrompt.Click += new System.EventHandler(this.tsPrompt_Click);
+            // 
+            // tsPromptCommessa
+            // 
+            this.tsPromptCommessa.Image = global::Copernico.Properties.Resources.btn_commessa;
+            this.tsPromptCommessa.Name = "tsPromptCommessa";
+            this.tsPromptCommessa.Text = "Prompt da dati &commessa";
+            this.tsPromptCommessa.Click += new System.EventHandler(this.tsPromptCommessa_Click);
             // 
             // tsDati
             // 
@@ -929,6 +939,7 @@ namespace Copernico
         private System.Windows.Forms.ToolStripMenuItem tsLingue;
         private System.Windows.Forms.ToolStripSeparator tsSep6;
         private System.Windows.Forms.ToolStripMenuItem tsPrompt;
+        private System.Windows.Forms.ToolStripMenuItem tsPromptCommessa;
         private System.Windows.Forms.ToolStripMenuItem tsDati;
         private System.Windows.Forms.ToolStripMenuItem tsSorgenteDati;
         private System.Windows.Forms.ToolStripMenuItem tsRubrica;

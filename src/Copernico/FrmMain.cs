@@ -870,6 +870,21 @@ namespace Copernico
             corrente.AddUndo();
         }
 
+        /// <summary>
+        /// At print, prompts are asked once (Interactive) or read from a grid of job rows
+        /// (DataCollection); the choice is saved with the project.
+        /// </summary>
+        private void tsPromptCommessa_Click(object sender, EventArgs e)
+        {
+            EditorSettings.TipoPrompt = tsPromptCommessa.Checked ? EditorSettings.PromptType.Interactive : EditorSettings.PromptType.DataCollection;
+            Saved = false;
+        }
+
+        private void tsEtichetta_DropDownOpening(object sender, EventArgs e)
+        {
+            tsPromptCommessa.Checked = EditorSettings.TipoPrompt == EditorSettings.PromptType.DataCollection;
+        }
+
         private void tsSorgenteDati_Click(object sender, EventArgs e)
         {
             new FrmSelectSource().ShowDialog(this);

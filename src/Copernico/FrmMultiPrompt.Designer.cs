@@ -88,7 +88,7 @@ namespace Copernico
             this.MinimizeBox = false;
             this.Name = "FrmMultiPrompt";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Campi di stampa - Gartevia LP";
+            this.Text = "Campi di stampa";
             this.ResumeLayout(false);
             this.PerformLayout();
 

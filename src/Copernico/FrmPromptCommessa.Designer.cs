@@ -107,7 +107,7 @@ namespace Copernico
             this.MinimizeBox = false;
             this.Name = "FrmPromptCommessa";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Dati commesse - Gartevia LP";
+            this.Text = "Dati commesse";
             ((System.ComponentModel.ISupportInitialize)(this.dgvCommesse)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

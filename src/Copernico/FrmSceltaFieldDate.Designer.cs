@@ -250,7 +250,7 @@ namespace Copernico
             this.MinimumSize = new System.Drawing.Size(16, 39);
             this.Name = "FrmSceltaFieldDate";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Scelta Tipo Campo - Gartevia LP";
+            this.Text = "Scelta Tipo Campo";
             ((System.ComponentModel.ISupportInitialize)(this.numGG)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numMM)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numAA)).EndInit();
