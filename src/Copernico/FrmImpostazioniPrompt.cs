@@ -157,6 +157,7 @@ namespace Copernico
                     PromptType = EditorSettings.TxtStringType.Date;
 
                 // numLunghezza is bounded to 1 to 32767, so the conversion cannot overflow.
+                Tools.confermaTesto(numLunghezza);
                 LunghezzaMax = Convert.ToInt32(numLunghezza.Value);
                 PromptAlias = tboxAliasName.Text;
             }

@@ -82,6 +82,8 @@ namespace Copernico
         private void btOkCampi_Click(object sender, EventArgs e)
         {
             dati.type = EditorSettings.VariableFieldType.CounterType;
+            Tools.confermaTesto(numCounterField);
+            Tools.confermaTesto(numZeri);
             // The maximum of 99999999 fits in an int, so this conversion cannot overflow.
             dati.counterStartFrom = Convert.ToInt32(numCounterField.Value);
             dati.preCounterString = tbPrefixField.Text;

@@ -114,27 +114,15 @@ namespace Copernico
 
         private void numIncremento_Leave(object sender, EventArgs e)
         {
-            confermaTesto((NumericUpDown)sender);
-        }
-
-        /// <summary>
-        /// Mono's NumericUpDown leaves typed digits out of Value until a spin button is pressed;
-        /// they are taken here as .NET does when the box is left: a number outside the range is
-        /// brought to its nearest end, other text is ignored.
-        /// </summary>
-        private static void confermaTesto(NumericUpDown num)
-        {
-            decimal valore;
-            if (Decimal.TryParse(num.Text, out valore))
-                num.Value = Math.Max(num.Minimum, Math.Min(num.Maximum, valore));
+            Tools.confermaTesto((NumericUpDown)sender);
         }
 
         private void btOkCampi_Click(object sender, EventArgs e)
         {
             // With Enter the box typed in is not left.
-            confermaTesto(numGG);
-            confermaTesto(numMM);
-            confermaTesto(numAA);
+            Tools.confermaTesto(numGG);
+            Tools.confermaTesto(numMM);
+            Tools.confermaTesto(numAA);
             dati.type = EditorSettings.VariableFieldType.DataType;
             dati.useCurrentDate = rbDataCurrent.Checked;
             // The picker value is stored even when the current date is chosen.

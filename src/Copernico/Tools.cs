@@ -165,6 +165,18 @@ namespace Copernico
             return Mm * 0.630 / 16;
         }
 
+        /// <summary>
+        /// Mono's NumericUpDown leaves typed digits out of Value until a spin button is pressed;
+        /// they are taken here as .NET does when the box is left: a number outside the range is
+        /// brought to its nearest end, other text is ignored.
+        /// </summary>
+        public static void confermaTesto(NumericUpDown num)
+        {
+            decimal valore;
+            if (Decimal.TryParse(num.Text, out valore))
+                num.Value = Math.Max(num.Minimum, Math.Min(num.Maximum, valore));
+        }
+
         public static float MMToPX(double Mm, int res = 96)
         {
             // 25.4 mm at the default 96 dpi gives 96 px. 10 mm at 200 dpi gives about 78.74 px.
