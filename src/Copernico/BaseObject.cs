@@ -172,6 +172,14 @@ namespace Copernico
             return lati;
         }
 
+        /// <summary>The canvas's shortcuts (Delete, Ctrl+C/X/V/Z/R/P) also work while an object has the focus.</summary>
+        protected override void OnPreviewKeyDown(PreviewKeyDownEventArgs e)
+        {
+            base.OnPreviewKeyDown(e);
+            if (Parent is Etichetta)
+                ((Etichetta)Parent).Etichetta_PreviewKeyDown(this, e);
+        }
+
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);

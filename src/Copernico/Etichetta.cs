@@ -2690,7 +2690,7 @@ namespace Copernico
                     this.Focus();
             }
 
-            private void Etichetta_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+            internal void Etichetta_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
             {
                 // 46 is the Delete key code.
                 if (e.KeyValue == 46)
