@@ -82,7 +82,7 @@ namespace Barcodes.Barcode
         }
 
         /// <summary>Encodes BarText; throws when the text cannot be encoded in BarType.</summary>
-        public BitMatrix Encode(int width, int height)
+        BitMatrix Encode(int width, int height)
         {
             var options = new EncodingOptions { Width = width, Height = height, Margin = ShowQuietZone ? 10 : 0, PureBarcode = true };
             if (isMatrix) options.Margin = ShowQuietZone ? 1 : 0;

@@ -23,7 +23,7 @@ namespace ThoughtWorks.QRCode.Codec
         public Color QRCodeBackgroundColor { get; set; } = Color.White;
         public Color QRCodeForegroundColor { get; set; } = Color.Black;
         /// <summary>Pixels per module of the returned bitmap.</summary>
-        public int QRCodeScale { get; set; } = 4;
+        const int scale = 4;
 
         const string alphaNumeric = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ $%*+-./:";
 
@@ -42,7 +42,7 @@ namespace ThoughtWorks.QRCode.Codec
                 { EncodeHintType.MARGIN, 0 }
             };
             var matrix = new QRCodeWriter().encode(content, BarcodeFormat.QR_CODE, 0, 0, hints);
-            var bmp = new Bitmap(matrix.Width * QRCodeScale, matrix.Height * QRCodeScale);
+            var bmp = new Bitmap(matrix.Width * scale, matrix.Height * scale);
             using (Graphics g = Graphics.FromImage(bmp))
             using (Brush fore = new SolidBrush(QRCodeForegroundColor))
             {
@@ -50,7 +50,7 @@ namespace ThoughtWorks.QRCode.Codec
                 for (int y = 0; y < matrix.Height; y++)
                     for (int x = 0; x < matrix.Width; x++)
                         if (matrix[x, y])
-                            g.FillRectangle(fore, x * QRCodeScale, y * QRCodeScale, QRCodeScale, QRCodeScale);
+                            g.FillRectangle(fore, x * scale, y * scale, scale, scale);
             }
             return bmp;
         }
