@@ -593,7 +593,7 @@ namespace Copernico
                                 frmRubrica.StartPosition = FormStartPosition.CenterScreen;
                                 if (frmRubrica.ShowDialog() == DialogResult.OK)
                                 {
-                                    if (this.Name.StartsWith("@"))
+                                    if (ad.Name.StartsWith("@"))
                                     {
                                         ad.Name = ad.Name.Substring(1, ad.Name.Length - 1);
                                     }
