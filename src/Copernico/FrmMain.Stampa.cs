@@ -30,21 +30,8 @@ namespace Copernico
         /// </summary>
         public void tsStampa_Click(object sender, EventArgs e)
         {
-            Etichetta fronte = null;
-            Etichetta retro = null;
-            List<Etichetta> etichette = new List<Etichetta>();
-            cercaEtichette(this, etichette);
-            foreach (Etichetta et in etichette)
-            {
-                if (et.facciata == EditorSettings.SheetFace.Retro)
-                    retro = et;
-                else
-                    fronte = et;
-            }
-            if (!EditorSettings.FronteRetro)
-                retro = null;
-            if (fronte == null)
-                return;
+            Etichetta fronte = etichettaFronte;
+            Etichetta retro = EditorSettings.FronteRetro ? etichettaRetro : null;
 
             #region prompt
             List<DataRow> righe = new List<DataRow>() { null };
@@ -79,6 +66,7 @@ namespace Copernico
             {
                 // Le copie di ogni indirizzo vengono dalla rubrica di stampa
                 FrmInputPrintRubrica frmRubrica = new FrmInputPrintRubrica();
+                EditorSettings.IndirizziDaStampare.Clear();
                 frmRubrica.ShowDialog();
                 if (EditorSettings.IndirizziDaStampare.Count == 0)
                     return;
@@ -125,6 +113,13 @@ namespace Copernico
             #endregion
 
             #region invio alla stampante
+            // Le etichette si compongono alla loro misura reale: zoom 100 durante la stampa.
+            int zoom = EditorSettings.ZoomFactor;
+            if (zoom != 100)
+            {
+                EditorSettings.ZoomFactor = 100;
+                impostaZoom();
+            }
             PrintDocument documento = creaDocumento();
             documento.DocumentName = System.IO.Path.GetFileNameWithoutExtension(EditorSettings.projectFileName);
             int prossima = 0;
@@ -162,19 +157,13 @@ namespace Copernico
                     stampata.Dispose();
                 ripristinaSegnaposto(fronte, indirizziFronte);
                 ripristinaSegnaposto(retro, indirizziRetro);
+                if (zoom != 100)
+                {
+                    EditorSettings.ZoomFactor = zoom;
+                    impostaZoom();
+                }
             }
             #endregion
-        }
-
-        private static void cercaEtichette(Control padre, List<Etichetta> trovate)
-        {
-            foreach (Control c in padre.Controls)
-            {
-                if (c is Etichetta)
-                    trovate.Add((Etichetta)c);
-                else
-                    cercaEtichette(c, trovate);
-            }
         }
 
         private static List<TextObject> oggettiIndirizzo(Etichetta etichetta)

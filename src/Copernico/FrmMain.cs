@@ -778,7 +778,7 @@ namespace Copernico
         private void tsModello_Click(object sender, EventArgs e)
         {
             if (chiediSalvataggio())
-                nuovoDaModello((int)((ToolStripItem)sender).Tag, true);
+                nuovoDaModello((int)((ToolStripItem)sender).Tag, false);
         }
 
         private void tsApri_Click(object sender, EventArgs e)

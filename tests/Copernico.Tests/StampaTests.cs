@@ -116,10 +116,8 @@ namespace Copernico.Tests
             EditorSettings.FronteRetro = false;
             EditorSettings.TipoFronteRetro = EditorSettings.RearFrontType.CAB;
             main = new FrmMain();
-            Etichetta fronte = new Etichetta(main);
-            fronte.facciata = EditorSettings.SheetFace.Fronte;
+            Etichetta fronte = main.corrente;
             fronte.Size = new Size(472, 315);
-            main.Controls.Add(fronte);
             return fronte;
         }
 
