@@ -69,6 +69,9 @@ namespace Copernico
 
         private void btOk_Click(object sender, EventArgs e)
         {
+            foreach (Control c in Controls)
+                if (c is NumericUpDown)
+                    Tools.confermaTesto((NumericUpDown)c);
             aggiornaAnteprima();
             _ps.MetricScale = previewer.ScalaMetrica;
             _ps.totalWidth = previewer.Larghezza;
