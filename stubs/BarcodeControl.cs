@@ -97,6 +97,18 @@ namespace Barcodes.Barcode
         {
             if (bounds.Width <= 0 || bounds.Height <= 0) return;
             GraphicsState state = g.Save();
+            try
+            {
+                drawRotated(g, bounds);
+            }
+            finally
+            {
+                g.Restore(state);
+            }
+        }
+
+        void drawRotated(Graphics g, Rectangle bounds)
+        {
             if (BarAlign == BarAlignment.Vertical)
             {
                 g.TranslateTransform(bounds.X, bounds.Bottom);
@@ -120,19 +132,21 @@ namespace Barcodes.Barcode
                 using (Brush brush = new SolidBrush(TextColor))
                 using (StringFormat sf = new StringFormat())
                 {
-                    sf.Alignment = TextAlign == TextAlignment.Left ? StringAlignment.Near : TextAlign == TextAlignment.Right ? StringAlignment.Far : StringAlignment.Center;
                     string text = HumanText;
                     if (TxtFullIndents && text.Length > 1)
                     {
+                        sf.Alignment = StringAlignment.Center;
                         float step = area.Width / text.Length;
                         for (int i = 0; i < text.Length; i++)
-                            g.DrawString(text[i].ToString(), Font, brush, new RectangleF(area.X + i * step, area.Y, step, area.Height), new StringFormat { Alignment = StringAlignment.Center });
+                            g.DrawString(text[i].ToString(), Font, brush, new RectangleF(area.X + i * step, area.Y, step, area.Height), sf);
                     }
                     else
+                    {
+                        sf.Alignment = TextAlign == TextAlignment.Left ? StringAlignment.Near : TextAlign == TextAlignment.Right ? StringAlignment.Far : StringAlignment.Center;
                         g.DrawString(text, Font, brush, area, sf);
+                    }
                 }
             }
-            g.Restore(state);
         }
     }
 }
