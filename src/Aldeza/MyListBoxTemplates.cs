@@ -7,8 +7,8 @@ using System.Drawing.Drawing2D;
 namespace Aldeza
 {
     /// <summary>
-    /// Owner-drawn list of templates: each row shows the same icon at the left and the item's text
-    /// in white on the custom background.
+    /// Owner-drawn list of templates: each row shows the same icon at the left and the item's text,
+    /// in the list's colour or, selected, in the highlight text colour on the custom background.
     /// </summary>
     public class MyListBoxTemplates : ListBox
     {
@@ -56,7 +56,7 @@ namespace Aldeza
                 // In the designer there are no real items to read, so a fixed caption is drawn
                 // instead.
                 string text = this.DesignMode ? "MyListBox" : this.Items[e.Index].ToString();
-                TextRenderer.DrawText(e.Graphics, text, e.Font, bounds, ColorTranslator.FromHtml("#FFFFFF"), TextFormatFlags.VerticalCenter);
+                TextRenderer.DrawText(e.Graphics, text, e.Font, bounds, e.ForeColor, TextFormatFlags.VerticalCenter);
                 e.DrawFocusRectangle();
                 
             }
