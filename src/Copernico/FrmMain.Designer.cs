@@ -62,6 +62,42 @@ namespace Copernico
             this.tsSep6 = new System.Windows.Forms.ToolStripSeparator();
             this.tsPrompt = new System.Windows.Forms.ToolStripMenuItem();
             this.tsPromptCommessa = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsFormatoOggetti = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsCarattere = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsAllineamentoOrizzontale = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsAllineaSinistra = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsAllineaCentro = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsAllineaDestra = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsAllineaGiustificato = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsAllineamentoVerticale = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsAllineaAlto = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsAllineaMezzo = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsAllineaBasso = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsInterlinea = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsInterlineaSingola = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsInterlinea15 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsInterlineaDoppia = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSepFormato = new System.Windows.Forms.ToolStripSeparator();
+            this.tsSpessore = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSpessore1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSpessore2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSpessore3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSpessore4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSpessore5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSpessore8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsStileLinea = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsStileContinua = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsStilePunto = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsStileTratto = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsStileTrattoPunto = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsStileTrattoPuntoPunto = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsStileTrattoLungo = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsStilePuntoTrattoTratto = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsStilePuntoPuntoTrattoTratto = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsRiempimento = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsRiempimentoNessuno = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsRiempimentoPieno = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsRiempimentoSfumato = new System.Windows.Forms.ToolStripMenuItem();
             this.tsDati = new System.Windows.Forms.ToolStripMenuItem();
             this.tsSorgenteDati = new System.Windows.Forms.ToolStripMenuItem();
             this.tsRubrica = new System.Windows.Forms.ToolStripMenuItem();
@@ -129,6 +165,7 @@ namespace Copernico
             this.tsFile,
             this.tsModifica,
             this.tsEtichetta,
+            this.tsFormatoOggetti,
             this.tsDati,
             this.tsVisualizza,
             this.tsImpostazioni});
@@ -342,6 +379,279 @@ namespace Copernico
             this.tsPromptCommessa.Name = "tsPromptCommessa";
             this.tsPromptCommessa.Text = "Prompt da dati &commessa";
             this.tsPromptCommessa.Click += new System.EventHandler(this.tsPromptCommessa_Click);
+            // 
+            // tsFormatoOggetti
+            // 
+            this.tsFormatoOggetti.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsCarattere,
+            this.tsAllineamentoOrizzontale,
+            this.tsAllineamentoVerticale,
+            this.tsInterlinea,
+            this.tsSepFormato,
+            this.tsSpessore,
+            this.tsStileLinea,
+            this.tsRiempimento});
+            this.tsFormatoOggetti.Name = "tsFormatoOggetti";
+            this.tsFormatoOggetti.Text = "F&ormato";
+            this.tsFormatoOggetti.DropDownOpening += new System.EventHandler(this.tsFormatoOggetti_DropDownOpening);
+            // 
+            // tsCarattere
+            // 
+            this.tsCarattere.Name = "tsCarattere";
+            this.tsCarattere.Text = "&Carattere...";
+            this.tsCarattere.Click += new System.EventHandler(this.tsCarattere_Click);
+            // 
+            // tsAllineamentoOrizzontale
+            // 
+            this.tsAllineamentoOrizzontale.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsAllineaSinistra,
+            this.tsAllineaCentro,
+            this.tsAllineaDestra,
+            this.tsAllineaGiustificato});
+            this.tsAllineamentoOrizzontale.Name = "tsAllineamentoOrizzontale";
+            this.tsAllineamentoOrizzontale.Text = "Allineamento &orizzontale";
+            // 
+            // tsAllineaSinistra
+            // 
+            this.tsAllineaSinistra.Name = "tsAllineaSinistra";
+            this.tsAllineaSinistra.Tag = Copernico.EditorSettings.TextHorizontalAlignments.LEFT;
+            this.tsAllineaSinistra.Text = "A &sinistra";
+            this.tsAllineaSinistra.Click += new System.EventHandler(this.tsAllineamentoOrizzontale_Click);
+            // 
+            // tsAllineaCentro
+            // 
+            this.tsAllineaCentro.Name = "tsAllineaCentro";
+            this.tsAllineaCentro.Tag = Copernico.EditorSettings.TextHorizontalAlignments.CENTER;
+            this.tsAllineaCentro.Text = "Al &centro";
+            this.tsAllineaCentro.Click += new System.EventHandler(this.tsAllineamentoOrizzontale_Click);
+            // 
+            // tsAllineaDestra
+            // 
+            this.tsAllineaDestra.Name = "tsAllineaDestra";
+            this.tsAllineaDestra.Tag = Copernico.EditorSettings.TextHorizontalAlignments.RIGHT;
+            this.tsAllineaDestra.Text = "A &destra";
+            this.tsAllineaDestra.Click += new System.EventHandler(this.tsAllineamentoOrizzontale_Click);
+            // 
+            // tsAllineaGiustificato
+            // 
+            this.tsAllineaGiustificato.Name = "tsAllineaGiustificato";
+            this.tsAllineaGiustificato.Tag = Copernico.EditorSettings.TextHorizontalAlignments.JUSTIFY;
+            this.tsAllineaGiustificato.Text = "&Giustificato";
+            this.tsAllineaGiustificato.Click += new System.EventHandler(this.tsAllineamentoOrizzontale_Click);
+            // 
+            // tsAllineamentoVerticale
+            // 
+            this.tsAllineamentoVerticale.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsAllineaAlto,
+            this.tsAllineaMezzo,
+            this.tsAllineaBasso});
+            this.tsAllineamentoVerticale.Name = "tsAllineamentoVerticale";
+            this.tsAllineamentoVerticale.Text = "Allineamento &verticale";
+            // 
+            // tsAllineaAlto
+            // 
+            this.tsAllineaAlto.Name = "tsAllineaAlto";
+            this.tsAllineaAlto.Tag = Copernico.EditorSettings.TextVerticalAlignments.TOP;
+            this.tsAllineaAlto.Text = "In &alto";
+            this.tsAllineaAlto.Click += new System.EventHandler(this.tsAllineamentoVerticale_Click);
+            // 
+            // tsAllineaMezzo
+            // 
+            this.tsAllineaMezzo.Name = "tsAllineaMezzo";
+            this.tsAllineaMezzo.Tag = Copernico.EditorSettings.TextVerticalAlignments.MIDDLE;
+            this.tsAllineaMezzo.Text = "Al &centro";
+            this.tsAllineaMezzo.Click += new System.EventHandler(this.tsAllineamentoVerticale_Click);
+            // 
+            // tsAllineaBasso
+            // 
+            this.tsAllineaBasso.Name = "tsAllineaBasso";
+            this.tsAllineaBasso.Tag = Copernico.EditorSettings.TextVerticalAlignments.BOTTOM;
+            this.tsAllineaBasso.Text = "In &basso";
+            this.tsAllineaBasso.Click += new System.EventHandler(this.tsAllineamentoVerticale_Click);
+            // 
+            // tsInterlinea
+            // 
+            this.tsInterlinea.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsInterlineaSingola,
+            this.tsInterlinea15,
+            this.tsInterlineaDoppia});
+            this.tsInterlinea.Name = "tsInterlinea";
+            this.tsInterlinea.Text = "&Interlinea";
+            // 
+            // tsInterlineaSingola
+            // 
+            this.tsInterlineaSingola.Name = "tsInterlineaSingola";
+            this.tsInterlineaSingola.Tag = 1D;
+            this.tsInterlineaSingola.Text = "&Singola";
+            this.tsInterlineaSingola.Click += new System.EventHandler(this.tsInterlinea_Click);
+            // 
+            // tsInterlinea15
+            // 
+            this.tsInterlinea15.Name = "tsInterlinea15";
+            this.tsInterlinea15.Tag = 1.5D;
+            this.tsInterlinea15.Text = "&1,5 righe";
+            this.tsInterlinea15.Click += new System.EventHandler(this.tsInterlinea_Click);
+            // 
+            // tsInterlineaDoppia
+            // 
+            this.tsInterlineaDoppia.Name = "tsInterlineaDoppia";
+            this.tsInterlineaDoppia.Tag = 2D;
+            this.tsInterlineaDoppia.Text = "&Doppia";
+            this.tsInterlineaDoppia.Click += new System.EventHandler(this.tsInterlinea_Click);
+            // 
+            // tsSpessore
+            // 
+            this.tsSpessore.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsSpessore1,
+            this.tsSpessore2,
+            this.tsSpessore3,
+            this.tsSpessore4,
+            this.tsSpessore5,
+            this.tsSpessore8});
+            this.tsSpessore.Name = "tsSpessore";
+            this.tsSpessore.Text = "&Spessore tratto";
+            // 
+            // tsSpessore1
+            // 
+            this.tsSpessore1.Name = "tsSpessore1";
+            this.tsSpessore1.Tag = 1;
+            this.tsSpessore1.Text = "&1 px";
+            this.tsSpessore1.Click += new System.EventHandler(this.tsSpessore_Click);
+            // 
+            // tsSpessore2
+            // 
+            this.tsSpessore2.Name = "tsSpessore2";
+            this.tsSpessore2.Tag = 2;
+            this.tsSpessore2.Text = "&2 px";
+            this.tsSpessore2.Click += new System.EventHandler(this.tsSpessore_Click);
+            // 
+            // tsSpessore3
+            // 
+            this.tsSpessore3.Name = "tsSpessore3";
+            this.tsSpessore3.Tag = 3;
+            this.tsSpessore3.Text = "&3 px";
+            this.tsSpessore3.Click += new System.EventHandler(this.tsSpessore_Click);
+            // 
+            // tsSpessore4
+            // 
+            this.tsSpessore4.Name = "tsSpessore4";
+            this.tsSpessore4.Tag = 4;
+            this.tsSpessore4.Text = "&4 px";
+            this.tsSpessore4.Click += new System.EventHandler(this.tsSpessore_Click);
+            // 
+            // tsSpessore5
+            // 
+            this.tsSpessore5.Name = "tsSpessore5";
+            this.tsSpessore5.Tag = 5;
+            this.tsSpessore5.Text = "&5 px";
+            this.tsSpessore5.Click += new System.EventHandler(this.tsSpessore_Click);
+            // 
+            // tsSpessore8
+            // 
+            this.tsSpessore8.Name = "tsSpessore8";
+            this.tsSpessore8.Tag = 8;
+            this.tsSpessore8.Text = "&8 px";
+            this.tsSpessore8.Click += new System.EventHandler(this.tsSpessore_Click);
+            // 
+            // tsStileLinea
+            // 
+            this.tsStileLinea.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsStileContinua,
+            this.tsStilePunto,
+            this.tsStileTratto,
+            this.tsStileTrattoPunto,
+            this.tsStileTrattoPuntoPunto,
+            this.tsStileTrattoLungo,
+            this.tsStilePuntoTrattoTratto,
+            this.tsStilePuntoPuntoTrattoTratto});
+            this.tsStileLinea.Name = "tsStileLinea";
+            this.tsStileLinea.Text = "Stile &linea";
+            // 
+            // tsStileContinua
+            // 
+            this.tsStileContinua.Name = "tsStileContinua";
+            this.tsStileContinua.Tag = Copernico.EditorSettings.linestyles.solid;
+            this.tsStileContinua.Text = "&Continua";
+            this.tsStileContinua.Click += new System.EventHandler(this.tsStileLinea_Click);
+            // 
+            // tsStilePunto
+            // 
+            this.tsStilePunto.Name = "tsStilePunto";
+            this.tsStilePunto.Tag = Copernico.EditorSettings.linestyles.point;
+            this.tsStilePunto.Text = "&Punteggiata";
+            this.tsStilePunto.Click += new System.EventHandler(this.tsStileLinea_Click);
+            // 
+            // tsStileTratto
+            // 
+            this.tsStileTratto.Name = "tsStileTratto";
+            this.tsStileTratto.Tag = Copernico.EditorSettings.linestyles.line;
+            this.tsStileTratto.Text = "&Tratteggiata";
+            this.tsStileTratto.Click += new System.EventHandler(this.tsStileLinea_Click);
+            // 
+            // tsStileTrattoPunto
+            // 
+            this.tsStileTrattoPunto.Name = "tsStileTrattoPunto";
+            this.tsStileTrattoPunto.Tag = Copernico.EditorSettings.linestyles.pointline;
+            this.tsStileTrattoPunto.Text = "Tratto &punto";
+            this.tsStileTrattoPunto.Click += new System.EventHandler(this.tsStileLinea_Click);
+            // 
+            // tsStileTrattoPuntoPunto
+            // 
+            this.tsStileTrattoPuntoPunto.Name = "tsStileTrattoPuntoPunto";
+            this.tsStileTrattoPuntoPunto.Tag = Copernico.EditorSettings.linestyles.pointpointline;
+            this.tsStileTrattoPuntoPunto.Text = "Tratto punto p&unto";
+            this.tsStileTrattoPuntoPunto.Click += new System.EventHandler(this.tsStileLinea_Click);
+            // 
+            // tsStileTrattoLungo
+            // 
+            this.tsStileTrattoLungo.Name = "tsStileTrattoLungo";
+            this.tsStileTrattoLungo.Tag = Copernico.EditorSettings.linestyles.lineline;
+            this.tsStileTrattoLungo.Text = "Tratto &lungo";
+            this.tsStileTrattoLungo.Click += new System.EventHandler(this.tsStileLinea_Click);
+            // 
+            // tsStilePuntoTrattoTratto
+            // 
+            this.tsStilePuntoTrattoTratto.Name = "tsStilePuntoTrattoTratto";
+            this.tsStilePuntoTrattoTratto.Tag = Copernico.EditorSettings.linestyles.pointlineline;
+            this.tsStilePuntoTrattoTratto.Text = "Punto tratto t&ratto";
+            this.tsStilePuntoTrattoTratto.Click += new System.EventHandler(this.tsStileLinea_Click);
+            // 
+            // tsStilePuntoPuntoTrattoTratto
+            // 
+            this.tsStilePuntoPuntoTrattoTratto.Name = "tsStilePuntoPuntoTrattoTratto";
+            this.tsStilePuntoPuntoTrattoTratto.Tag = Copernico.EditorSettings.linestyles.pointpointlineline;
+            this.tsStilePuntoPuntoTrattoTratto.Text = "Punto punto tratto tr&atto";
+            this.tsStilePuntoPuntoTrattoTratto.Click += new System.EventHandler(this.tsStileLinea_Click);
+            // 
+            // tsRiempimento
+            // 
+            this.tsRiempimento.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsRiempimentoNessuno,
+            this.tsRiempimentoPieno,
+            this.tsRiempimentoSfumato});
+            this.tsRiempimento.Name = "tsRiempimento";
+            this.tsRiempimento.Text = "&Riempimento";
+            // 
+            // tsRiempimentoNessuno
+            // 
+            this.tsRiempimentoNessuno.Name = "tsRiempimentoNessuno";
+            this.tsRiempimentoNessuno.Tag = Copernico.EditorSettings.Fillmode.NONE;
+            this.tsRiempimentoNessuno.Text = "&Nessuno";
+            this.tsRiempimentoNessuno.Click += new System.EventHandler(this.tsRiempimento_Click);
+            // 
+            // tsRiempimentoPieno
+            // 
+            this.tsRiempimentoPieno.Name = "tsRiempimentoPieno";
+            this.tsRiempimentoPieno.Tag = Copernico.EditorSettings.Fillmode.SOLID;
+            this.tsRiempimentoPieno.Text = "&Pieno";
+            this.tsRiempimentoPieno.Click += new System.EventHandler(this.tsRiempimento_Click);
+            // 
+            // tsRiempimentoSfumato
+            // 
+            this.tsRiempimentoSfumato.Name = "tsRiempimentoSfumato";
+            this.tsRiempimentoSfumato.Tag = Copernico.EditorSettings.Fillmode.GRADIENT;
+            this.tsRiempimentoSfumato.Text = "&Sfumato";
+            this.tsRiempimentoSfumato.Click += new System.EventHandler(this.tsRiempimento_Click);
             // 
             // tsDati
             // 
@@ -940,6 +1250,42 @@ namespace Copernico
         private System.Windows.Forms.ToolStripSeparator tsSep6;
         private System.Windows.Forms.ToolStripMenuItem tsPrompt;
         private System.Windows.Forms.ToolStripMenuItem tsPromptCommessa;
+        private System.Windows.Forms.ToolStripMenuItem tsFormatoOggetti;
+        private System.Windows.Forms.ToolStripMenuItem tsCarattere;
+        private System.Windows.Forms.ToolStripMenuItem tsAllineamentoOrizzontale;
+        private System.Windows.Forms.ToolStripMenuItem tsAllineaSinistra;
+        private System.Windows.Forms.ToolStripMenuItem tsAllineaCentro;
+        private System.Windows.Forms.ToolStripMenuItem tsAllineaDestra;
+        private System.Windows.Forms.ToolStripMenuItem tsAllineaGiustificato;
+        private System.Windows.Forms.ToolStripMenuItem tsAllineamentoVerticale;
+        private System.Windows.Forms.ToolStripMenuItem tsAllineaAlto;
+        private System.Windows.Forms.ToolStripMenuItem tsAllineaMezzo;
+        private System.Windows.Forms.ToolStripMenuItem tsAllineaBasso;
+        private System.Windows.Forms.ToolStripMenuItem tsInterlinea;
+        private System.Windows.Forms.ToolStripMenuItem tsInterlineaSingola;
+        private System.Windows.Forms.ToolStripMenuItem tsInterlinea15;
+        private System.Windows.Forms.ToolStripMenuItem tsInterlineaDoppia;
+        private System.Windows.Forms.ToolStripSeparator tsSepFormato;
+        private System.Windows.Forms.ToolStripMenuItem tsSpessore;
+        private System.Windows.Forms.ToolStripMenuItem tsSpessore1;
+        private System.Windows.Forms.ToolStripMenuItem tsSpessore2;
+        private System.Windows.Forms.ToolStripMenuItem tsSpessore3;
+        private System.Windows.Forms.ToolStripMenuItem tsSpessore4;
+        private System.Windows.Forms.ToolStripMenuItem tsSpessore5;
+        private System.Windows.Forms.ToolStripMenuItem tsSpessore8;
+        private System.Windows.Forms.ToolStripMenuItem tsStileLinea;
+        private System.Windows.Forms.ToolStripMenuItem tsStileContinua;
+        private System.Windows.Forms.ToolStripMenuItem tsStilePunto;
+        private System.Windows.Forms.ToolStripMenuItem tsStileTratto;
+        private System.Windows.Forms.ToolStripMenuItem tsStileTrattoPunto;
+        private System.Windows.Forms.ToolStripMenuItem tsStileTrattoPuntoPunto;
+        private System.Windows.Forms.ToolStripMenuItem tsStileTrattoLungo;
+        private System.Windows.Forms.ToolStripMenuItem tsStilePuntoTrattoTratto;
+        private System.Windows.Forms.ToolStripMenuItem tsStilePuntoPuntoTrattoTratto;
+        private System.Windows.Forms.ToolStripMenuItem tsRiempimento;
+        private System.Windows.Forms.ToolStripMenuItem tsRiempimentoNessuno;
+        private System.Windows.Forms.ToolStripMenuItem tsRiempimentoPieno;
+        private System.Windows.Forms.ToolStripMenuItem tsRiempimentoSfumato;
         private System.Windows.Forms.ToolStripMenuItem tsDati;
         private System.Windows.Forms.ToolStripMenuItem tsSorgenteDati;
         private System.Windows.Forms.ToolStripMenuItem tsRubrica;

@@ -288,6 +288,12 @@ namespace Copernico
                     go.sfondo = EditorSettings.BackColor;
                 if (prop == EditorSettings.GraphicsProperties.font || prop == EditorSettings.GraphicsProperties.all)
                     go.fontTesto = EditorSettings.SelectedFont;
+                if (prop == EditorSettings.GraphicsProperties.tichness || prop == EditorSettings.GraphicsProperties.all)
+                    go.penthicness = EditorSettings.PenWidth;
+                if (prop == EditorSettings.GraphicsProperties.style || prop == EditorSettings.GraphicsProperties.all)
+                    go.style = EditorSettings.linestyle;
+                if (prop == EditorSettings.GraphicsProperties.filled || prop == EditorSettings.GraphicsProperties.all)
+                    go.filled = EditorSettings.Filled;
                 go.redraw();
             }
             if (lista.Length > 0)
@@ -307,10 +313,90 @@ namespace Copernico
                     t.fontTesto = EditorSettings.SelectedFont;
                 if (prop == EditorSettings.TextProperties.interline || prop == EditorSettings.TextProperties.all)
                     t.interlinea = interlinea;
+                if (prop == EditorSettings.TextProperties.halign || prop == EditorSettings.TextProperties.all)
+                    t.HorizontalAlign = EditorSettings.HorizAling;
+                if (prop == EditorSettings.TextProperties.valign || prop == EditorSettings.TextProperties.all)
+                    t.VerticalAlign = EditorSettings.VertAlign;
                 t.redraw();
             }
             if (lista.Length > 0)
                 corrente.AddUndo();
+        }
+
+        #endregion
+
+        #region Formato
+
+        /// <summary>
+        /// Each format command sets the EditorSettings value that new objects take and applies it
+        /// to the selected texts or shapes (one undo step).
+        /// </summary>
+        private void tsCarattere_Click(object sender, EventArgs e)
+        {
+            using (FontDialog dlg = new FontDialog())
+            {
+                dlg.Font = EditorSettings.SelectedFont;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                EditorSettings.SelectedFont = dlg.Font;
+            }
+            updateTextObjects(EditorSettings.TextProperties.font, "", 1d, false);
+        }
+
+        private void tsAllineamentoOrizzontale_Click(object sender, EventArgs e)
+        {
+            EditorSettings.HorizAling = (EditorSettings.TextHorizontalAlignments)((ToolStripItem)sender).Tag;
+            updateTextObjects(EditorSettings.TextProperties.halign, "", 1d, false);
+        }
+
+        private void tsAllineamentoVerticale_Click(object sender, EventArgs e)
+        {
+            EditorSettings.VertAlign = (EditorSettings.TextVerticalAlignments)((ToolStripItem)sender).Tag;
+            updateTextObjects(EditorSettings.TextProperties.valign, "", 1d, false);
+        }
+
+        /// <summary>
+        /// Line spacing has no EditorSettings value: it goes to the selected texts only.
+        /// </summary>
+        private void tsInterlinea_Click(object sender, EventArgs e)
+        {
+            updateTextObjects(EditorSettings.TextProperties.interline, "", (double)((ToolStripItem)sender).Tag, false);
+        }
+
+        private void tsSpessore_Click(object sender, EventArgs e)
+        {
+            EditorSettings.PenWidth = (int)((ToolStripItem)sender).Tag;
+            updateObjects(EditorSettings.GraphicsProperties.tichness);
+        }
+
+        private void tsStileLinea_Click(object sender, EventArgs e)
+        {
+            EditorSettings.linestyle = (EditorSettings.linestyles)((ToolStripItem)sender).Tag;
+            updateObjects(EditorSettings.GraphicsProperties.style);
+        }
+
+        private void tsRiempimento_Click(object sender, EventArgs e)
+        {
+            EditorSettings.Filled = (EditorSettings.Fillmode)((ToolStripItem)sender).Tag;
+            updateObjects(EditorSettings.GraphicsProperties.filled);
+        }
+
+        /// <summary>
+        /// Ticks the values that new objects take.
+        /// </summary>
+        private void tsFormatoOggetti_DropDownOpening(object sender, EventArgs e)
+        {
+            spunta(tsAllineamentoOrizzontale, EditorSettings.HorizAling);
+            spunta(tsAllineamentoVerticale, EditorSettings.VertAlign);
+            spunta(tsSpessore, EditorSettings.PenWidth);
+            spunta(tsStileLinea, EditorSettings.linestyle);
+            spunta(tsRiempimento, EditorSettings.Filled);
+        }
+
+        static void spunta(ToolStripMenuItem menu, object valore)
+        {
+            foreach (ToolStripMenuItem voce in menu.DropDownItems)
+                voce.Checked = valore.Equals(voce.Tag);
         }
 
         #endregion

@@ -132,7 +132,7 @@ namespace Copernico
                 pnlPen.BackColor = CurrentForeColor;
                 _main.SetColori(pnlPen.BackColor, EditorSettings.BackColor);
                 // With nothing selected, the pick simply becomes the editor's default colour.
-                if (_main.getSelectedGraphicsList().Length == 0)
+                if (_main.getSelectedGraphicsList().Length == 0 && _main.corrente.getSelectedTextList().Length == 0)
                     EditorSettings.ForeColor = pnlPen.BackColor;
                 else
                 {
@@ -160,7 +160,7 @@ namespace Copernico
                 CurrentBackColor = pnlCurrent.BackColor;
                 pnlBack.BackColor = CurrentBackColor;
                 _main.SetColori(EditorSettings.ForeColor, pnlBack.BackColor);
-                if (_main.getSelectedGraphicsList().Length == 0)
+                if (_main.getSelectedGraphicsList().Length == 0 && _main.corrente.getSelectedTextList().Length == 0)
                     EditorSettings.BackColor = pnlBack.BackColor;
 
                 else
