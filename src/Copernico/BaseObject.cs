@@ -280,6 +280,11 @@ namespace Copernico
             base.OnMouseDoubleClick(e);
             if (Locked || Parent == null || Parent.Parent == null || !(this is GraphicsObject || (this is TextObject && ((TextObject)this).editable)))
                 return;
+            if (this is QRcodeObject)
+            {
+                _main.modificaQRcode((QRcodeObject)this);
+                return;
+            }
             AdvancedTextBox editor = new AdvancedTextBox(this);
             editor.Location = new Point(Parent.Left + Left + 6, Parent.Top + Top + 6);
             editor.Size = new Size(Math.Max(editor.Width, Width - 13), Math.Max(editor.Height, Height - 13));

@@ -205,7 +205,8 @@ namespace Copernico
                 tuttoMaiuscolo = this.tuttoMaiuscolo, Multilanguage = this.Multilanguage, tipoTextSimbolo = this.tipoTextSimbolo, PromptSettings = this.PromptSettings,
                 percentuale = this.percentuale, HardFontName = this.HardFontName, mustSobstituteFont = this.mustSobstituteFont, zoom = this.zoom,
                 ObjDimension = this.ObjDimension, TipoTesto = this.TipoTesto, ContinuitaTesto = this.ContinuitaTesto, refTextObject = this.refTextObject,
-                linkedObject = this.linkedObject, LinkPosition = this.LinkPosition, mustLink = this.mustLink, Rotazione = this.Rotazione, Stretched = this.Stretched };
+                linkedObject = this.linkedObject, LinkPosition = this.LinkPosition, mustLink = this.mustLink, Rotazione = this.Rotazione, Stretched = this.Stretched,
+                Locked = this.Locked, group = this.group };
         }
         #endregion
         #region Gestione Bean
@@ -428,7 +429,7 @@ namespace Copernico
          */
             return new SimbolObject(_main,(Image)image.Clone(),this.testo,this.Tag.ToString(),this.TipoSimbolo) { Width = this.Width,Height = this.Height,Name=this.Name,
                 Resolution=this.Resolution,Location=new Point(this.Location.X,this.Location.Y),Rotazione=this.Rotazione,baseWidth=this.baseWidth,baseHeight=this.baseHeight,
-            priority=this.priority,zoom=this.zoom,ObjDimension=this.ObjDimension};
+            priority=this.priority,zoom=this.zoom,ObjDimension=this.ObjDimension,Locked=this.Locked,group=this.group};
         }
         //---[REGION No.1]
         //DEFINITION# Implementazione della gestione dei bean di questo oggetto.

@@ -1782,13 +1782,16 @@ namespace Copernico
                 return ret;
             }
             /// <summary>
-            /// Moves every object one step back in z-order.
+            /// Moves every selected object one step back in z-order, the rearmost first.
             /// </summary>
             public void shiftZIndex()
             {
-                foreach (BaseObject bo in oggetti)
+                foreach (BaseObject bo in getSelectedList().OrderByDescending(o => Controls.GetChildIndex(o)))
                 {
-                    bo.Parent.Controls.SetChildIndex(bo, bo.Parent.Controls.GetChildIndex(bo) + 1);
+                    // The selected objects keep their own order.
+                    int i = Controls.GetChildIndex(bo);
+                    if (i + 1 < Controls.Count && !((BaseObject)Controls[i + 1]).isSelected())
+                        bo.Parent.Controls.SetChildIndex(bo, i + 1);
 
                 }
             }
@@ -2750,13 +2753,13 @@ namespace Copernico
                 return ret.ToArray();
             }
             /// <summary>
-            /// Snapshot used by the undo stack: a clone of every BaseObject child, in Controls
-            /// order, which is front to back.
+            /// Snapshot used by the undo stack: a clone of every BaseObject child, back to front,
+            /// the order in which the restore brings each one to the front.
             /// </summary>
             public List<BaseObject> getListCopy()
             {
                 List<BaseObject> ret = new List<BaseObject>();
-                foreach (Control bo in Controls)
+                foreach (Control bo in Controls.Cast<Control>().Reverse())
                 {
                     if(bo is BaseObject)
                     {

@@ -62,6 +62,19 @@ namespace Copernico
             this.tsSep6 = new System.Windows.Forms.ToolStripSeparator();
             this.tsPrompt = new System.Windows.Forms.ToolStripMenuItem();
             this.tsPromptCommessa = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsDisponi = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsRuota = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSepD1 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsPrimoPiano = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsIndietro = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSepD2 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsBlocca = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSblocca = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSepD3 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsRaggruppa = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSepara = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsSepD4 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsTrasforma = new System.Windows.Forms.ToolStripMenuItem();
             this.tsDati = new System.Windows.Forms.ToolStripMenuItem();
             this.tsSorgenteDati = new System.Windows.Forms.ToolStripMenuItem();
             this.tsRubrica = new System.Windows.Forms.ToolStripMenuItem();
@@ -129,6 +142,7 @@ namespace Copernico
             this.tsFile,
             this.tsModifica,
             this.tsEtichetta,
+            this.tsDisponi,
             this.tsDati,
             this.tsVisualizza,
             this.tsImpostazioni});
@@ -342,6 +356,72 @@ namespace Copernico
             this.tsPromptCommessa.Name = "tsPromptCommessa";
             this.tsPromptCommessa.Text = "Prompt da dati &commessa";
             this.tsPromptCommessa.Click += new System.EventHandler(this.tsPromptCommessa_Click);
+            // 
+            // tsDisponi
+            // 
+            this.tsDisponi.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsRuota,
+            this.tsSepD1,
+            this.tsPrimoPiano,
+            this.tsIndietro,
+            this.tsSepD2,
+            this.tsBlocca,
+            this.tsSblocca,
+            this.tsSepD3,
+            this.tsRaggruppa,
+            this.tsSepara,
+            this.tsSepD4,
+            this.tsTrasforma});
+            this.tsDisponi.Name = "tsDisponi";
+            this.tsDisponi.Text = "Dis&poni";
+            // 
+            // tsRuota
+            // 
+            this.tsRuota.Name = "tsRuota";
+            this.tsRuota.Text = "&Ruota di 90°";
+            this.tsRuota.Click += new System.EventHandler(this.tsRuota_Click);
+            // 
+            // tsPrimoPiano
+            // 
+            this.tsPrimoPiano.Name = "tsPrimoPiano";
+            this.tsPrimoPiano.Text = "Porta in &primo piano";
+            this.tsPrimoPiano.Click += new System.EventHandler(this.tsPrimoPiano_Click);
+            // 
+            // tsIndietro
+            // 
+            this.tsIndietro.Name = "tsIndietro";
+            this.tsIndietro.Text = "Porta &indietro";
+            this.tsIndietro.Click += new System.EventHandler(this.tsIndietro_Click);
+            // 
+            // tsBlocca
+            // 
+            this.tsBlocca.Name = "tsBlocca";
+            this.tsBlocca.Text = "&Blocca";
+            this.tsBlocca.Click += new System.EventHandler(this.tsBlocca_Click);
+            // 
+            // tsSblocca
+            // 
+            this.tsSblocca.Name = "tsSblocca";
+            this.tsSblocca.Text = "&Sblocca";
+            this.tsSblocca.Click += new System.EventHandler(this.tsBlocca_Click);
+            // 
+            // tsRaggruppa
+            // 
+            this.tsRaggruppa.Name = "tsRaggruppa";
+            this.tsRaggruppa.Text = "R&aggruppa";
+            this.tsRaggruppa.Click += new System.EventHandler(this.tsRaggruppa_Click);
+            // 
+            // tsSepara
+            // 
+            this.tsSepara.Name = "tsSepara";
+            this.tsSepara.Text = "S&epara";
+            this.tsSepara.Click += new System.EventHandler(this.tsSepara_Click);
+            // 
+            // tsTrasforma
+            // 
+            this.tsTrasforma.Name = "tsTrasforma";
+            this.tsTrasforma.Text = "&Trasforma in testo semplice";
+            this.tsTrasforma.Click += new System.EventHandler(this.tsTrasforma_Click);
             // 
             // tsDati
             // 
@@ -940,6 +1020,19 @@ namespace Copernico
         private System.Windows.Forms.ToolStripSeparator tsSep6;
         private System.Windows.Forms.ToolStripMenuItem tsPrompt;
         private System.Windows.Forms.ToolStripMenuItem tsPromptCommessa;
+        private System.Windows.Forms.ToolStripMenuItem tsDisponi;
+        private System.Windows.Forms.ToolStripMenuItem tsRuota;
+        private System.Windows.Forms.ToolStripSeparator tsSepD1;
+        private System.Windows.Forms.ToolStripMenuItem tsPrimoPiano;
+        private System.Windows.Forms.ToolStripMenuItem tsIndietro;
+        private System.Windows.Forms.ToolStripSeparator tsSepD2;
+        private System.Windows.Forms.ToolStripMenuItem tsBlocca;
+        private System.Windows.Forms.ToolStripMenuItem tsSblocca;
+        private System.Windows.Forms.ToolStripSeparator tsSepD3;
+        private System.Windows.Forms.ToolStripMenuItem tsRaggruppa;
+        private System.Windows.Forms.ToolStripMenuItem tsSepara;
+        private System.Windows.Forms.ToolStripSeparator tsSepD4;
+        private System.Windows.Forms.ToolStripMenuItem tsTrasforma;
         private System.Windows.Forms.ToolStripMenuItem tsDati;
         private System.Windows.Forms.ToolStripMenuItem tsSorgenteDati;
         private System.Windows.Forms.ToolStripMenuItem tsRubrica;

@@ -425,6 +425,149 @@ namespace Copernico
 
         #endregion
 
+        #region Disponi
+
+        /// <summary>
+        /// The rotations a quarter turn apart, clockwise.
+        /// </summary>
+        static readonly EditorSettings.ObjectRotation[] giro = { EditorSettings.ObjectRotation.NONE, EditorSettings.ObjectRotation.RIGHT, EditorSettings.ObjectRotation.INVERTED, EditorSettings.ObjectRotation.LEFT };
+
+        static EditorSettings.ObjectRotation quarto(EditorSettings.ObjectRotation r)
+        {
+            return giro[(Array.IndexOf(giro, r) + 1) % giro.Length];
+        }
+
+        /// <summary>
+        /// The selected texts, images and care symbols turn by 90° clockwise. Their Rotate swaps
+        /// the size against precRotazione, which only the text's keeps (and a load does not
+        /// restore): it is set here to the rotation being left.
+        /// </summary>
+        private void tsRuota_Click(object sender, EventArgs e)
+        {
+            bool ruotati = false;
+            foreach (BaseObject bo in corrente.getSelectedList())
+            {
+                if (bo is TextObject)
+                {
+                    TextObject t = (TextObject)bo;
+                    t.precRotazione = t.Rotazione;
+                    t.Rotazione = quarto(t.Rotazione);
+                    t.Rotate();
+                }
+                else if (bo is ImageObject)
+                {
+                    ImageObject i = (ImageObject)bo;
+                    i.precRotazione = i.Rotazione;
+                    i.Rotazione = quarto(i.Rotazione);
+                    i.Rotate();
+                }
+                else if (bo is SimbolObject)
+                {
+                    SimbolObject s = (SimbolObject)bo;
+                    s.precRotazione = s.Rotazione;
+                    s.Rotazione = quarto(s.Rotazione);
+                    s.Rotate();
+                }
+                else
+                    continue;
+                bo.redraw();
+                ruotati = true;
+            }
+            if (ruotati)
+            {
+                corrente.AddUndo();
+                updateDimendion();
+            }
+        }
+
+        private void tsPrimoPiano_Click(object sender, EventArgs e)
+        {
+            BaseObject[] sel = corrente.getSelectedList();
+            foreach (BaseObject bo in sel.OrderByDescending(o => corrente.Controls.GetChildIndex(o)))
+                bo.BringToFront();
+            if (sel.Length > 0)
+                corrente.AddUndo();
+        }
+
+        private void tsIndietro_Click(object sender, EventArgs e)
+        {
+            if (corrente.getSelectedList().Length == 0)
+                return;
+            corrente.shiftZIndex();
+            corrente.AddUndo();
+        }
+
+        /// <summary>
+        /// Blocca and Sblocca: a locked object keeps its place and size under the mouse.
+        /// </summary>
+        private void tsBlocca_Click(object sender, EventArgs e)
+        {
+            BaseObject[] sel = corrente.getSelectedList();
+            foreach (BaseObject bo in sel)
+            {
+                bo.Locked = sender == tsBlocca;
+                bo.Refresh();
+            }
+            if (sel.Length > 0)
+                corrente.AddUndo();
+        }
+
+        /// <summary>
+        /// The selected objects share a new group name, so that a click on one selects them all.
+        /// </summary>
+        private void tsRaggruppa_Click(object sender, EventArgs e)
+        {
+            BaseObject[] sel = corrente.getSelectedList();
+            if (sel.Length < 2)
+                return;
+            List<string> gruppi = Etichetta.GetAllGroups(getList().ToArray()) ?? new List<string>();
+            int n = 1;
+            while (gruppi.Contains("GRUPPO" + n))
+                n++;
+            foreach (BaseObject bo in sel)
+                bo.group = "GRUPPO" + n;
+            corrente.AddUndo();
+        }
+
+        private void tsSepara_Click(object sender, EventArgs e)
+        {
+            BaseObject[] sel = corrente.getSelectedList();
+            if (Etichetta.GetAllGroups(sel) == null)
+                return;
+            foreach (BaseObject bo in sel)
+                bo.group = null;
+            corrente.AddUndo();
+        }
+
+        /// <summary>
+        /// Each selected multilingual text gets a plain copy of its lines beside it; the canvas
+        /// takes the undo step.
+        /// </summary>
+        private void tsTrasforma_Click(object sender, EventArgs e)
+        {
+            foreach (TextObject t in corrente.getSelectedList().OfType<TextObject>().Where(t => t.Multilanguage && t.righe != null && t.righe.Count > 0).ToArray())
+                t.trasforma();
+        }
+
+        /// <summary>
+        /// A double click on a QR code reopens its dialog with the code's settings and text; what
+        /// is confirmed is applied to it, as the drop does for a new one.
+        /// </summary>
+        public void modificaQRcode(QRcodeObject q)
+        {
+            q.QRcode.QRText = q.testo;
+            FrmQrCodeSettings frm = new FrmQrCodeSettings(q);
+            frm.StartPosition = FormStartPosition.CenterScreen;
+            if (frm.ShowDialog(this) != DialogResult.OK)
+                return;
+            q.QRcode = EditorSettings.getNewQRcodeSettings();
+            q.testo = q.QRcode.QRText;
+            q.redraw();
+            ((Etichetta)q.Parent).AddUndo();
+        }
+
+        #endregion
+
         #region Progetto
 
         /// <summary>

@@ -167,7 +167,9 @@ namespace Copernico
                 BorderTick = BorderTick,
                 colore = colore,
                 zoom=zoom,
-                ObjDimension=ObjDimension
+                ObjDimension=ObjDimension,
+                Locked = Locked,
+                group = group
             };
 
         }

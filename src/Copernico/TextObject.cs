@@ -971,7 +971,8 @@ namespace Copernico
 				mustLink=mustLink,
 				
 				Rotazione=this.Rotazione,
-				Stretched=this.Stretched
+				Stretched=this.Stretched,
+				Locked=Locked, group=group
 			};
 			return to;
 		}
