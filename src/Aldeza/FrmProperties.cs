@@ -29,6 +29,7 @@ namespace Aldeza
         public FrmProperties(FrmMain f)
         {
             InitializeComponent();
+            Tools.ContieniControlli(this);
             _main = f;
 
         }

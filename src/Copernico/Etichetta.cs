@@ -3421,13 +3421,13 @@ namespace Copernico
                                 switch (EditorSettings.MetricScale)
                                 {
                                     case unities.MM:
-                                        // The suggested width is the sheet width minus 2 mm. For
-                                        // inch sheets the width is converted to millimetres and 4
-                                        // mm is taken off. Pixel sheets get 0.
-                                        width = Convert.ToSingle(EditorSettings.totalWidth) - 2.0f;
+                                        // The suggested width is the label width minus 2 mm. For
+                                        // inch labels the width is converted to millimetres and 4
+                                        // mm is taken off. Pixel labels get 0.
+                                        width = Convert.ToSingle(EditorSettings.ProjectWidth) - 2.0f;
                                         break;
                                     case unities.POLLICI:
-                                        width = Convert.ToSingle(Tools.INToMM(EditorSettings.totalWidth)) - 4.0f;
+                                        width = Convert.ToSingle(Tools.INToMM(EditorSettings.ProjectWidth)) - 4.0f;
                                         break;
                                 }
                                 
@@ -3443,7 +3443,7 @@ namespace Copernico
                                     produzioneEsistente.Resolution = EditorSettings.Resolution;
                                     produzioneEsistente.Multilanguage = true;
                                     produzioneEsistente.descrizione = lista_righe[0].descrizione;
-                                    produzioneEsistente.Size = Size.Ceiling(suggSize);
+                                    produzioneEsistente.Size = Size.Ceiling(new SizeF(suggSize.Width * ZoomFactor / 100f, suggSize.Height * ZoomFactor / 100f));
                                     produzioneEsistente.UpdateSize();
 
                                     produzioneEsistente.TipoTesto = EditorSettings.MultitextType.PRODUCTION;
@@ -3629,10 +3629,10 @@ namespace Copernico
                 switch (EditorSettings.MetricScale)
                 {
                     case unities.MM:
-                        width = Convert.ToSingle(EditorSettings.totalWidth) - 2.0f;
+                        width = Convert.ToSingle(EditorSettings.ProjectWidth) - 2.0f;
                         break;
                     case unities.POLLICI:
-                        width = Convert.ToSingle(Tools.INToMM(EditorSettings.totalWidth)) - 4.0f;
+                        width = Convert.ToSingle(Tools.INToMM(EditorSettings.ProjectWidth)) - 4.0f;
                         break;
                 }
                 SizeF suggSize = new SizeF(Tools.MMToPX(width, EditorSettings.Resolution),
@@ -3647,7 +3647,7 @@ namespace Copernico
                     produzioneEsistente.Multilanguage = true;
 
 
-                    produzioneEsistente.Size = Size.Ceiling(suggSize);
+                    produzioneEsistente.Size = Size.Ceiling(new SizeF(suggSize.Width * ZoomFactor / 100f, suggSize.Height * ZoomFactor / 100f));
                     produzioneEsistente.UpdateSize();
 
                     Point posizioneLibera = getVerticalFreeArea(produzioneEsistente.Size, new Point(1, 1));
@@ -3856,10 +3856,10 @@ namespace Copernico
                 switch (EditorSettings.MetricScale)
                 {
                     case unities.MM:
-                        width = Convert.ToSingle(EditorSettings.totalWidth) - 2.0f;
+                        width = Convert.ToSingle(EditorSettings.ProjectWidth) - 2.0f;
                         break;
                     case unities.POLLICI:
-                        width = Convert.ToSingle(Tools.INToMM(EditorSettings.totalWidth)) - 4.0f;
+                        width = Convert.ToSingle(Tools.INToMM(EditorSettings.ProjectWidth)) - 4.0f;
                         break;
                 }
                 SizeF suggSize = new SizeF(Tools.MMToPX(width, EditorSettings.Resolution),
@@ -3894,7 +3894,7 @@ namespace Copernico
                 produzioneEsistente.Resolution = Resolution;
                 produzioneEsistente.Multilanguage = true;
                 produzioneEsistente.Composizione = tc.Copy();
-                    produzioneEsistente.Size = Size.Ceiling(suggSize);
+                    produzioneEsistente.Size = Size.Ceiling(new SizeF(suggSize.Width * ZoomFactor / 100f, suggSize.Height * ZoomFactor / 100f));
                     produzioneEsistente.UpdateSize();
 
                 Point posizioneLibera = getVerticalFreeArea(produzioneEsistente.Size, new Point(0, 0));
@@ -4076,8 +4076,6 @@ namespace Copernico
                                 switch (EditorSettings.MetricScale)
                                 {
                                     case unities.MM:
-                                        // Unlike the other texts, this width is based on
-                                        // ProjectWidth rather than totalWidth.
                                         width = Convert.ToSingle(EditorSettings.ProjectWidth) - 2.0f;
                                         break;
                                     case unities.POLLICI:
@@ -4094,7 +4092,7 @@ namespace Copernico
                                         produzioneEsistente.autoDimension = true;
                                     produzioneEsistente.Resolution = EditorSettings.Resolution;
                                     produzioneEsistente.Multilanguage = true;
-                                    produzioneEsistente.Size = Size.Ceiling(suggSize);
+                                    produzioneEsistente.Size = Size.Ceiling(new SizeF(suggSize.Width * ZoomFactor / 100f, suggSize.Height * ZoomFactor / 100f));
                                     produzioneEsistente.TipoTesto = EditorSettings.MultitextType.SIMBOL;
                                     produzioneEsistente.UpdateSize();
                                     Point posizioneLibera = getVerticalFreeArea(produzioneEsistente.Size, new Point(1, 1));
@@ -4258,10 +4256,10 @@ namespace Copernico
                                 switch (EditorSettings.MetricScale)
                                 {
                                     case unities.MM:
-                                        width = Convert.ToSingle(EditorSettings.totalWidth) - 2.0f;
+                                        width = Convert.ToSingle(EditorSettings.ProjectWidth) - 2.0f;
                                         break;
                                     case unities.POLLICI:
-                                        width = Convert.ToSingle(Tools.INToMM(EditorSettings.totalWidth)) - 4.0f;
+                                        width = Convert.ToSingle(Tools.INToMM(EditorSettings.ProjectWidth)) - 4.0f;
                                         break;
                                 }
                                 SizeF suggSize = new SizeF(Tools.MMToPX(width, EditorSettings.Resolution),
@@ -4275,7 +4273,7 @@ namespace Copernico
                                     produzioneEsistente.Resolution = EditorSettings.Resolution;
                                     produzioneEsistente.Parent = this;
                                     produzioneEsistente.Multilanguage = true;
-                                    produzioneEsistente.Size = Size.Ceiling(suggSize);
+                                    produzioneEsistente.Size = Size.Ceiling(new SizeF(suggSize.Width * ZoomFactor / 100f, suggSize.Height * ZoomFactor / 100f));
                                     produzioneEsistente.TipoTesto = EditorSettings.MultitextType.SIMBOL_J;
                                     produzioneEsistente.UpdateSize();
                                     Point posizioneLibera = getVerticalFreeArea(produzioneEsistente.Size, new Point(1, 1));

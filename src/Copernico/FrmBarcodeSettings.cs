@@ -27,6 +27,7 @@ namespace Copernico
         public FrmBarcodeSettings(Etichetta etichetta)
         {
             InitializeComponent();
+            Tools.ContieniControlli(this);
 
             if (EditorSettings.ExtractControls)
             {

@@ -47,6 +47,7 @@ namespace Copernico
         public FrmDBText()
         {
             InitializeComponent();
+            Tools.ContieniControlli(this);
 
             // larghezza fissa di un carattere Courier New
             Graphics graphics = rtextFileTesto.CreateGraphics();

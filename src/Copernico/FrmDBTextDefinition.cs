@@ -24,6 +24,7 @@ namespace Copernico
         public FrmDBTextDefinition(bool justConfiured)
         {
             InitializeComponent();
+            Tools.ContieniControlli(this);
 
             for (int i = 0; i < EditorSettings.TxtSet.Columns.Length; i++)
             {

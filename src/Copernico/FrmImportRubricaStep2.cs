@@ -10,6 +10,7 @@ namespace Copernico
         public FrmImportRubricaStep2(bool justConfiured)
         {
             InitializeComponent();
+            Tools.ContieniControlli(this);
             //Inserimento colonne lette dal file
             for (int i = 0; i < EditorSettings.TxtSet.Columns.Length; i++)
             {

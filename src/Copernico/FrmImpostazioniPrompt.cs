@@ -37,6 +37,7 @@ namespace Copernico
         public FrmImpostazioniPrompt(BaseObject b)
         {
             InitializeComponent();
+            Tools.ContieniControlli(this);
             _main = b;
 
             // Only these two types carry prompt settings. Any other object keeps the defaults

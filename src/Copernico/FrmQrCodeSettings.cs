@@ -27,6 +27,7 @@ namespace Copernico
         public FrmQrCodeSettings(QRcodeObject encoder)
         {
             InitializeComponent();
+            Tools.ContieniControlli(this);
 
             // Brutal code per estrarre nomi dei controlli del form
             if (EditorSettings.ExtractControls)

@@ -12,6 +12,7 @@ namespace Copernico
         public FrmSceltaFieldCounter(int type, FieldObject field)
         {
             InitializeComponent();
+            Tools.ContieniControlli(this);
             // Fills the preview from the designer defaults; the values loaded below raise
             // ValueChanged or TextChanged and refresh it again.
             AggiornaAnteprima();

@@ -12,6 +12,7 @@ namespace Copernico
         public FrmSceltaFieldDate(int type, FieldObject field = null)
         {
             InitializeComponent();
+            Tools.ContieniControlli(this);
             // The designer already checks rbDataCurrent, so no CheckedChanged fills the preview:
             // it is filled here directly.
             AggiornaAnteprima();

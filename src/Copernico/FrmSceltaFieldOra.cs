@@ -12,6 +12,7 @@ namespace Copernico
         public FrmSceltaFieldOra(int type, FieldObject field)
         {
             InitializeComponent();
+            Tools.ContieniControlli(this);
             rbTimeCurrent.Checked = true;
             // The designer already checks rbTimeCurrent, so the line above raises no
             // CheckedChanged and the preview must be filled here directly.

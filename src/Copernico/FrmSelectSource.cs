@@ -11,6 +11,7 @@ namespace Copernico
         public FrmSelectSource()
         {
             InitializeComponent();
+            Tools.ContieniControlli(this);
             // Runs before translation, so the exported file holds the Italian designer captions.
             // The relative path writes to the working directory and overwrites any earlier export.
             if (EditorSettings.ExtractControls)
@@ -46,21 +47,22 @@ namespace Copernico
         private RadioButton rbDatabase;
         /// <summary>
         /// rbText starts checked, so anything but the database option opens the text-file setup.
-        /// The next window is shown before this one closes.
+        /// The next window is shown, owned by this one's owner so that it stays in front of the
+        /// main window, before this one closes.
         /// </summary>
         private void btNext_Click(object sender, EventArgs e)
         {
             if (rbDatabase.Checked)
             {
                 FrmDBConfig form = new FrmDBConfig();
-                form.Show();
+                form.Show(Owner);
                 Close();
                
             }
             else
             {
                 FrmDBText form = new FrmDBText ();
-                form.Show();
+                form.Show(Owner);
                 Close();
             }
         }

@@ -105,7 +105,7 @@ namespace Copernico
             }
             if (!string.IsNullOrEmpty(testo))
             {
-                float size = onPaper ? fontTesto.Size / g.DpiX * 96 : fontTesto.Size * zoom / 100;
+                float size = onPaper ? Tools.PuntiSuCarta(g, fontTesto.Size) : fontTesto.Size * zoom / 100;
                 using (Font f = new Font(fontTesto.Name, size, fontTesto.Style))
                 using (Brush brush = new SolidBrush(colore))
                 using (StringFormat sf = new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })

@@ -120,10 +120,10 @@ namespace Copernico
 			if(!riga.European || ContinuitaTesto==EditorSettings.TextRender.Continue)
 				fontName=riga.font.Name;
 			Font font;
-			// Paper font size is Size/DpiX*96, so 10 pt at 600 dpi becomes 1.6. Screen size is
+			// Paper font size comes from Tools.PuntiSuCarta (at 600 dpi 10 pt becomes 1.6 on Windows). Screen size is
 			// Size*zoom/100, so 10 pt at zoom 150 becomes 15.
 			if(suCarta)
-				font = new Font(fontName, fontTesto.Size/g.DpiX*96, fontTesto.Style);
+				font = new Font(fontName, Tools.PuntiSuCarta(g, fontTesto.Size), fontTesto.Style);
 			else
 				font = new Font(fontName, fontTesto.Size*zoom/100, fontTesto.Style);
 			// If the box is narrower than "ww", no wrapping is attempted: the row comes back whole
@@ -134,7 +134,7 @@ namespace Copernico
 					if(!riga.European || ContinuitaTesto==EditorSettings.TextRender.Continue)
 						fontName=riga.font.Name;
 					if(suCarta)
-						font = new Font(fontName, fontTesto.Size/g.DpiX*96, fontTesto.Style);
+						font = new Font(fontName, Tools.PuntiSuCarta(g, fontTesto.Size), fontTesto.Style);
 					else
 						font = new Font(fontName, fontTesto.Size*zoom/100, fontTesto.Style);
 					if(g.MeasureString(riga.text,font,2000).Width > larghezzaMax ){
@@ -197,7 +197,7 @@ namespace Copernico
 						if(!riga.European || ContinuitaTesto==EditorSettings.TextRender.Continue)
 							fontName=riga.font.Name;
 						if(suCarta)
-							font = new Font(fontName, fontTesto.Size/g.DpiX*96, fontTesto.Style);
+							font = new Font(fontName, Tools.PuntiSuCarta(g, fontTesto.Size), fontTesto.Style);
 						else
 							font = new Font(fontName, fontTesto.Size*zoom/100, fontTesto.Style);
 						tryOut = current.Trim();
@@ -269,7 +269,7 @@ namespace Copernico
 					if(!riga.European || ContinuitaTesto==EditorSettings.TextRender.Continue)
 						fontName=riga.font.Name;
 					if(suCarta)
-						font = new Font(fontName, fontTesto.Size/g.DpiX*96, fontTesto.Style);
+						font = new Font(fontName, Tools.PuntiSuCarta(g, fontTesto.Size), fontTesto.Style);
 					else
 						font = new Font(fontName, fontTesto.Size*zoom/100, fontTesto.Style);
 					if(g.MeasureString(tryOut,font,2000).Width > larghezzaMax)
@@ -470,7 +470,7 @@ namespace Copernico
 						FontName = righeConCapo[i].font.Name;
 					Font currentFont;
 					if(WeAreOnPaper)
-						currentFont = new Font(FontName,fontTesto.Size/ g.DpiX * 96, fontTesto.Style);
+						currentFont = new Font(FontName,Tools.PuntiSuCarta(g, fontTesto.Size), fontTesto.Style);
 					else
 						currentFont = new Font(FontName, fontTesto.Size *zoom / 100, fontTesto.Style);
 					float wid = g.MeasureString(righeConCapo[i].text,currentFont,2000,StringFormat.GenericDefault).Width;
@@ -506,7 +506,7 @@ namespace Copernico
 					LocalFName=rgs[i].font.Name;
 				Font currentFont;
 				if(WeAreOnPaper)
-					currentFont = new Font(LocalFName,fontTesto.Size / g.DpiX * 96, fontTesto.Style);
+					currentFont = new Font(LocalFName,Tools.PuntiSuCarta(g, fontTesto.Size), fontTesto.Style);
 				else
 					currentFont = new Font(LocalFName, fontTesto.Size *zoom / 100, fontTesto.Style);
 				// A group's last row gets 10 px of extra space when a separator line is drawn, 5
@@ -555,7 +555,7 @@ namespace Copernico
 					FontName = rgs[i].font.Name;
 				Font currentFont;
 				if(WeAreOnPaper)
-					currentFont = new Font(FontName,fontTesto.Size / g.DpiX * 96,fontTesto.Style);
+					currentFont = new Font(FontName,Tools.PuntiSuCarta(g, fontTesto.Size),fontTesto.Style);
 				else
 					currentFont=new Font(FontName,fontTesto.Size * zoom / 100,fontTesto.Style);
 				SizeF sizeFirst=new SizeF();

@@ -633,6 +633,17 @@ namespace Copernico
             else
                 return 0;
         }
+
+        /// <summary>
+        /// Point size that draws a text on a paper bitmap as many pixels high as size draws it on
+        /// the screen at zoom 100. GDI+ enlarges point sizes by the bitmap's resolution (DpiX), so
+        /// the size is taken back to 96 dpi; libgdiplus under Mono draws them at 96 dpi whatever
+        /// the resolution, so the size stays.
+        /// </summary>
+        public static float PuntiSuCarta(Graphics g, float size)
+        {
+            return Type.GetType("Mono.Runtime") != null ? size : size / g.DpiX * 96;
+        }
         #endregion
         #endregion
 
@@ -1582,6 +1593,35 @@ namespace Copernico
             catch
             {
             }
+        }
+
+        /// <summary>
+        /// Under Mono AutoScaleMode.Font grows a form and its controls with the font (about 1.17)
+        /// but not its MaximumSize, which cuts the window back when it is shown, and the borders
+        /// it counted before the form's style was set can leave controls past the client area.
+        /// Called after InitializeComponent: the client area takes in every control with its
+        /// Margin, the controls keep their anchors to the new edges, and MaximumSize takes in the
+        /// window. On Windows the controls already lie inside and nothing changes.
+        /// </summary>
+        public static void ContieniControlli(Form form)
+        {
+            Size client = form.ClientSize;
+            foreach (Control c in form.Controls)
+                if (c.Dock == DockStyle.None)
+                {
+                    if (c.Right > form.ClientSize.Width)
+                        client.Width = Math.Max(client.Width, c.Right + c.Margin.Right);
+                    if (c.Bottom > form.ClientSize.Height)
+                        client.Height = Math.Max(client.Height, c.Bottom + c.Margin.Bottom);
+                }
+            Size finestra = form.Size + (client - form.ClientSize);
+            if (!form.MaximumSize.IsEmpty)
+                form.MaximumSize = new Size(Math.Max(form.MaximumSize.Width, finestra.Width), Math.Max(form.MaximumSize.Height, finestra.Height));
+            if (client == form.ClientSize)
+                return;
+            form.SuspendLayout();
+            form.ClientSize = client;
+            form.ResumeLayout(false);
         }
 
         /// <summary>
