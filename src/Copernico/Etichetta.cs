@@ -2268,6 +2268,8 @@ namespace Copernico
 
                         }
                     }
+                    // Repainted at once: the timer calls this every second.
+                    textObj.Invalidate();
                 }
             }
         }

@@ -64,7 +64,7 @@ namespace Copernico
           if (riga.Contains(EditorSettings.UILanguage))
           {
             this.cboxPrimaLingua.Items.Add(riga.Remove(riga.IndexOf('[')).Trim());
-            cboxPrimaLingua.SelectedIndex = cboxPrimaLingua.FindString(EditorSettings.UILanguage, 0);
+            cboxPrimaLingua.SelectedIndex = cboxPrimaLingua.FindString(EditorSettings.UILanguage);
           }
 
           CheckBox cb = new CheckBox();
@@ -121,7 +121,7 @@ namespace Copernico
 
       foreach (CheckBox cb in spunte)
       {
-        pos = cboxPrimaLingua.FindStringExact(cb.Tag.ToString(), 0);
+        pos = cboxPrimaLingua.FindStringExact(cb.Tag.ToString());
         
         if (cb.Checked)
         {

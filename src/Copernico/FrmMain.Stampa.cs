@@ -65,7 +65,7 @@ namespace Copernico
             if (indirizziFronte.Count + indirizziRetro.Count > 0)
             {
                 // Le copie di ogni indirizzo vengono dalla rubrica di stampa
-                FrmInputPrintRubrica frmRubrica = new FrmInputPrintRubrica();
+                using FrmInputPrintRubrica frmRubrica = new FrmInputPrintRubrica();
                 EditorSettings.IndirizziDaStampare.Clear();
                 frmRubrica.ShowDialog();
                 if (EditorSettings.IndirizziDaStampare.Count == 0)
@@ -75,7 +75,7 @@ namespace Copernico
             }
             else
             {
-                FrmNumeroCopie frmCopie = new FrmNumeroCopie();
+                using FrmNumeroCopie frmCopie = new FrmNumeroCopie();
                 if (frmCopie.ShowDialog() != DialogResult.OK)
                     return;
                 copie = Int16.Parse(frmCopie.ReturnValue);

@@ -561,11 +561,14 @@ namespace Copernico
             ps.ArraySimboli_j = null;
             ps.ArrayTesti = null;
             ps.UILanguage = EditorSettings.UILanguage;
-            FrmFormatoEtichetta frm = new FrmFormatoEtichetta(ps);
+            // The interface language is the print language and the first language, as Lingue shows it.
+            ps.SelectedLanguages.Add(ps.UILanguage);
+            using FrmFormatoEtichetta frm = new FrmFormatoEtichetta(ps);
             if (frm.ShowDialog() != DialogResult.OK)
                 return false;
             svuota();
             applicaImpostazioni(ps);
+            EditorSettings.LinguaPrimaria = ps.UILanguage;
             preparaDocumento();
             return true;
         }
@@ -724,7 +727,7 @@ namespace Copernico
             string path = EditorSettings.projectFileName;
             if (conNome || path == "")
             {
-                SaveFileDialog dlg = new SaveFileDialog();
+                using SaveFileDialog dlg = new SaveFileDialog();
                 dlg.Filter = "Progetto Copernico (*.cpn)|*.cpn";
                 dlg.DefaultExt = "cpn";
                 dlg.FileName = path;
@@ -741,7 +744,7 @@ namespace Copernico
         /// </summary>
         public bool apriProgetto(bool progettoAperto)
         {
-            OpenFileDialog dlg = new OpenFileDialog();
+            using OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = "Progetto Copernico (*.cpn)|*.cpn|Tutti i files (*.*)|*.*";
             if (dlg.ShowDialog() != DialogResult.OK)
                 return false;
@@ -761,7 +764,7 @@ namespace Copernico
         public bool nuovoDaModello(int tipo, bool progettoAperto)
         {
             ultimoCaricato = null;
-            new FrmLoadTemplate(this, progettoAperto, tipo).ShowDialog();
+            using (FrmLoadTemplate frm = new FrmLoadTemplate(this, progettoAperto, tipo)) frm.ShowDialog();
             if (ultimoCaricato == null)
                 return false;
             EditorSettings.projectFileName = "";
@@ -806,7 +809,8 @@ namespace Copernico
         private void tsFormato_Click(object sender, EventArgs e)
         {
             ProgramSettings ps = leggiImpostazioni();
-            if (new FrmFormatoEtichetta(ps).ShowDialog(this) != DialogResult.OK)
+            using FrmFormatoEtichetta frm = new FrmFormatoEtichetta(ps);
+            if (frm.ShowDialog(this) != DialogResult.OK)
                 return;
             applicaImpostazioni(ps);
             cboxFacciata.Enabled = EditorSettings.FronteRetro;
@@ -824,7 +828,8 @@ namespace Copernico
         private void tsSimboli_Click(object sender, EventArgs e)
         {
             bool giapponese = EditorSettings.SelectedLanguages.Contains("Giapponese");
-            if (new FrmSimboliTessili(this, giapponese).ShowDialog(this) != DialogResult.OK)
+            using FrmSimboliTessili frm = new FrmSimboliTessili(this, giapponese);
+            if (frm.ShowDialog(this) != DialogResult.OK)
                 return;
             corrente.addSimboli();
             corrente.addTestoSimboli();
@@ -834,12 +839,12 @@ namespace Copernico
 
         private void tsComposizioni_Click(object sender, EventArgs e)
         {
-            new FrmComposizioni(this).ShowDialog(this);
+            using (FrmComposizioni frm = new FrmComposizioni(this)) frm.ShowDialog(this);
         }
 
         private void tsLingue_Click(object sender, EventArgs e)
         {
-            new FrmLingue().ShowDialog(this);
+            using (FrmLingue frm = new FrmLingue()) frm.ShowDialog(this);
         }
 
         /// <summary>
@@ -853,7 +858,7 @@ namespace Copernico
                 MessageBox.Show(this, "Selezionare un solo testo o barcode.", "Impostazioni prompt");
                 return;
             }
-            FrmImpostazioniPrompt frm = new FrmImpostazioniPrompt(sel[0]);
+            using FrmImpostazioniPrompt frm = new FrmImpostazioniPrompt(sel[0]);
             frm.StartPosition = FormStartPosition.CenterScreen;
             if (frm.ShowDialog(this) != DialogResult.OK)
                 return;
@@ -887,19 +892,19 @@ namespace Copernico
 
         private void tsSorgenteDati_Click(object sender, EventArgs e)
         {
-            new FrmSelectSource().ShowDialog(this);
+            using (FrmSelectSource frm = new FrmSelectSource()) frm.ShowDialog(this);
         }
 
         private void tsRubrica_Click(object sender, EventArgs e)
         {
-            FrmRubrica frm = new FrmRubrica();
+            using FrmRubrica frm = new FrmRubrica();
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog(this);
         }
 
         private void tsPrinterUtility_Click(object sender, EventArgs e)
         {
-            new FrmPrinterPort().ShowDialog(this);
+            using (FrmPrinterPort frm = new FrmPrinterPort()) frm.ShowDialog(this);
         }
 
         private void tsTavolozza_Click(object sender, EventArgs e) { toggleTavolozza(); }
