@@ -22,28 +22,13 @@ namespace Copernico.Tests
             return (T)frm.Controls.Find(nome, true)[0];
         }
 
-        /// <summary>Answers the next visible dialog of type T.</summary>
-        static void Rispondi<T>(Action<T> risposta) where T : Form
-        {
-            EventHandler idle = null;
-            idle = (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null)
-                    return;
-                Application.Idle -= idle;
-                risposta(f);
-            };
-            Application.Idle += idle;
-        }
-
         [Fact]
         public void NuovoProgettoDaISimboliNellaLinguaDellInterfaccia()
         {
             EditorSettings.SelectedLanguages = new[] { "Inglese", "Francese" };
             EditorSettings.LinguaPrimaria = "Inglese";
             FrmMain main = new FrmMain();
-            Rispondi<FrmFormatoEtichetta>(f => Trova<Button>(f, "btOk").PerformClick());
+            StampaTests.Rispondi<FrmFormatoEtichetta>(f => Trova<Button>(f, "btOk").PerformClick());
             Assert.True(main.nuovoProgetto());
             main.Show();
 
@@ -129,7 +114,7 @@ namespace Copernico.Tests
         {
             FrmMain main = new FrmMain();
             FrmRubrica rubrica = null;
-            Rispondi<FrmRubrica>(f =>
+            StampaTests.Rispondi<FrmRubrica>(f =>
             {
                 rubrica = f;
                 Trova<Button>(f, "btInputAnnulla").PerformClick();

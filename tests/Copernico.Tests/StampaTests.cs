@@ -165,7 +165,7 @@ namespace Copernico.Tests
         }
 
         /// <summary>Answers the next dialog of type T once it is shown.</summary>
-        static void Rispondi<T>(Action<T> risposta) where T : Form
+        internal static void Rispondi<T>(Action<T> risposta) where T : Form
         {
             EventHandler idle = null;
             idle = (s, e) =>
