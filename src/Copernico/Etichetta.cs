@@ -2271,6 +2271,8 @@ namespace Copernico
 
                         }
                     }
+                    // Repainted at once: the timer calls this every second.
+                    textObj.Invalidate();
                 }
             }
         }
