@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlServerCe;
@@ -642,10 +642,12 @@ namespace Copernico
         public void modificaQRcode(QRcodeObject q)
         {
             q.QRcode.QRText = q.testo;
-            FrmQrCodeSettings frm = new FrmQrCodeSettings(q);
-            frm.StartPosition = FormStartPosition.CenterScreen;
-            if (frm.ShowDialog(this) != DialogResult.OK)
-                return;
+            using (FrmQrCodeSettings frm = new FrmQrCodeSettings(q))
+            {
+                frm.StartPosition = FormStartPosition.CenterScreen;
+                if (frm.ShowDialog(this) != DialogResult.OK)
+                    return;
+            }
             q.QRcode = EditorSettings.getNewQRcodeSettings();
             q.testo = q.QRcode.QRText;
             q.redraw();
