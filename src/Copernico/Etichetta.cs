@@ -157,6 +157,16 @@ namespace Copernico
 
                 spegniBottoni();
 
+                // A column dragged from the column picker (FrmColumns) becomes a text or barcode
+                // with the prompt on, named and aliased after the column.
+                string colonna = EditorSettings.DraggedObject.text;
+                if (colonna != null)
+                {
+                    EditorSettings.ObjectType = EditorSettings.DraggedObject.tipo;
+                    EditorSettings.tempString = "";
+                    EditorSettings.tempPrompt = true;
+                }
+
                 if (EditorSettings.ObjectType != ObjectTypes.SHAPE)
                 {
                     if (EditorSettings.copyFormat)
@@ -321,7 +331,7 @@ namespace Copernico
 
                                     t.zoom = EditorSettings.ZoomFactor;
                                     t.setSelected(true);
-                                    t.Name = "BARCODE" + _main.objectCounter.ToString().PadLeft(3, '0');
+                                    t.Name = colonna ?? "BARCODE" + _main.objectCounter.ToString().PadLeft(3, '0');
                                     // The prompt alias and text take the name before the "@"
                                     // prefix is added two lines below, so they never start with
                                     // "@".
@@ -422,7 +432,7 @@ namespace Copernico
 
                                 tt.zoom = EditorSettings.ZoomFactor;
                                 tt.setSelected(true);
-                                tt.Name = "TEXT" + _main.objectCounter.ToString().PadLeft(3, '0');
+                                tt.Name = colonna ?? "TEXT" + _main.objectCounter.ToString().PadLeft(3, '0');
                                 if (EditorSettings.tempPrompt)
                                 {
                                     tt.PromptSettings.attivo = true;
@@ -2429,6 +2439,8 @@ namespace Copernico
             }
             else if (tipo == EditorSettings.SourceDataType.TextFile)
             {
+                // A row of the text file fills the same fields as a row of prompts.
+                UpdateField(riga, SourceDataType.None);
             }
             else if(tipo == EditorSettings.SourceDataType.ODBC)
             {

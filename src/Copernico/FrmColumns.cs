@@ -129,7 +129,10 @@ namespace Copernico
                 if (rbBarcode.Checked)
                     dragObject.tipo = Copernico.EditorSettings.ObjectTypes.BARCODE;
 
+                // The canvas's drop reads the column from DraggedObject while the drag lasts.
+                Copernico.EditorSettings.DraggedObject = dragObject;
                 DoDragDrop(e.Item, DragDropEffects.All);
+                Copernico.EditorSettings.DraggedObject = new Copernico.EditorSettings.DragObjectType();
             }
         }
 

@@ -534,9 +534,11 @@ namespace Copernico
         }
 
         /// <summary>
-        /// Builds a DataTable with one typed column per settings column; Currency maps to float.
+        /// Builds a DataTable with one typed column per settings column (Currency maps to float)
+        /// and one row per line of the file that passes rigaFiltro, a saved filter string (blank
+        /// lets every line through). Lines are read as getFilteredRows reads them.
         /// </summary>
-        public DataTable CompileTableData()
+        public DataTable CompileTableData(string rigaFiltro)
         {
             DataTable dataTable = new DataTable();
 
@@ -570,7 +572,7 @@ namespace Copernico
             switch (EditorSettings.TxtSet.TipoCod)
             {
                 case EditorSettings.EncodingType.ANSI:
-                    sr = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.Default);
+                    sr = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.GetEncoding(1252));
                     break;
                 case EditorSettings.EncodingType.ASCHII:
                     sr = new StreamReader(EditorSettings.TxtSet.Filename, Encoding.ASCII);
@@ -598,7 +600,6 @@ namespace Copernico
             string r = "";
 
             bool fildled = false;
-            string rigaFiltro = ottieniRigaFiltro();
 
             while ((r = sr.ReadLine()) != null)
             {
@@ -636,12 +637,16 @@ namespace Copernico
 
                         if(verificaFiltro(columns, rigaFiltro))
                         {
-                            
+                            dataTable.Rows.Add(rigaTipizzata(dataTable, columns));
                         }
                     }
                     else
                     {
-                        
+                        string[] campi = r.Split(EditorSettings.TxtSet.Separator);
+                        for (int index = 0; index < campi.Length && index < dgColonne.RowCount; index++)
+                            columns.Add(new string[] { dgColonne.Rows[index].Cells[1].Value.ToString(), campi[index].Trim(), dgColonne.Rows[index].Cells[2].Value.ToString() });
+                        if (verificaFiltro(columns, rigaFiltro))
+                            dataTable.Rows.Add(rigaTipizzata(dataTable, columns));
                     }
 
 
@@ -649,6 +654,24 @@ namespace Copernico
             }//fine loop read file
 
             return dataTable;
+        }
+
+        /// <summary>
+        /// The row of a line's cells {name, text, type}, each text converted by its column in the
+        /// current culture, decimals read as verificaFiltro reads them; a text that does not
+        /// convert leaves its value empty.
+        /// </summary>
+        private static DataRow rigaTipizzata(DataTable dataTable, List<string[]> columns)
+        {
+            DataRow riga = dataTable.NewRow();
+            for (int i = 0; i < columns.Count && i < dataTable.Columns.Count; i++)
+                try
+                {
+                    Type tipo = dataTable.Columns[i].DataType;
+                    riga[i] = tipo == typeof(double) || tipo == typeof(float) ? columns[i][1].Replace(".", ",") : columns[i][1];
+                }
+                catch { }
+            return riga;
         }
 
         /// <summary>
@@ -971,8 +994,8 @@ namespace Copernico
 
         /// <summary>
         /// Saves every confirmed filter with its quantity and Prompt flag into the settings and
-        /// marks the text file as the data source. A row whose quantity or flag fails to parse is
-        /// skipped by the empty catch and not saved.
+        /// marks the text file as the data source. A ticked Prompt saves quantity 0 (it is asked at
+        /// print); a row whose quantity or flag fails to parse is skipped by the empty catch.
         /// </summary>
         private void btSalva_Click(object sender, EventArgs e)
         {
@@ -986,7 +1009,7 @@ namespace Copernico
                 {
                     EditorSettings.Filter filter = new EditorSettings.Filter();
                     filter.definizioni = r.Cells[0].Value.ToString();
-                    filter.qnt=int.Parse(r.Cells[1].Value.ToString());
+                    filter.qnt = r.Cells[1].Value.ToString().Equals("Prompt") ? 0 : int.Parse(r.Cells[1].Value.ToString());
                     
                     
                     if( r.Cells[2].Value != null )

@@ -24,8 +24,8 @@ namespace Copernico
         }
 
         /// <summary>
-        /// Comando Stampa (anche Ctrl+P dall'etichetta, con sender null): chiede i prompt, gli
-        /// indirizzi e le copie, compone un blocco per pagina e lo manda alla stampante; alla fine
+        /// Comando Stampa (anche Ctrl+P dall'etichetta, con sender null): chiede i prompt (o legge
+        /// le righe del file di testo), gli indirizzi e le copie, compone un blocco per pagina e lo manda alla stampante; alla fine
         /// rimette i segnaposto sulle etichette.
         /// </summary>
         public void tsStampa_Click(object sender, EventArgs e)
@@ -35,8 +35,16 @@ namespace Copernico
 
             #region prompt
             List<DataRow> righe = new List<DataRow>() { null };
+            // Copie di ogni riga del file di testo, che prende il posto delle righe dei prompt.
+            List<int> quantita = null;
             bool separatore = false;
-            if (Tools.PromptObjectExist(fronte, retro))
+            if (EditorSettings.DataType == EditorSettings.SourceDataType.TextFile)
+            {
+                quantita = righeFileDiTesto(righe);
+                if (quantita == null || righe.Count == 0)
+                    return;
+            }
+            else if (Tools.PromptObjectExist(fronte, retro))
             {
                 if (EditorSettings.TipoPrompt == EditorSettings.PromptType.Interactive)
                 {
@@ -61,7 +69,7 @@ namespace Copernico
             List<TextObject> indirizziFronte = oggettiIndirizzo(fronte);
             List<TextObject> indirizziRetro = oggettiIndirizzo(retro);
             List<string> indirizzi = new List<string>() { null };
-            int copie;
+            int copie = 1;
             if (indirizziFronte.Count + indirizziRetro.Count > 0)
             {
                 // Le copie di ogni indirizzo vengono dalla rubrica di stampa
@@ -73,7 +81,7 @@ namespace Copernico
                 indirizzi = new List<string>(EditorSettings.IndirizziDaStampare);
                 copie = EditorSettings.copieIndirizzo;
             }
-            else
+            else if (quantita == null)
             {
                 FrmNumeroCopie frmCopie = new FrmNumeroCopie();
                 if (frmCopie.ShowDialog() != DialogResult.OK)
@@ -92,15 +100,16 @@ namespace Copernico
             for (int r = 0; r < righe.Count; r++)
             {
                 bool primo = separatore;
+                int copieRiga = quantita == null ? copie : copie * quantita[r];
                 foreach (string indirizzo in indirizzi)
                 {
-                    for (int c = 0; c < copie; c += (conContatore ? 1 : perBlocco))
+                    for (int c = 0; c < copieRiga; c += (conContatore ? 1 : perBlocco))
                     {
                         PaginaStampa p = new PaginaStampa();
                         p.riga = righe[r];
                         p.indirizzo = indirizzo;
                         p.contatore = ++numero;
-                        p.moduli = conContatore ? 1 : Math.Min(perBlocco, copie - c);
+                        p.moduli = conContatore ? 1 : Math.Min(perBlocco, copieRiga - c);
                         p.separatore = primo;
                         p.indice = r + 1;
                         primo = false;
@@ -166,6 +175,40 @@ namespace Copernico
             #endregion
         }
 
+        /// <summary>
+        /// Righe della sorgente file di testo: ogni filtro salvato sceglie le sue righe (senza
+        /// filtri, tutte una volta) e ogni riga si stampa nella quantità del filtro; un filtro con
+        /// il prompt chiede la sua quantità all'inizio con la finestra delle copie. Null se annullata.
+        /// </summary>
+        private static List<int> righeFileDiTesto(List<DataRow> righe)
+        {
+            righe.Clear();
+            List<int> quantita = new List<int>();
+            EditorSettings.Filter[] filtri = EditorSettings.TxtSet.filtri;
+            if (filtri.Length == 0)
+                filtri = new EditorSettings.Filter[] { new EditorSettings.Filter() { definizioni = "", qnt = 1 } };
+            using (FrmDBTextDefinition definizione = new FrmDBTextDefinition(true))
+                foreach (EditorSettings.Filter filtro in filtri)
+                {
+                    int qnt = filtro.qnt;
+                    if (filtro.prompt)
+                    {
+                        FrmNumeroCopie frmCopie = new FrmNumeroCopie();
+                        frmCopie.Text += " - " + filtro.definizioni;
+                        if (frmCopie.ShowDialog() != DialogResult.OK)
+                            return null;
+                        qnt = Int16.Parse(frmCopie.ReturnValue);
+                    }
+                    EditorSettings.TableData = definizione.CompileTableData(filtro.definizioni);
+                    foreach (DataRow riga in EditorSettings.TableData.Rows)
+                    {
+                        righe.Add(riga);
+                        quantita.Add(qnt);
+                    }
+                }
+            return quantita;
+        }
+
         private static List<TextObject> oggettiIndirizzo(Etichetta etichetta)
         {
             List<TextObject> oggetti = new List<TextObject>();
@@ -193,7 +236,7 @@ namespace Copernico
             if (etichetta == null)
                 return;
             if (p.riga != null)
-                etichetta.UpdateField(p.riga, EditorSettings.SourceDataType.None);
+                etichetta.UpdateField(p.riga, EditorSettings.DataType == EditorSettings.SourceDataType.TextFile ? EditorSettings.DataType : EditorSettings.SourceDataType.None);
             if (p.indirizzo != null)
                 etichetta.UpdateAddress(p.indirizzo, indirizzi);
             etichetta.UpdateCounterField(false, p.contatore);

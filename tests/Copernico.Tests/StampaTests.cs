@@ -105,7 +105,7 @@ namespace Copernico.Tests
             Assert.Equal(1, messaggi);
         }
 
-        static Etichetta NuovaEtichetta(out FrmMain main)
+        internal static Etichetta NuovaEtichetta(out FrmMain main)
         {
             EditorSettings.MetricScale = EditorSettings.unities.MM;
             EditorSettings.totalWidth = 60;
@@ -121,7 +121,7 @@ namespace Copernico.Tests
             return fronte;
         }
 
-        static TextObject Testo(FrmMain main, TextObject t, int y)
+        internal static TextObject Testo(FrmMain main, TextObject t, int y)
         {
             t.mustSobstituteFont = true;
             t.fontTesto = new Font("DejaVu Sans", 24);
@@ -134,7 +134,7 @@ namespace Copernico.Tests
         /// Runs the job and returns the text of each page of the new PDF holding the given text
         /// (other jobs may print to the same queue meanwhile).
         /// </summary>
-        static string[] Stampa(FrmMain main, string testo)
+        internal static string[] Stampa(FrmMain main, string testo)
         {
             Directory.CreateDirectory(cartellaPdf);
             string[] prima = Directory.GetFiles(cartellaPdf, "*.pdf");
