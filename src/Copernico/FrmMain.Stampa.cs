@@ -25,8 +25,8 @@ namespace Copernico
 
         /// <summary>
         /// Comando Stampa (anche Ctrl+P dall'etichetta, con sender null): chiede i prompt (o legge
-        /// le righe del file di testo), gli indirizzi e le copie, compone un blocco per pagina e lo manda alla stampante; alla fine
-        /// rimette i segnaposto sulle etichette.
+        /// le righe del file di testo), gli indirizzi e le copie, compone un blocco per pagina e lo
+        /// manda alla stampante; alla fine rimette i segnaposto sulle etichette.
         /// </summary>
         public void tsStampa_Click(object sender, EventArgs e)
         {
