@@ -193,7 +193,7 @@ namespace Copernico
                     int qnt = filtro.qnt;
                     if (filtro.prompt)
                     {
-                        FrmNumeroCopie frmCopie = new FrmNumeroCopie();
+                        using FrmNumeroCopie frmCopie = new FrmNumeroCopie();
                         frmCopie.Text += " - " + filtro.definizioni;
                         if (frmCopie.ShowDialog() != DialogResult.OK)
                             return null;
