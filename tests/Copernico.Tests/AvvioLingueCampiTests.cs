@@ -54,23 +54,13 @@ namespace Copernico.Tests
             ComboBox prima = Trova<ComboBox>(frm, "cboxPrimaLingua");
             Assert.Equal(new object[] { "Default" }, prima.Items.Cast<object>());
 
-            int messaggi = 0;
-            EventHandler idle = (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
-                if (box == null)
-                    return;
-                messaggi++;
-                box.Close();
-            };
-            Application.Idle += idle;
+            int messaggi;
             try
             {
-                Trova<Button>(frm, "btSelezionaLingua").PerformClick();
+                messaggi = StampaTests.MessaggiChiusi(() => Trova<Button>(frm, "btSelezionaLingua").PerformClick());
             }
             finally
             {
-                Application.Idle -= idle;
                 frm.Close();
             }
             Assert.Equal(1, messaggi);

@@ -84,6 +84,12 @@ namespace Copernico.Tests
         public void PrinterUtilitySenzaWmiSiApreConUnMessaggioInveceDiFermareIlProgramma()
         {
             // Under Mono WMI is not implemented: the constructor tells it in a message box.
+            Assert.Equal(1, MessaggiChiusi(() => new FrmPrinterPort().Dispose()));
+        }
+
+        /// <summary>Runs azione, closing each message box it shows; returns how many it showed.</summary>
+        internal static int MessaggiChiusi(Action azione)
+        {
             int messaggi = 0;
             EventHandler idle = (s, e) =>
             {
@@ -96,13 +102,13 @@ namespace Copernico.Tests
             Application.Idle += idle;
             try
             {
-                new FrmPrinterPort().Dispose();
+                azione();
             }
             finally
             {
                 Application.Idle -= idle;
             }
-            Assert.Equal(1, messaggi);
+            return messaggi;
         }
 
         internal static Etichetta NuovaEtichetta(out FrmMain main)
