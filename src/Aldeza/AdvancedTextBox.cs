@@ -10,6 +10,8 @@ namespace Aldeza
     {
 
         private BaseObject _sender = null;
+        // testo all'apertura: solo una modifica diversa e non vuota diventa un passo di annulla
+        private string testoIniziale;
         private Panel panel1;
         private TextBox textBox1;
         private System.ComponentModel.IContainer components = null;
@@ -54,6 +56,7 @@ namespace Aldeza
                textBox1.Lines = ((GraphicsObject)_sender).testo.Split('\n');
 
            }
+           testoIniziale = textBox1.Text;
           
         }
 
@@ -90,6 +93,8 @@ namespace Aldeza
             ((Etichetta)_sender.Parent).updateSourceText();
             ((Etichetta)_sender.Parent).Refresh();
               ((Etichetta)_sender.Parent).updateLinkedText();
+            if (!this.textBox1.Text.Equals("") && !this.textBox1.Text.Equals(testoIniziale))
+                ((Etichetta)_sender.Parent).AddUndo();
             // The editor is single use: it disposes itself as soon as focus leaves.
             this.Dispose();
         }
