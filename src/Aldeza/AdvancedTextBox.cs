@@ -81,13 +81,13 @@ namespace Aldeza
                 // takes the text even when it is empty.
                 if (!this.textBox1.Text.Equals(""))
                 { 
-                 ((TextObject)this._sender).testo = this.textBox1.Text;
+                 ((TextObject)this._sender).testo = this.textBox1.Text.Replace("\r\n", "\n");
                  ((TextObject)this._sender).redraw();
                 }
             }
             catch
             {
-                ((GraphicsObject)this._sender).testo = this.textBox1.Text;
+                ((GraphicsObject)this._sender).testo = this.textBox1.Text.Replace("\r\n", "\n");
                 ((GraphicsObject)this._sender).redraw();
             }
             ((Etichetta)_sender.Parent).updateSourceText();
