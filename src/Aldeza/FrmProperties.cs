@@ -48,9 +48,8 @@ namespace Aldeza
             string[] elementi = { "lati", "perimetro", "altezza", "profondita" };
 
             containerProprieta1.addElement(new PropertyLineText("Colori naturali", "Giallo e verde"));
-            // DateTime.Parse uses the current culture, so this string parses only where the day
-            // comes before the month; otherwise it throws FormatException.
-            containerProprieta1.addElement(new PropertyLineDate("Data Inserimento", DateTime.Parse("23/10/1977")));
+            // The date is built from its parts, so it does not depend on the current culture.
+            containerProprieta1.addElement(new PropertyLineDate("Data Inserimento", new DateTime(1977, 10, 23)));
             containerProprieta1.addElement(new PropertyLineCombo("Elementi da gestire", elementi));
 
             containerProprieta1.addElement(new PropertyLineOggetti("Elementi da gestire", "b101;b102;b108;b113;b121"));
