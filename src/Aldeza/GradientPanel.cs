@@ -40,12 +40,14 @@ namespace Aldeza
         {
             // Color.FromArgb(alpha, colour) keeps the RGB values and replaces the alpha. It throws
             // ArgumentException if alpha is outside 0–255.
-            LinearGradientBrush lgb = new LinearGradientBrush(_startPoint, _endPoint,
-                Color.FromArgb(_startAlpha, _startColor), Color.FromArgb(_endAlpha, _endColor));
-            Bitmap image = new Bitmap(this.Width, this.Height);
-            Graphics g = this.CreateGraphics();
-            // Covers the whole client area, whatever the gradient axis is.
-            g.FillRectangle(lgb, new Rectangle(0, 0, Width, Height));
+            using (LinearGradientBrush lgb = new LinearGradientBrush(_startPoint, _endPoint,
+                Color.FromArgb(_startAlpha, _startColor), Color.FromArgb(_endAlpha, _endColor)))
+            using (Bitmap image = new Bitmap(this.Width, this.Height))
+            using (Graphics g = this.CreateGraphics())
+            {
+                // Covers the whole client area, whatever the gradient axis is.
+                g.FillRectangle(lgb, new Rectangle(0, 0, Width, Height));
+            }
 
         }
 
