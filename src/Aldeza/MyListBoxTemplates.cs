@@ -42,11 +42,14 @@ namespace Aldeza
 
      
                 e.DrawBackground();
-                // A new Bitmap copy of the resource is made for every item drawn and is never
-                // disposed here.
-                Bitmap bmp = new Bitmap(Resources.formato_1);
-                Point pos = new Point(5, e.Bounds.Y + 3);
-                e.Graphics.DrawImage(bmp, pos);
+                // A new Bitmap copy of the resource is made for every item drawn and is
+                // disposed once it has been drawn.
+                using (Bitmap res = Resources.formato_1)
+                using (Bitmap bmp = new Bitmap(res))
+                {
+                    Point pos = new Point(5, e.Bounds.Y + 3);
+                    e.Graphics.DrawImage(bmp, pos);
+                }
                 
                 Rectangle bounds = e.Bounds;
                 // The text starts 70 pixels in to clear the icon drawn at x = 5; the width shrinks
