@@ -175,6 +175,7 @@ namespace Aldeza
                     break;
                  
             }
+            grayPen.Dispose();
 
         }
 
@@ -220,7 +221,7 @@ namespace Aldeza
             System.Drawing.Drawing2D.Matrix Matrice = new System.Drawing.Drawing2D.Matrix();
             Matrice.RotateAt(angolaZ, startPoint);
             pathFreccia.Transform(Matrice);
-            g.FillPath(new SolidBrush(Color.Red), pathFreccia);
+            g.FillPath(Brushes.Red, pathFreccia);
         }
 
         /// <summary>
@@ -235,19 +236,19 @@ namespace Aldeza
             // The -1 and +2 pixel adjustments make adjacent pieces overlap, so antialiased edges
             // leave no gap between them.
             g.FillRectangle(
-                new SolidBrush(Color.White),
+                Brushes.White,
                 new RectangleF(x, y + raggioAng - 1, width, height - raggioAng * 2 + 2));
             g.FillRectangle(
-                new SolidBrush(Color.White),
+                Brushes.White,
                 new RectangleF(x + raggioAng - 1, y, width - raggioAng * 2 + 1, raggioAng));
             g.FillRectangle(
-                new SolidBrush(Color.White),
+                Brushes.White,
                 new RectangleF(x + raggioAng - 1, y + height - raggioAng, width - raggioAng * 2 + 1, raggioAng));
             
             // A negative sweep runs counter-clockwise: from 270° back to 180° fills the top-left
             // quarter.
             g.FillPie(
-                new SolidBrush(Color.White),
+                Brushes.White,
                 x,
                 y,
                 raggioAng * 2,
@@ -256,7 +257,7 @@ namespace Aldeza
                 -90);
 
             g.FillPie(
-                new SolidBrush(Color.White),
+                Brushes.White,
                 x,
                 y + height - raggioAng * 2,
                 raggioAng * 2,
@@ -265,7 +266,7 @@ namespace Aldeza
                 90);
 
             g.FillPie(
-                new SolidBrush(Color.White),
+                Brushes.White,
                 x + width - raggioAng * 2,
                 y,
                 raggioAng * 2,
@@ -274,7 +275,7 @@ namespace Aldeza
                 -90);
             
             g.FillPie(
-                new SolidBrush(Color.White),
+                Brushes.White,
                 x + width - raggioAng * 2,
                 y + height - raggioAng * 2,
                 raggioAng * 2,
@@ -282,30 +283,30 @@ namespace Aldeza
                 0,
                 90);
             g.DrawLine(
-                new Pen(Color.Black),
+                Pens.Black,
                 new PointF(x + width, y + raggioAng),
                 new PointF(x + width, y + height - raggioAng));
 
             g.DrawLine(
-                new Pen(Color.Black),
+                Pens.Black,
                 new PointF(x + raggioAng, y + height),
                 new PointF(x + width - raggioAng, y + height));
 
             // Only the half of the bottom-left corner arc next to the bottom edge.
             g.DrawArc(
-                new Pen(Color.Black),
+                Pens.Black,
                 new RectangleF(x, y + height - raggioAng * 2, raggioAng * 2, raggioAng * 2),
                 90,
                 45);
             // From 0° back to -45°: the half of the top-right arc next to the right edge.
             g.DrawArc(
-                new Pen(Color.Black),
+                Pens.Black,
                new RectangleF(x + width - raggioAng * 2, y, raggioAng * 2, raggioAng * 2),
                 0,
                 -45);
             
             g.DrawArc(
-               new Pen(Color.Black),
+               Pens.Black,
               new RectangleF(x + width - raggioAng * 2, y + height - raggioAng * 2, raggioAng * 2, raggioAng * 2),
                0,
                90);
