@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Copernico
 {
@@ -64,7 +65,7 @@ namespace Copernico
 
             string fatto = giorno + "/" + mese + "/" + anno;
 
-            DateTime converted = Convert.ToDateTime(fatto);
+            DateTime converted = DateTime.ParseExact(fatto, "dd/MM/yyyy", CultureInfo.InvariantCulture);
            
             return converted;
         }
@@ -87,9 +88,9 @@ namespace Copernico
                         string giorno = date.Substring(6, 2);
 
                         string fatto = giorno + "/" + mese + "/" + anno;
-                         // Builds "dd/MM/yyyy" and parses with the current culture, so the result
-                         // depends on the culture's day/month order.
-                         converted = Convert.ToDateTime(fatto);
+                         // Builds "dd/MM/yyyy" and parses it with that exact format, so the result
+                         // does not depend on the culture's day/month order.
+                         converted = DateTime.ParseExact(fatto, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
                     }
                 }
