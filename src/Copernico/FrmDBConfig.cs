@@ -224,7 +224,7 @@ namespace Copernico
             if (test())
             {
                 EditorSettings.connectionString = tboxConnectionString.Text;
-                EditorSettings.dbDriver = lbDriversList.SelectedItem.ToString();
+                EditorSettings.dbDriver = Convert.ToString(lbDriversList.SelectedItem);
                 // These values are trimmed, but the saved connection string keeps the text exactly
                 // as it was tested.
                 // EditorSettings.dbName is not written: it names the local database (DBManager,
