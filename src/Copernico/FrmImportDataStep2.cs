@@ -46,8 +46,8 @@ namespace Copernico
 
         void backgroundWorkerMain_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // In both outcomes Importa stays disabled, so the form runs at most one import. Only a
-            // cancel resets the bar.
+            // After a cancel or a completed import Importa stays disabled, so the form runs at most
+            // one import; with nothing selected it is enabled again. Only a cancel resets the bar.
             if (e.Cancelled)
             {
                 MessageBox.Show("Importazione Interrotta!");
@@ -56,6 +56,13 @@ namespace Copernico
                 bt_importa.Visible = true;
                 bt_annullaImp.Visible = false;
                 progressBar1.Value = 0;
+            }
+            else if ("ANNULLATO".Equals(e.Result))
+            {
+                bt_chiudi.Enabled = true;
+                bt_importa.Enabled = true;
+                bt_importa.Visible = true;
+                bt_annullaImp.Visible = false;
             }
             else
             {
@@ -342,6 +349,7 @@ namespace Copernico
             else
             {
                 MessageBox.Show("Nessun Valore selezionato!");
+                e.Result = "ANNULLATO";
                 // The ANNULLATO state re-enables Importa and Chiudi, because nothing was imported.
                 backgroundWorkerMain.ReportProgress(0, "ANNULLATO");
             }
