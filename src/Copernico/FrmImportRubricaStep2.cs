@@ -370,6 +370,7 @@ namespace Copernico
             string valRiga = "";
             List<List<string[]>> listaRighe = new List<List<string[]>>();
             bool titleRead = false;
+            string condizioniFiltro = ottieniRigaFiltro();
 
             while ((valRiga = dbFile.ReadLine()) != null)
             {
@@ -404,7 +405,7 @@ namespace Copernico
                                                 valRiga.Substring(i, valRiga.Length - i).Trim(),
                                                 dgColonne.Rows[ii].Cells["FieldType"].Value.ToString()});
 
-                        if (verificaFiltro(colonne, ottieniRigaFiltro()))
+                        if (verificaFiltro(colonne, condizioniFiltro))
                         {
                             listaRighe.Add(colonne);
                         }
@@ -756,9 +757,10 @@ namespace Copernico
                 {
                     EditorSettings.Filter filtro = new EditorSettings.Filter();
                     filtro.definizioni = dr.Cells[0].Value.ToString();
-                    // A quantity that is not an integer, including the text "Prompt", throws, and
-                    // the catch leaves that row out of the saved filters.
-                    filtro.qnt = int.Parse(dr.Cells[1].Value.ToString());
+                    // The text "Prompt" is not parsed. Any other quantity that is not an integer
+                    // throws, and the catch leaves that row out of the saved filters.
+                    if (!"Prompt".Equals(dr.Cells[1].Value))
+                        filtro.qnt = int.Parse(dr.Cells[1].Value.ToString());
                     if (dr.Cells[2].Value != null)
                         filtro.prompt = bool.Parse(dr.Cells[2].Value.ToString());
                     else
