@@ -80,7 +80,7 @@ namespace Copernico
             SqlCeDataReader res = manager.runQuery(con, query);
             while (res.Read())
             {
-                string name = (string)res["rubrica_indirizzo"];
+                string name = res["rubrica_indirizzo"] as string;
                 int ID = (int)res["rubrica_id"];
 
                 if ((!(res["rubrica_indirizzo"] is DBNull)) & (!(res["rubrica_id"] is DBNull)))
