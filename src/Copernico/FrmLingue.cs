@@ -59,6 +59,7 @@ namespace Copernico
         if (!riga.StartsWith("#"))
         {
           if (riga.Contains("(")) riga = riga.Remove(riga.IndexOf("("));
+          if (!riga.Contains("[")) continue;
           lingue.Add(riga);
 
           if (riga.Contains(EditorSettings.UILanguage))
