@@ -207,8 +207,8 @@ namespace Copernico
         private List<string> getUSBPorts()
         {
             List<string> result = new List<string>();
-            List<PortInfoResult> items = GetPortInfos();
-            foreach (PortInfoResult res in GetPortInfos())
+            List<PortInfoResult> items = GetPortInfos() ?? new List<PortInfoResult>();
+            foreach (PortInfoResult res in items)
             {
                 if (res.pPortName.Contains("USB0"))
                 {
@@ -223,11 +223,11 @@ namespace Copernico
         /// </summary>
         private void fillPortList(string selected)
         {
-            List<PortInfoResult> items = GetPortInfos();
+            List<PortInfoResult> items = GetPortInfos() ?? new List<PortInfoResult>();
             lb_usbport.Items.Clear();
             int i = 0;
             int index_selected = -1;
-            foreach (PortInfoResult res in GetPortInfos())
+            foreach (PortInfoResult res in items)
             {
                 if (res.pPortName.Contains("USB0"))
                 {
@@ -286,6 +286,10 @@ namespace Copernico
                 {
                     string ms = Job.Properties["Name"].Value.ToString();
                     int JobID = Convert.ToInt32(ms.Split(Convert.ToChar(","))[1]);
+                    if (JobID != printJobID)
+                    {
+                        continue;
+                    }
                     Job.Delete();
                     bRet = true;
                 }
