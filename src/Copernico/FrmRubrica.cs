@@ -85,7 +85,7 @@ namespace Copernico
             int idx = 0;
             while (res.Read())
             {
-                string name = (string)res["rubrica_indirizzo"];
+                string name = res["rubrica_indirizzo"] as string;
                 int ID = (int)res["rubrica_id"];
 
                 if ((!(res["rubrica_indirizzo"] is DBNull)) & (!(res["rubrica_id"] is DBNull)))
@@ -131,7 +131,7 @@ namespace Copernico
         }
         /// <summary>
         /// Shows the selected address read-only. When the selection becomes empty, SelectedItem is
-        /// null and i._Name throws; the catch then leaves every button as it was.
+        /// null and i._Name throws; the catch then hides the edit, save and delete buttons.
         /// </summary>
         private void lb_addresses_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -155,6 +155,7 @@ namespace Copernico
             }
             catch (Exception)
             {
+                hideModificaElimina();
             }
         }
         /// <summary>
