@@ -21,9 +21,9 @@ namespace Copernico
 
             if (_reg != null)
             {
-                // If SharedDirPath is absent, GetValue returns null and ToString throws; no catch
+                // If SharedDirPath is absent, GetValue returns the "" default; no catch
                 // here, unlike getKeyValue.
-                sharedDirPath = _reg.GetValue("SharedDirPath").ToString();  
+                sharedDirPath = _reg.GetValue("SharedDirPath", "").ToString();  
             }
 
             if (sharedDirPath != "")
