@@ -169,7 +169,7 @@ namespace Copernico
                             if (showNumber)
                             {
                                 // PIXEL and POLLICI label each long tick with its index. The other
-                                // branch prints lenBar itself.
+                                // branch prints the millimetres at the tick.
                                 if ((unita == EditorSettings.unities.PIXEL) || (unita == EditorSettings.unities.POLLICI))
                                 {
                                     // 8 by 8 is only a starting size until MeasureString replaces
@@ -180,7 +180,7 @@ namespace Copernico
                                         if (nTacche > 0){
                                             stringSize = plotter.MeasureString(nTacche.ToString(), rulerFont);
                                             plotter.DrawString(nTacche.ToString(), rulerFont,
-                                                new SolidBrush(Color.Black), Convert.ToInt32(lenBar + praticalPuntoZero + itemRulers), 10);
+                                                Brushes.Black, Convert.ToInt32(lenBar + praticalPuntoZero + itemRulers), 10);
                                         }
                                     }
                                     catch
@@ -191,9 +191,9 @@ namespace Copernico
                                 {
                                     SizeF stringSize = new SizeF(8, 8);
                                     try {
-                                        stringSize = plotter.MeasureString(lenBar.ToString(), rulerFont);
-                                        plotter.DrawString(lenBar.ToString(), rulerFont, 
-                                            new SolidBrush(Color.Black), Convert.ToInt32(lenBar + praticalPuntoZero + itemRulers), 10);
+                                        stringSize = plotter.MeasureString(Math.Round(lenBar * 100 / zoomFactor / spaceRepresentation1).ToString(), rulerFont);
+                                        plotter.DrawString(Math.Round(lenBar * 100 / zoomFactor / spaceRepresentation1).ToString(), rulerFont, 
+                                            Brushes.Black, Convert.ToInt32(lenBar + praticalPuntoZero + itemRulers), 10);
                                     }
                                     catch
                                     {
@@ -206,7 +206,7 @@ namespace Copernico
 	                        // ticks are not shifted.
 	                        PointF pointStart = new PointF((float)(lenBar + praticalPuntoZero + itemRulers), this.Height - h);
                             PointF pointEnd = new PointF((float)(lenBar + praticalPuntoZero + itemRulers), this.Height);
-                            plotter.DrawLine(new Pen(new SolidBrush(colore), 1), pointStart.X, pointStart.Y, pointEnd.X, pointEnd.Y);
+                            using (Pen pen = new Pen(colore, 1)) plotter.DrawLine(pen, pointStart.X, pointStart.Y, pointEnd.X, pointEnd.Y);
                         }
                         catch (Exception ex)
                         {
@@ -221,7 +221,7 @@ namespace Copernico
                 try{
                     PointF pointStart = Point.Truncate(new Point(Convert.ToInt32(fineTacche + praticalPuntoZero + itemRulers), this.Height - 14));
                     PointF pointEnd = Point.Truncate (new Point(Convert.ToInt32(fineTacche + praticalPuntoZero + itemRulers), this.Height));
-                    plotter.DrawLine(new Pen(new SolidBrush(Color.Gray), 2), pointStart, pointEnd);
+                    using (Pen pen = new Pen(Color.Gray, 2)) plotter.DrawLine(pen, pointStart, pointEnd);
                 }
                 catch (Exception ex)
                 {
@@ -278,7 +278,8 @@ namespace Copernico
                                             so = new PointF();
                                             so.Y = Convert.ToInt32(lenBar + PuntoZero);
                                             so.X = 8;
-                                            plotter.DrawString(nTacche.ToString(), rulerFont, new SolidBrush(Color.Black), so.X, so.Y, sfd);
+                                            plotter.DrawString(nTacche.ToString(), rulerFont, Brushes.Black, so.X, so.Y, sfd);
+                                            sfd.Dispose();
                                         }
                                     }
                                     catch
@@ -290,13 +291,14 @@ namespace Copernico
                                     SizeF stringSize = new SizeF(8, 8);
                                     try
                                     {
-                                        stringSize = plotter.MeasureString(lenBar.ToString(), rulerFont);
+                                        stringSize = plotter.MeasureString(Math.Round(lenBar * 100 / zoomFactor / spaceRepresentation1).ToString(), rulerFont);
                                         PointF so = new PointF();
                                         StringFormat sfd = new StringFormat(StringFormatFlags.DirectionVertical);
                                         so = new PointF();
                                         so.Y = Convert.ToInt32(lenBar + PuntoZero);
                                         so.X = 8;
-                                        plotter.DrawString(lenBar.ToString(), rulerFont, new SolidBrush(Color.Black), so.X, so.Y, sfd);
+                                        plotter.DrawString(Math.Round(lenBar * 100 / zoomFactor / spaceRepresentation1).ToString(), rulerFont, Brushes.Black, so.X, so.Y, sfd);
+                                        sfd.Dispose();
                                     }
                                     catch
                                     {
@@ -307,7 +309,7 @@ namespace Copernico
                         try{
                             PointF pointStart = new PointF(this.Width - h, (float)(lenBar + PuntoZero));
                             PointF pointEnd = new PointF(this.Width, (float)(lenBar + PuntoZero));
-                            plotter.DrawLine(new Pen(new SolidBrush(colore), 1), pointStart, pointEnd);
+                            using (Pen pen = new Pen(colore, 1)) plotter.DrawLine(pen, pointStart, pointEnd);
                         }
                         catch(Exception ex)
                         {
@@ -324,7 +326,7 @@ namespace Copernico
             try {
                 Point pointStart = new Point(this.Width - 14, Convert.ToInt32(fineTacche) + PuntoZero);
                 Point pointEnd = new Point(this.Width, Convert.ToInt32(fineTacche) + PuntoZero);
-                plotter.DrawLine(new Pen(new SolidBrush(Color.Gray), 2), pointStart, pointEnd);
+                using (Pen pen = new Pen(Color.Gray, 2)) plotter.DrawLine(pen, pointStart, pointEnd);
             }
             catch (Exception ex)
             {
@@ -336,7 +338,7 @@ namespace Copernico
         private void DrawCursor(Color colore)
         {
             plotter = this.CreateGraphics();
-            Pen tacca = new Pen(new SolidBrush(colore));
+            Pen tacca = new Pen(colore);
             if (verso == orientation.HORIZONTAL)
             {
                 // The horizontal marker spans the top 10 px at x = cursor. It is not shifted by
@@ -347,6 +349,8 @@ namespace Copernico
             {
                 plotter.DrawLine(tacca, 0, (int)cursor, 10, (int)cursor);
             }
+            tacca.Dispose();
+            plotter.Dispose();
         }
 
         public enum orientation
