@@ -29,7 +29,8 @@ namespace Copernico
 
         public static System.Drawing.Image ByteArrayToImage(byte[] byteArrayIn) 
         {
-            using (MemoryStream ms = new MemoryStream(byteArrayIn))
+            // The stream is left open because the image keeps reading from it for its lifetime.
+            MemoryStream ms = new MemoryStream(byteArrayIn);
             {
                 System.Drawing.Image returnImage = System.Drawing.Image.FromStream(ms);
                 return returnImage;
