@@ -129,6 +129,7 @@ namespace Copernico
             if (e.Button == MouseButtons.Left)
             {
                 CurrentForeColor = pnlCurrent.BackColor;
+                pnlPen.BackgroundImage = null;
                 pnlPen.BackColor = CurrentForeColor;
                 _main.SetColori(pnlPen.BackColor, EditorSettings.BackColor);
                 // With nothing selected, the pick simply becomes the editor's default colour.
@@ -158,6 +159,7 @@ namespace Copernico
             if (e.Button == MouseButtons.Right)
             {
                 CurrentBackColor = pnlCurrent.BackColor;
+                pnlBack.BackgroundImage = null;
                 pnlBack.BackColor = CurrentBackColor;
                 _main.SetColori(EditorSettings.ForeColor, pnlBack.BackColor);
                 if (_main.getSelectedGraphicsList().Length == 0 && _main.corrente.getSelectedTextList().Length == 0)
@@ -181,12 +183,14 @@ namespace Copernico
         /// </summary>
         public void setForecolor(Color colore)
         {
+            pnlPen.BackgroundImage = null;
             pnlPen.BackColor = colore;
             CurrentForeColor = colore;
         }
 
         public void setBackcolor(Color colore)
         {
+            pnlBack.BackgroundImage = null;
             pnlBack.BackColor = colore;
             CurrentBackColor = colore;
         }
@@ -208,10 +212,13 @@ namespace Copernico
                     // unequal and does load the sliders.
                     if (c.BackColor != Color.White)
                     {
+                        int editing = selectedPanel;
+                        selectedPanel = -1;
                         TrackRed.Value = c.BackColor.R;
                         TrackGreen.Value = c.BackColor.G;
                         TrackBlue.Value = c.BackColor.B;
                         TrackAlpha.Value = c.BackColor.A;
+                        selectedPanel = editing;
                     }
                 }
             }
