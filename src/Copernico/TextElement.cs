@@ -39,9 +39,10 @@ namespace Copernico
         {
             base.OnPaint(e);
 
-            // Expects the box to hold an integer. A positive share turns the label green; zero or
-            // less restores the pale yellow it starts with.
-            if (int.Parse(numericPercento.Text) > 0)
+            // Reads the box as an integer, treating a non-number as zero. A positive share turns the
+            // label green; zero or less restores the pale yellow it starts with.
+            int valore;
+            if (int.TryParse(numericPercento.Text, out valore) && valore > 0)
                 lbTesto.BackColor = Color.LightGreen;
             else
                 lbTesto.BackColor = Color.FromArgb(255, 255, 192);
@@ -71,8 +72,9 @@ namespace Copernico
         [Browsable(false)]
         public int percentuale
         {
-            // Parsed from the box on every read, so it returns whatever the user last typed.
-            get { return int.Parse(numericPercento.Text); }
+            // Parsed from the box on every read, so it returns whatever the user last typed; a
+            // non-number reads as zero.
+            get { int valore; int.TryParse(numericPercento.Text, out valore); return valore; }
             set { numericPercento.Text = value.ToString(); }
         }
 
