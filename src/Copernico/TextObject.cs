@@ -366,7 +366,7 @@ namespace Copernico
 						rigaCorrente.font=new Font(fontTesto.Name,fontTesto.Size,fontTesto.Style);
 				}
 				EditorSettings.TipoRiga[] ordinati;
-				if(raggruppaLingua){
+				if(raggruppaLingua && righe.Count > 0){
 					ordinati=new EditorSettings.TipoRiga[righe.Count];
 					ordinati=Tools.ordina(righe.ToArray());
 					// Marks the row before each change of nomeLingua as the end of a group. The
@@ -490,8 +490,8 @@ namespace Copernico
 			}
 			else
 			{
-				for(int i=0;i<righe.Count;++i)
-					rgs.Add(righe[i]);
+				for(int i=0;i<righeConCapo.Count;++i)
+					rgs.Add(righeConCapo[i]);
 			}
 			rowCounter = rgs.Count;						//Memorizza il numero di righe nella variabile rowCounter
 			// Text starts 6 px inside the control. height6 starts at 6 so the total includes the
@@ -907,17 +907,21 @@ namespace Copernico
 		/// size is read afterwards.
 		/// </summary>
 		public Size getRenderedSize(){
-			Graphics g=System.Drawing.Graphics.FromImage(new Bitmap(5000,5000));
+			Bitmap bmp=new Bitmap(5000,5000);
+			Graphics g=System.Drawing.Graphics.FromImage(bmp);
 			DrawContent(g,new Point(0,0),false);
 			g.Dispose();
+			bmp.Dispose();
 			return Size;
 		}
 		
 		public void UpdateSize()
 		{
-			Graphics g=System.Drawing.Graphics.FromImage(new Bitmap(5000,5000));
+			Bitmap bmp=new Bitmap(5000,5000);
+			Graphics g=System.Drawing.Graphics.FromImage(bmp);
 			DrawContent(g,new Point(0,0),false);
 			g.Dispose();
+			bmp.Dispose();
 		}
 		
 		#endregion
