@@ -1089,7 +1089,7 @@ namespace Copernico
                                 Convert.ToInt32(Tools.MMToPX(EditorSettings.totalHeight + 10, EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
                         else if (EditorSettings.MetricScale == EditorSettings.unities.POLLICI)
                             bit15x5 = new Bitmap(Convert.ToInt32(Tools.INToPX(EditorSettings.totalWidth, EditorSettings.Resolution)),
-                                Convert.ToInt32(Tools.INToPX(EditorSettings.totalHeight + Tools.MMToPX(10, EditorSettings.Resolution), EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
+                                Convert.ToInt32(Tools.INToPX(EditorSettings.totalHeight, EditorSettings.Resolution) + Tools.MMToPX(10, EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
                         else
                             bit15x5 = new Bitmap(Convert.ToInt32(EditorSettings.totalWidth),
                                 Convert.ToInt32(EditorSettings.totalHeight + 30), PixelFormat.Format32bppArgb);
@@ -1102,7 +1102,7 @@ namespace Copernico
                                 Convert.ToInt32(Tools.MMToPX(EditorSettings.totalHeight + 10, EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
                         else if (EditorSettings.MetricScale == EditorSettings.unities.POLLICI)
                             bit15x5 = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)),
-                                Convert.ToInt32(Tools.INToPX(EditorSettings.totalHeight + Tools.MMToPX(10, EditorSettings.Resolution), EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
+                                Convert.ToInt32(Tools.INToPX(EditorSettings.totalHeight, EditorSettings.Resolution) + Tools.MMToPX(10, EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
                         else
                             bit15x5 = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)),
                                 Convert.ToInt32(EditorSettings.totalHeight + 30), PixelFormat.Format32bppArgb);
@@ -1221,12 +1221,10 @@ namespace Copernico
 
                             if (EditorSettings.MetricScale == EditorSettings.unities.MM)
                             {
-                                // Here the left margin is multiplied by the module index along
-                                // with the interline, unlike the other scales where it is added
-                                // once.
-                                shift = new Point(Convert.ToInt32(j * (MMToPX(EditorSettings.LeftMargin, EditorSettings.Resolution) +
-                                    Tools.MMToPX(EditorSettings.Interline, EditorSettings.Resolution) + appetichetta.Height)),
-                                    Convert.ToInt32(i * (Tools.MMToPX(EditorSettings.Interspace, EditorSettings.Resolution) + appetichetta.Width)));
+                                // Here the left margin is added once, as in the other scales.
+                                shift = new Point(Convert.ToInt32(Tools.MMToPX(EditorSettings.LeftMargin, EditorSettings.Resolution)
+                                    + (i * (Tools.MMToPX(EditorSettings.Interspace, EditorSettings.Resolution) + appetichetta.Width))),
+                                    Convert.ToInt32(j * (Tools.MMToPX(EditorSettings.Interline, EditorSettings.Resolution) + appetichetta.Height)));
                             }
                             else if (EditorSettings.MetricScale == EditorSettings.unities.POLLICI)
                             {
@@ -1411,9 +1409,9 @@ namespace Copernico
                                         int h = Convert.ToInt32(Convert.ToDouble(retro.Controls[k].Height) / Convert.ToDouble(EditorSettings.Resolution) * dpi);
 
                                         // For the rear label in rotated layout the swapped
-                                        // position uses offsetY directly, without subtracting it
-                                        // from the label height as the front does.
-                                        ht.HPosition = new Point(offsetY, offsetX);
+                                        // position measures X back from the label height, as
+                                        // the front does.
+                                        ht.HPosition = new Point(appetichetta.Height - offsetY, offsetX);
                                         ht.HSize = new Size(h, w);
 
                                         ht.HText = ((TextObject)retro.Controls[k]).testo;
