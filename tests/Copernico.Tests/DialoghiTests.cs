@@ -3,6 +3,8 @@ using System.Data;
 using Barcodes.Barcode;
 using System.Windows.Forms;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using Aldeza;
 using Copernico;
 using Xunit;
@@ -71,6 +73,43 @@ namespace Copernico.Tests
             Assert.Equal(new object[] { "L24" }, frm.ResultDT.Rows[0].ItemArray);
             Assert.Equal(1, frm.ResultDT.Rows.Count);
             Assert.False(frm.sep);
+        }
+
+        [Fact]
+        public void UnaPercentualeCancellataEConfermataConInvioValeZero()
+        {
+            DatabaseDiProva.Prepara();
+            using (FrmComposizioni frm = new FrmComposizioni(new FrmMain()))
+            {
+                frm.Show();
+                TextElement materiale = Trova<TabControl>(frm, "AreeSimboli").SelectedTab.Controls[0].Controls.OfType<TextElement>().First();
+                TextBox percento = (TextBox)materiale.Controls.Find("numericPercento", true)[0];
+                percento.Text = "";
+                typeof(TextElement).GetMethod("numericPercento_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(materiale, new object[] { percento, new KeyEventArgs(Keys.Return) });
+                Assert.Equal(0, materiale.percentuale);
+            }
+        }
+
+        [Fact]
+        public void SenzaIndirizziSceltiLaRubricaNascondeModificaEElimina()
+        {
+            DatabaseDiProva.Prepara();
+            DBManager manager = new DBManager();
+            System.Data.SqlServerCe.SqlCeConnection con = manager.openConnection();
+            manager.runInsert(con, "INSERT INTO rubrica (rubrica_indirizzo) VALUES(" + SQLUtility.validateSQLString("Rossi Spa, Via Larga 2") + ")");
+            manager.closeConnection(con);
+
+            using (FrmRubrica frm = new FrmRubrica())
+            {
+                frm.Show();
+                ListBox indirizzi = Trova<ListBox>(frm, "lb_addresses");
+                indirizzi.SelectedIndex = 0;
+                Assert.True(Trova<Button>(frm, "bt_rubrica_modifica").Visible);
+                indirizzi.ClearSelected();
+                Assert.False(Trova<Button>(frm, "bt_rubrica_modifica").Visible);
+                Assert.False(Trova<Button>(frm, "bt_elimina").Visible);
+            }
         }
 
         [Fact]

@@ -183,5 +183,52 @@ namespace Copernico.Tests
             Assert.Equal(c.ToArgb(), letto.ToArgb());
             main.toggleTavolozza();
         }
+
+        [Fact]
+        public void UnSecondoColoreApertoPerModificaNonCambiaIlPrimo()
+        {
+            FrmMain main = new FrmMain();
+            main.toggleTavolozza();
+            Tavolozza tavolozza = Campo<Tavolozza>(Campo<FrmTavolozza>(main, "frmTavolozza"), "tavolozza1");
+            Panel primo = Campo<Panel>(tavolozza, "panel1");
+            Campo<Panel>(tavolozza, "panel2").BackColor = Color.FromArgb(255, 30, 60, 200);
+            primo.BackColor = Color.FromArgb(255, 200, 40, 30);
+            MouseEventArgs doppioClic = new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0);
+
+            tavolozza.GetType().GetMethod("panel1_MouseDoubleClick", Privati).Invoke(tavolozza, new object[] { null, doppioClic });
+            tavolozza.GetType().GetMethod("panel2_MouseDoubleClick", Privati).Invoke(tavolozza, new object[] { null, doppioClic });
+
+            Assert.Equal(Color.FromArgb(255, 200, 40, 30).ToArgb(), primo.BackColor.ToArgb());
+            main.toggleTavolozza();
+        }
+
+        [Fact]
+        public void TuttoMaiuscoloValeAncheSenzaAndareACapo()
+        {
+            FrmMain main = new FrmMain();
+            TextObject minuscolo = Testo(main);
+            minuscolo.testo = "riga uno";
+            minuscolo.tuttoMaiuscolo = true;
+            minuscolo.WrapText = false;
+            TextObject maiuscolo = Testo(main);
+            maiuscolo.testo = "RIGA UNO";
+            maiuscolo.tuttoMaiuscolo = false;
+            maiuscolo.WrapText = false;
+            Assert.Equal(Disegnato(maiuscolo), Disegnato(minuscolo));
+        }
+
+        static string Disegnato(TextObject t)
+        {
+            using (Bitmap b = new Bitmap(t.Width, t.Height))
+            {
+                using (Graphics g = Graphics.FromImage(b))
+                    t.DrawToGraphics(g, 0, 0);
+                using (MemoryStream m = new MemoryStream())
+                {
+                    b.Save(m, System.Drawing.Imaging.ImageFormat.Png);
+                    return Convert.ToBase64String(m.ToArray());
+                }
+            }
+        }
     }
 }

@@ -73,6 +73,27 @@ namespace Copernico.Tests
         }
 
         [Fact]
+        public void ImportazioneSenzaColonneScelteLasciaImportaDisponibile()
+        {
+            DatabaseDiProva.Prepara();
+            Passo1(new FrmDBText(true), "Nome;Via\nMario Rossi;Via Roma 1\n", 65001);
+            FrmImportDataStep2 passo2 = new FrmImportDataStep2();
+            foreach (DataGridViewRow colonna in Campo<DataGridView>(passo2, "dgColonne").Rows)
+                colonna.Cells["ck_add"].Value = false;
+            object avvio = Activator.CreateInstance(typeof(FrmImportDataStep2).GetNestedType("actionInfo", BindingFlags.NonPublic));
+            DoWorkEventArgs lavoro = new DoWorkEventArgs(avvio);
+
+            // The worker's run and its end, as BackgroundWorker hands them on.
+            int messaggi = StampaTests.MessaggiChiusi(() =>
+            {
+                typeof(FrmImportDataStep2).GetMethod("backgroundWorkerMain_DoWork", Privati).Invoke(passo2, new object[] { null, lavoro });
+                typeof(FrmImportDataStep2).GetMethod("backgroundWorkerMain_RunWorkerCompleted", Privati).Invoke(passo2, new object[] { null, new RunWorkerCompletedEventArgs(lavoro.Result, null, false) });
+            });
+            Assert.Equal(1, messaggi); // "Nessun Valore selezionato!", and no import reported
+            Assert.True(Campo<Button>(passo2, "bt_importa").Enabled);
+        }
+
+        [Fact]
         public void DatabaseOdbcDaFrmDBConfigAFrmColumns()
         {
             string driver = FrmDBConfig.GetSystemDriverList().First(d => d.Contains("MariaDB"));
