@@ -130,11 +130,11 @@ namespace Copernico
             // The field list is rebuilt from dgColonne for every new row, so renamed columns show
             // up. Items[0] needs dgColonne to have at least one row. Writing these cell values
             // raises dgFiltri_CellValueChanged.
-            DataGridViewComboBoxCell envrnChangeFID = (DataGridViewComboBoxCell)dgFiltri.Rows[dgFiltri.RowCount - 1].Cells[0];
-            envrnChangeFID.Items.Clear();
-            envrnChangeFID.Items.AddRange(FldItems);
-            string env = envrnChangeFID.Items[0].ToString();
-            envrnChangeFID.Value = env;
+            DataGridViewComboBoxCell cellaCampo = (DataGridViewComboBoxCell)dgFiltri.Rows[dgFiltri.RowCount - 1].Cells[0];
+            cellaCampo.Items.Clear();
+            cellaCampo.Items.AddRange(FldItems);
+            string primoCampo = cellaCampo.Items[0].ToString();
+            cellaCampo.Value = primoCampo;
 
             dgFiltri.Rows[dgFiltri.RowCount - 1].Cells[3].Value = false; // colonna prompt
             dgFiltri.Rows[dgFiltri.RowCount - 1].Cells[4].Value = ""; //colonna giuntura
@@ -250,16 +250,16 @@ namespace Copernico
         private void UpdateFilter(int index)
         {
             //richiedo i filtri corretti per quella tipologia di campo
-            string env = dgFiltri.Rows[index].Cells[0].Value.ToString();
-            int pos = env.IndexOf("(");
-            string tipo = env.Substring(pos + 1, env.Length - pos - 1).Replace(")","");
+            string campo = dgFiltri.Rows[index].Cells[0].Value.ToString();
+            int pos = campo.IndexOf("(");
+            string tipo = campo.Substring(pos + 1, campo.Length - pos - 1).Replace(")","");
 
             try
             {
-                DataGridViewComboBoxCell envrnChange = (DataGridViewComboBoxCell)dgFiltri.Rows[index].Cells[1];
-                envrnChange.Value = "";
-                envrnChange.Items.Clear();
-                envrnChange.Items.AddRange(getFiltri(tipo));
+                DataGridViewComboBoxCell cellaFiltro = (DataGridViewComboBoxCell)dgFiltri.Rows[index].Cells[1];
+                cellaFiltro.Value = "";
+                cellaFiltro.Items.Clear();
+                cellaFiltro.Items.AddRange(getFiltri(tipo));
             }
             catch (Exception ex)
             {
@@ -357,16 +357,16 @@ namespace Copernico
 
                 foreach (DataGridViewRow r in dgFiltri.Rows)
                 {
-                    string env1 = r.Cells[0].Value.ToString();
+                    string campo = r.Cells[0].Value.ToString();
                     // Cuts the " (Type)" suffix but keeps the space before it, so "Codice
                     // (String)" yields "Codice " and the piece reads "Codice , ". Readers trim the
                     // field name before matching.
-                    filtro += env1.Remove(env1.IndexOf("(")) + ", ";
+                    filtro += campo.Remove(campo.IndexOf("(")) + ", ";
 
                     if (r.Cells[1].Value != null)
                     {
-                        string env2 = r.Cells[1].Value.ToString();
-                        filtro += env2 + ", ";
+                        string condizione = r.Cells[1].Value.ToString();
+                        filtro += condizione + ", ";
 
                     }
                     else
@@ -376,12 +376,12 @@ namespace Copernico
                     }
                     if (r.Cells[2].Value != null)
                     {
-                        string env3 = r.Cells[2].Value.ToString();
+                        string valore = r.Cells[2].Value.ToString();
                         
                         // Commas in the value become dots because the finished string is later
                         // split on ',' and each condition must give exactly four parts.
                         // verificaFiltro and btEditFilter both rely on that count.
-                        filtro += env3.Replace(",",".") + ", ";
+                        filtro += valore.Replace(",",".") + ", ";
                        
                     }
                     else
@@ -392,8 +392,8 @@ namespace Copernico
                     if (r.Cells[4].Value != null && !r.Cells[4].Value.ToString().Equals(""))
                     {
 
-                        string env4 = r.Cells[4].Value.ToString();
-                        filtro += env4 + "; ";
+                        string giunzione = r.Cells[4].Value.ToString();
+                        filtro += giunzione + "; ";
 
                     }
 
@@ -786,8 +786,8 @@ namespace Copernico
                                         // Dots go back to commas, undoing the swap made when the
                                         // filter string was built; double.Parse then uses the
                                         // current culture.
-                                        string env1 = s[1].Replace(".", ",");
-                                        double val1 = double.Parse(env1);
+                                        string valoreColonna = s[1].Replace(".", ",");
+                                        double val1 = double.Parse(valoreColonna);
                                         double val2 = double.Parse(valorefiltro.Replace(".", ","));
 
                                         if (filtrocondizioni.Trim().Equals("="))
@@ -1039,8 +1039,8 @@ namespace Copernico
             if(dgQntStampe.RowCount>0 && dgQntStampe.SelectedCells.Count>0)
             {
                 dgFiltri.Rows.Clear();
-                string env = dgQntStampe.Rows[dgQntStampe.SelectedCells[0].RowIndex].Cells[0].Value.ToString();
-                string[] condizioni = env.Split(';');
+                string riga = dgQntStampe.Rows[dgQntStampe.SelectedCells[0].RowIndex].Cells[0].Value.ToString();
+                string[] condizioni = riga.Split(';');
                 string[] campi;
                 string nomecampo;
                 string tipofiltro;
