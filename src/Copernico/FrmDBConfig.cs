@@ -43,7 +43,7 @@ namespace Copernico
             int hEnv = 0;
             int rc = 0;
             int rc2 = 0;
-            const int LONGNAME = 32;
+            const int SQL_FETCH_FIRST_SYSTEM = 32;
             const int MAX_DRIVER = 1024;
             StringBuilder strDriver = new StringBuilder(MAX_DRIVER);
             StringBuilder strDriverAttributes = new StringBuilder(MAX_DRIVER);
@@ -57,9 +57,10 @@ namespace Copernico
                 int rc2Sum = 0;
                 int pcbDesc = 0;
 
-                // The first call passes LONGNAME as the direction and later calls pass 1. The same
-                // buffers are reused, so each item is built before the next call overwrites them.
-                rc2 = OdbcWrapper.SQLDataSources(hEnv, LONGNAME, strDriver, strDriver.Capacity,
+                // The first call passes SQL_FETCH_FIRST_SYSTEM as the direction and later calls pass
+                // 1. The same buffers are reused, so each item is built before the next call
+                // overwrites them.
+                rc2 = OdbcWrapper.SQLDataSources(hEnv, SQL_FETCH_FIRST_SYSTEM, strDriver, strDriver.Capacity,
                                     ref pcbDesc, strDriverAttributes, strDriverAttributes.Capacity, ref rc2Sum);
 
 

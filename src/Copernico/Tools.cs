@@ -1034,7 +1034,7 @@ namespace Copernico
             EditorSettings.bloccoStampa retBlocco = new EditorSettings.bloccoStampa();
             retBlocco.hardTexts = new List<EditorSettings.HardTextProperty>() { };
 
-            Bitmap bit15x5 = null; // immagine blocco
+            Bitmap immagineBlocco = null;
             // tempwitdh always holds the label width in millimetres, whatever the editor scale,
             // because the CAB centring offsets below are in millimetres.
             double tempwitdh = 0.0;
@@ -1055,26 +1055,26 @@ namespace Copernico
                     {
 
                         if (EditorSettings.MetricScale == EditorSettings.unities.MM)
-                            bit15x5 = new Bitmap(Convert.ToInt32(Tools.MMToPX(EditorSettings.totalWidth, EditorSettings.Resolution)), // riproduco le dimensioni reali dell'etichetta
+                            immagineBlocco = new Bitmap(Convert.ToInt32(Tools.MMToPX(EditorSettings.totalWidth, EditorSettings.Resolution)), // riproduco le dimensioni reali dell'etichetta
                                 Convert.ToInt32(Tools.MMToPX(EditorSettings.totalHeight, EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
                         else if (EditorSettings.MetricScale == EditorSettings.unities.POLLICI)
-                            bit15x5 = new Bitmap(Convert.ToInt32(Tools.INToPX(EditorSettings.totalWidth, EditorSettings.Resolution)),
+                            immagineBlocco = new Bitmap(Convert.ToInt32(Tools.INToPX(EditorSettings.totalWidth, EditorSettings.Resolution)),
                                 Convert.ToInt32(Tools.INToPX(EditorSettings.totalHeight, EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
                         else
-                            bit15x5 = new Bitmap(Convert.ToInt32(EditorSettings.totalWidth),
+                            immagineBlocco = new Bitmap(Convert.ToInt32(EditorSettings.totalWidth),
                                 Convert.ToInt32(EditorSettings.totalHeight), PixelFormat.Format32bppArgb);
                     }
 
                     else
                     {
                         if (EditorSettings.MetricScale == EditorSettings.unities.MM)
-                            bit15x5 = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)), // riproduco le dimensioni reali dell'etichetta
+                            immagineBlocco = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)), // riproduco le dimensioni reali dell'etichetta
                                 Convert.ToInt32(Tools.MMToPX(EditorSettings.totalHeight, EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
                         else if (EditorSettings.MetricScale == EditorSettings.unities.POLLICI)
-                            bit15x5 = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)),
+                            immagineBlocco = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)),
                                 Convert.ToInt32(Tools.INToPX(EditorSettings.totalHeight, EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
                         else
-                            bit15x5 = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)),
+                            immagineBlocco = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)),
                                 Convert.ToInt32(EditorSettings.totalHeight), PixelFormat.Format32bppArgb);
                         
                     }
@@ -1085,26 +1085,26 @@ namespace Copernico
                     {
 
                         if (EditorSettings.MetricScale == EditorSettings.unities.MM)
-                            bit15x5 = new Bitmap(Convert.ToInt32(Tools.MMToPX(EditorSettings.totalWidth, EditorSettings.Resolution)), // riproduco le dimensioni reali dell'etichetta
+                            immagineBlocco = new Bitmap(Convert.ToInt32(Tools.MMToPX(EditorSettings.totalWidth, EditorSettings.Resolution)), // riproduco le dimensioni reali dell'etichetta
                                 Convert.ToInt32(Tools.MMToPX(EditorSettings.totalHeight + 10, EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
                         else if (EditorSettings.MetricScale == EditorSettings.unities.POLLICI)
-                            bit15x5 = new Bitmap(Convert.ToInt32(Tools.INToPX(EditorSettings.totalWidth, EditorSettings.Resolution)),
+                            immagineBlocco = new Bitmap(Convert.ToInt32(Tools.INToPX(EditorSettings.totalWidth, EditorSettings.Resolution)),
                                 Convert.ToInt32(Tools.INToPX(EditorSettings.totalHeight, EditorSettings.Resolution) + Tools.MMToPX(10, EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
                         else
-                            bit15x5 = new Bitmap(Convert.ToInt32(EditorSettings.totalWidth),
+                            immagineBlocco = new Bitmap(Convert.ToInt32(EditorSettings.totalWidth),
                                 Convert.ToInt32(EditorSettings.totalHeight + 30), PixelFormat.Format32bppArgb);
                     }
 
                     else
                     {
                         if (EditorSettings.MetricScale == EditorSettings.unities.MM)
-                            bit15x5 = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)), // riproduco le dimensioni reali dell'etichetta
+                            immagineBlocco = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)), // riproduco le dimensioni reali dell'etichetta
                                 Convert.ToInt32(Tools.MMToPX(EditorSettings.totalHeight + 10, EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
                         else if (EditorSettings.MetricScale == EditorSettings.unities.POLLICI)
-                            bit15x5 = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)),
+                            immagineBlocco = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)),
                                 Convert.ToInt32(Tools.INToPX(EditorSettings.totalHeight, EditorSettings.Resolution) + Tools.MMToPX(10, EditorSettings.Resolution)), PixelFormat.Format32bppArgb);
                         else
-                            bit15x5 = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)),
+                            immagineBlocco = new Bitmap(Convert.ToInt32(Tools.MMToPX(211.2, EditorSettings.Resolution)),
                                 Convert.ToInt32(EditorSettings.totalHeight + 30), PixelFormat.Format32bppArgb);
 
                     }
@@ -1112,8 +1112,8 @@ namespace Copernico
             }
             // The block bitmap is allocated only inside the CAB branch above, so this line and
             // everything after it rely on TipoFronteRetro being CAB.
-            bit15x5.SetResolution(EditorSettings.Resolution, EditorSettings.Resolution);
-            tempGraph = Graphics.FromImage(bit15x5); // mi ricavo il ptr dell'immagine bianca
+            immagineBlocco.SetResolution(EditorSettings.Resolution, EditorSettings.Resolution);
+            tempGraph = Graphics.FromImage(immagineBlocco); // mi ricavo il ptr dell'immagine bianca
             tempGraph.Clear(Color.White); // la tingo di bianco
             #endregion
             int cols = 0; // contatore di colonna
@@ -1430,7 +1430,7 @@ namespace Copernico
                 // the top and 30 px above the bottom. These 30 px match the extra height added in
                 // pixel scale.
                 tempGraph.DrawString("S" + index.ToString(), new Font("Arial", 15), Brushes.Black, new Point(0, 0));
-                tempGraph.DrawString("S" + index.ToString(), new Font("Arial", 15), Brushes.Black, new Point(0, bit15x5.Height - 30));
+                tempGraph.DrawString("S" + index.ToString(), new Font("Arial", 15), Brushes.Black, new Point(0, immagineBlocco.Height - 30));
             } 
             #endregion
 
@@ -1440,21 +1440,21 @@ namespace Copernico
             {
                 // The rotated bitmap swaps width and height. Translating by the old height before
                 // rotating 90 degrees keeps the rotated image in positive coordinates.
-                rotBlocco = new Bitmap(bit15x5.Height, bit15x5.Width, tempGraph); // predo le dimensioni rovesciate (Ruotate a 90)
+                rotBlocco = new Bitmap(immagineBlocco.Height, immagineBlocco.Width, tempGraph); // predo le dimensioni rovesciate (Ruotate a 90)
 
                 Graphics graphics = Graphics.FromImage(rotBlocco);
-                graphics.TranslateTransform(bit15x5.Height, 0);
+                graphics.TranslateTransform(immagineBlocco.Height, 0);
                 graphics.RotateTransform(90);
                 // Nearest-neighbour sampling keeps the rotated block's pixels sharp for the label
                 // printer, without smoothing.
                 graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
 
-                graphics.DrawImage(bit15x5, 0, 0); // ricopio l'immagine del testo contenuta dentro un altra immagine ruotata di 90°
+                graphics.DrawImage(immagineBlocco, 0, 0); // ricopio l'immagine del testo contenuta dentro un altra immagine ruotata di 90°
                 graphics.Dispose();
                 retBlocco.blocco = rotBlocco; // il tutto viene passato come retBlocco
             }
             else
-                retBlocco.blocco = bit15x5; // altrimenti viene passato il blocco normale
+                retBlocco.blocco = immagineBlocco; // altrimenti viene passato il blocco normale
 
             tempGraph.Dispose();
             return retBlocco; // il tutto ritornato come retBlocco
