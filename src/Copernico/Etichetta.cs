@@ -272,8 +272,8 @@ namespace Copernico
                                     // dividing by the zoom and added back afterwards, so the band
                                     // stays the same size at every zoom. Example: Width = 213 at
                                     // zoom 200 gives (213 - 13) / 2 + 13 = 113.
-                                    t.ObjDimension = new Size(Convert.ToInt32((t.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((t.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    t.ObjDimension = new Size(Convert.ToInt32((t.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((t.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                     t.zoom = EditorSettings.ZoomFactor;
                                     // Parent is first set to the outer container and then
@@ -326,8 +326,8 @@ namespace Copernico
                                     t.ObjPosition = new Point(Convert.ToInt32((t.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                               Convert.ToInt32((t.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    t.ObjDimension = new Size(Convert.ToInt32((t.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((t.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    t.ObjDimension = new Size(Convert.ToInt32((t.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((t.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                     t.zoom = EditorSettings.ZoomFactor;
                                     t.setSelected(true);
@@ -389,8 +389,8 @@ namespace Copernico
                                     t.ObjPosition = new Point(Convert.ToInt32((t.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                               Convert.ToInt32((t.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    t.ObjDimension = new Size(Convert.ToInt32((t.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((t.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    t.ObjDimension = new Size(Convert.ToInt32((t.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((t.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                     t.zoom = EditorSettings.ZoomFactor;
                                     t.setSelected(true);
@@ -427,8 +427,8 @@ namespace Copernico
                                 tt.ObjPosition = new Point(Convert.ToInt32((tt.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                               Convert.ToInt32((tt.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                tt.ObjDimension = new Size(Convert.ToInt32((tt.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((tt.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                tt.ObjDimension = new Size(Convert.ToInt32((tt.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((tt.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                 tt.zoom = EditorSettings.ZoomFactor;
                                 tt.setSelected(true);
@@ -481,8 +481,8 @@ namespace Copernico
                                 ftt.ObjPosition = new Point(Convert.ToInt32((ftt.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                             Convert.ToInt32((ftt.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                ftt.ObjDimension = new Size(Convert.ToInt32((ftt.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((ftt.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                ftt.ObjDimension = new Size(Convert.ToInt32((ftt.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((ftt.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                 ftt.zoom = EditorSettings.ZoomFactor;
                                 ftt.setSelected(true);
@@ -566,8 +566,8 @@ namespace Copernico
                                 ad.ObjPosition = new Point(Convert.ToInt32((ad.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                             Convert.ToInt32((ad.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                ad.ObjDimension = new Size(Convert.ToInt32((ad.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((ad.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                ad.ObjDimension = new Size(Convert.ToInt32((ad.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((ad.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                 ad.zoom = EditorSettings.ZoomFactor;
                                 ad.setSelected(true);
@@ -653,8 +653,8 @@ namespace Copernico
                                     ff.ObjPosition = new Point(Convert.ToInt32((ff.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                                   Convert.ToInt32((ff.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    ff.ObjDimension = new Size(Convert.ToInt32((ff.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                                  Convert.ToInt32((ff.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    ff.ObjDimension = new Size(Convert.ToInt32((ff.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                                  Convert.ToInt32((ff.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                     ff.zoom = EditorSettings.ZoomFactor;
                                     ff.setSelected(true);
@@ -696,8 +696,8 @@ namespace Copernico
                                     ff.ObjPosition = new Point(Convert.ToInt32((ff.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                                   Convert.ToInt32((ff.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    ff.ObjDimension = new Size(Convert.ToInt32((ff.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                                  Convert.ToInt32((ff.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    ff.ObjDimension = new Size(Convert.ToInt32((ff.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                                  Convert.ToInt32((ff.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                     ff.zoom = EditorSettings.ZoomFactor;
                                     ff.setSelected(true);
@@ -739,8 +739,8 @@ namespace Copernico
                                     ff.ObjPosition = new Point(Convert.ToInt32((ff.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                                   Convert.ToInt32((ff.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    ff.ObjDimension = new Size(Convert.ToInt32((ff.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                                  Convert.ToInt32((ff.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    ff.ObjDimension = new Size(Convert.ToInt32((ff.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                                  Convert.ToInt32((ff.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                     ff.zoom = EditorSettings.ZoomFactor;
                                     ff.setSelected(true);
@@ -775,8 +775,8 @@ namespace Copernico
                                 ot.ObjPosition = new Point(Convert.ToInt32((ot.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                               Convert.ToInt32((ot.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                ot.ObjDimension = new Size(Convert.ToInt32((ot.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((ot.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                ot.ObjDimension = new Size(Convert.ToInt32((ot.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((ot.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                 ot.zoom = EditorSettings.ZoomFactor;
                                 ot.setSelected(true);
@@ -891,8 +891,8 @@ namespace Copernico
                                     r.ObjPosition = new Point(Convert.ToInt32((r.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                                   Convert.ToInt32((r.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    r.ObjDimension = new Size(Convert.ToInt32((r.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                                  Convert.ToInt32((r.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    r.ObjDimension = new Size(Convert.ToInt32((r.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                                  Convert.ToInt32((r.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                     r.zoom = EditorSettings.ZoomFactor;
                                     r.setSelected(true);
@@ -920,8 +920,8 @@ namespace Copernico
                                     ar.ObjPosition = new Point(Convert.ToInt32((ar.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                                   Convert.ToInt32((ar.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    ar.ObjDimension = new Size(Convert.ToInt32((ar.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                                  Convert.ToInt32((ar.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    ar.ObjDimension = new Size(Convert.ToInt32((ar.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                                  Convert.ToInt32((ar.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                     ar.zoom = EditorSettings.ZoomFactor;
                                     ar.setSelected(true);
@@ -952,8 +952,8 @@ namespace Copernico
                                     c.ObjPosition = new Point(Convert.ToInt32((c.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                               Convert.ToInt32((c.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    c.ObjDimension = new Size(Convert.ToInt32((c.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((c.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    c.ObjDimension = new Size(Convert.ToInt32((c.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((c.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                     c.zoom = EditorSettings.ZoomFactor;
                                     c.setSelected(true);
@@ -981,8 +981,8 @@ namespace Copernico
                                     e.ObjPosition = new Point(Convert.ToInt32((e.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                                   Convert.ToInt32((e.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    e.ObjDimension = new Size(Convert.ToInt32((e.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                                  Convert.ToInt32((e.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    e.ObjDimension = new Size(Convert.ToInt32((e.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                                  Convert.ToInt32((e.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                     e.zoom = EditorSettings.ZoomFactor;
                                     e.setSelected(true);
@@ -1010,8 +1010,8 @@ namespace Copernico
                                     fe.ObjPosition = new Point(Convert.ToInt32((fe.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                                   Convert.ToInt32((fe.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    fe.ObjDimension = new Size(Convert.ToInt32((fe.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                                  Convert.ToInt32((fe.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    fe.ObjDimension = new Size(Convert.ToInt32((fe.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                                  Convert.ToInt32((fe.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                     fe.zoom = EditorSettings.ZoomFactor;
                                     fe.setSelected(true);
@@ -1038,8 +1038,8 @@ namespace Copernico
                                     h.ObjPosition = new Point(Convert.ToInt32((h.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                                   Convert.ToInt32((h.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    h.ObjDimension = new Size(Convert.ToInt32((h.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                                  Convert.ToInt32((h.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    h.ObjDimension = new Size(Convert.ToInt32((h.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                                  Convert.ToInt32((h.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                     h.zoom = EditorSettings.ZoomFactor;
                                     h.setSelected(true);
@@ -1067,8 +1067,8 @@ namespace Copernico
                                     t.ObjPosition = new Point(Convert.ToInt32((t.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                               Convert.ToInt32((t.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                    t.ObjDimension = new Size(Convert.ToInt32((t.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((t.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                    t.ObjDimension = new Size(Convert.ToInt32((t.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((t.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                     t.zoom = EditorSettings.ZoomFactor;
                                     t.setSelected(true);
@@ -4720,8 +4720,8 @@ namespace Copernico
                                 r.Location = new Point(pointStart.X - 6, pointStart.Y - 6);
                                 r.ObjPosition = new Point(Convert.ToInt32((r.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                               Convert.ToInt32((r.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
-                                r.ObjDimension = new Size(Convert.ToInt32((r.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                                  Convert.ToInt32((r.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                r.ObjDimension = new Size(Convert.ToInt32((r.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                                  Convert.ToInt32((r.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
                                 r.zoom = EditorSettings.ZoomFactor;
                                 r.setSelected(true);
                                 r.Name = "SQUARE" + _main.objectCounter.ToString().PadLeft(3, '0');
@@ -4749,8 +4749,8 @@ namespace Copernico
                                 ar.ObjPosition = new Point(Convert.ToInt32((ar.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                               Convert.ToInt32((ar.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                ar.ObjDimension = new Size(Convert.ToInt32((ar.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((ar.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                ar.ObjDimension = new Size(Convert.ToInt32((ar.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((ar.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                 ar.zoom = EditorSettings.ZoomFactor;
                                 ar.setSelected(true);
@@ -4778,8 +4778,8 @@ namespace Copernico
                                 c.ObjPosition = new Point(Convert.ToInt32((c.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                               Convert.ToInt32((c.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                c.ObjDimension = new Size(Convert.ToInt32((c.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((c.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                c.ObjDimension = new Size(Convert.ToInt32((c.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((c.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                 c.zoom = EditorSettings.ZoomFactor;
                                 c.setSelected(true);
@@ -4806,8 +4806,8 @@ namespace Copernico
                                 e_.ObjPosition = new Point(Convert.ToInt32((e_.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                               Convert.ToInt32((e_.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                e_.ObjDimension = new Size(Convert.ToInt32((e_.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((e_.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                e_.ObjDimension = new Size(Convert.ToInt32((e_.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((e_.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                 e_.zoom = EditorSettings.ZoomFactor;
                                 e_.setSelected(true);
@@ -4838,8 +4838,8 @@ namespace Copernico
                                 p_.ObjPosition = new Point(Convert.ToInt32((p_.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                               Convert.ToInt32((p_.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                p_.ObjDimension = new Size(Convert.ToInt32((p_.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((p_.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                p_.ObjDimension = new Size(Convert.ToInt32((p_.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((p_.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                 p_.zoom = EditorSettings.ZoomFactor;
                                 p_.setSelected(true);
@@ -4869,8 +4869,8 @@ namespace Copernico
                                 reg_.ObjPosition = new Point(Convert.ToInt32((reg_.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                               Convert.ToInt32((reg_.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                                reg_.ObjDimension = new Size(Convert.ToInt32((reg_.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((reg_.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                                reg_.ObjDimension = new Size(Convert.ToInt32((reg_.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((reg_.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                                 reg_.zoom = EditorSettings.ZoomFactor;
                                 reg_.setSelected(true);
@@ -4975,10 +4975,8 @@ namespace Copernico
                             r.ObjPosition = new Point(Convert.ToInt32((r.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                           Convert.ToInt32((r.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                            // Uses grip, which equals the literal 13 in the other branches, for
-                            // the size that is added back.
-                            r.ObjDimension = new Size(Convert.ToInt32((r.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip,
-                                                              Convert.ToInt32((r.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip);
+                            r.ObjDimension = new Size(Convert.ToInt32((r.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((r.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                             r.zoom = EditorSettings.ZoomFactor;
                             r.setSelected(true);
@@ -5006,8 +5004,8 @@ namespace Copernico
                             ar.ObjPosition = new Point(Convert.ToInt32((ar.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                           Convert.ToInt32((ar.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                            ar.ObjDimension = new Size(Convert.ToInt32((ar.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13,
-                                                              Convert.ToInt32((ar.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + 13);
+                            ar.ObjDimension = new Size(Convert.ToInt32((ar.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((ar.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                             ar.zoom = EditorSettings.ZoomFactor;
                             ar.setSelected(true);
@@ -5035,8 +5033,8 @@ namespace Copernico
                             c.ObjPosition = new Point(Convert.ToInt32((c.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                           Convert.ToInt32((c.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                            c.ObjDimension = new Size(Convert.ToInt32((c.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip,
-                                                              Convert.ToInt32((c.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip);
+                            c.ObjDimension = new Size(Convert.ToInt32((c.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((c.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                             c.zoom = EditorSettings.ZoomFactor;
                             c.setSelected(true);
@@ -5063,8 +5061,8 @@ namespace Copernico
                             e_.ObjPosition = new Point(Convert.ToInt32((e_.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                           Convert.ToInt32((e_.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                            e_.ObjDimension = new Size(Convert.ToInt32((e_.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip,
-                                                              Convert.ToInt32((e_.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip);
+                            e_.ObjDimension = new Size(Convert.ToInt32((e_.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((e_.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                             e_.zoom = EditorSettings.ZoomFactor;
                             e_.setSelected(true);
@@ -5092,8 +5090,8 @@ namespace Copernico
                             fe.ObjPosition = new Point(Convert.ToInt32((fe.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                           Convert.ToInt32((fe.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                            fe.ObjDimension = new Size(Convert.ToInt32((fe.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip,
-                                                          Convert.ToInt32((fe.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip);
+                            fe.ObjDimension = new Size(Convert.ToInt32((fe.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                          Convert.ToInt32((fe.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                             fe.zoom = EditorSettings.ZoomFactor;
                             fe.setSelected(true);
@@ -5121,8 +5119,8 @@ namespace Copernico
                             p_.ObjPosition = new Point(Convert.ToInt32((p_.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                           Convert.ToInt32((p_.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                            p_.ObjDimension = new Size(Convert.ToInt32((p_.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip,
-                                                              Convert.ToInt32((p_.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip);
+                            p_.ObjDimension = new Size(Convert.ToInt32((p_.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((p_.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                             p_.zoom = EditorSettings.ZoomFactor;
                             p_.setSelected(true);
@@ -5150,8 +5148,8 @@ namespace Copernico
                             reg_.ObjPosition = new Point(Convert.ToInt32((reg_.Location.X + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6,
                                                           Convert.ToInt32((reg_.Location.Y + 6) / (EditorSettings.ZoomFactor / 100.0)) - 6);
 
-                            reg_.ObjDimension = new Size(Convert.ToInt32((reg_.Width - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip,
-                                                              Convert.ToInt32((reg_.Height - 13) / (EditorSettings.ZoomFactor / 100.0)) + grip);
+                            reg_.ObjDimension = new Size(Convert.ToInt32((reg_.Width - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip,
+                                                              Convert.ToInt32((reg_.Height - grip) / (EditorSettings.ZoomFactor / 100.0)) + grip);
 
                             reg_.zoom = EditorSettings.ZoomFactor;
                             reg_.setSelected(true);
