@@ -32,7 +32,7 @@ namespace Copernico
         /// Zero is the first enum member, so a new area starts with the default barcode
         /// orientation.
         /// </summary>
-        public Barcodes.Barcode.Orientations rotazione = 0;
+        public Barcodes.Barcode.Orientations rotazione = Barcodes.Barcode.Orientations.Rotate0;
         public HorizontalAlignment allineamentoOrizzTesto;
         public Barcodes.Barcode.BarcodeTypes barcodeTypes;
         public Barcodes.Barcode.TextAlignment textAlignment;

@@ -474,7 +474,7 @@ namespace Copernico
 					else
 						currentFont = new Font(FontName, fontTesto.Size *zoom / 100, fontTesto.Style);
 					float wid = g.MeasureString(righeConCapo[i].text,currentFont,2000,StringFormat.GenericDefault).Width;
-					if((int)Rotazione==0 || Rotazione==EditorSettings.ObjectRotation.INVERTED){
+					if(Rotazione==EditorSettings.ObjectRotation.NONE || Rotazione==EditorSettings.ObjectRotation.INVERTED){
 						if(wid > this.Width - 12)
 							rgs.AddRange(dividiRiga(g,righeConCapo[i],this.Width-12,WeAreOnPaper));
 						else
@@ -532,13 +532,13 @@ namespace Copernico
 			switch(VerticalAlign)
 			{
 				case EditorSettings.TextVerticalAlignments.BOTTOM:
-					if((int)Rotazione==0 || Rotazione==EditorSettings.ObjectRotation.INVERTED)
+					if(Rotazione==EditorSettings.ObjectRotation.NONE || Rotazione==EditorSettings.ObjectRotation.INVERTED)
 						(ourVert )= this.Height - 12 - height6;
 					else
 						(ourVert )= this.Width - 6 - height6;
 					break;
 				case EditorSettings.TextVerticalAlignments.MIDDLE:
-					if((int)Rotazione==0 || Rotazione==EditorSettings.ObjectRotation.INVERTED)
+					if(Rotazione==EditorSettings.ObjectRotation.NONE || Rotazione==EditorSettings.ObjectRotation.INVERTED)
 						(ourVert )=(this.Height-height6)/2;
 					else
 						(ourVert )=(this.Width-height6)/2;
@@ -571,13 +571,13 @@ namespace Copernico
 					switch(this.HorizontalAlign)
 					{
 						case EditorSettings.TextHorizontalAlignments.LEFT:
-							if((int)Rotazione==0 || Rotazione==EditorSettings.ObjectRotation.INVERTED)
+							if(Rotazione==EditorSettings.ObjectRotation.NONE || Rotazione==EditorSettings.ObjectRotation.INVERTED)
 								(ourPos ) = this.Width - 6 - sizeFirst.Width;
 							else
 								(ourPos ) = this.Height -6 - sizeFirst.Width;
 							break;
 						case EditorSettings.TextHorizontalAlignments.CENTER:
-							if((int)Rotazione==0 || Rotazione==EditorSettings.ObjectRotation.INVERTED)
+							if(Rotazione==EditorSettings.ObjectRotation.NONE || Rotazione==EditorSettings.ObjectRotation.INVERTED)
 								(ourPos ) = (this.Width - sizeFirst.Width)/2;
 							else
 								(ourPos ) = (this.Height -sizeFirst.Width)/2;
@@ -589,13 +589,13 @@ namespace Copernico
 					switch(this.HorizontalAlign)
 					{
 						case EditorSettings.TextHorizontalAlignments.RIGHT:
-							if((int)Rotazione==0 || Rotazione==EditorSettings.ObjectRotation.INVERTED)
+							if(Rotazione==EditorSettings.ObjectRotation.NONE || Rotazione==EditorSettings.ObjectRotation.INVERTED)
 								(ourPos ) = this.Width - sizeFirst.Width - 6;
 							else
 								(ourPos ) = this.Height - sizeFirst.Width - 6;
 							break;
 						case EditorSettings.TextHorizontalAlignments.CENTER:
-							if((int)Rotazione==0 || Rotazione==EditorSettings.ObjectRotation.INVERTED)
+							if(Rotazione==EditorSettings.ObjectRotation.NONE || Rotazione==EditorSettings.ObjectRotation.INVERTED)
 								(ourPos ) = (this.Width - sizeFirst.Width)/2;
 							else
 								(ourPos ) = (this.Height - sizeFirst.Width)/2;
@@ -623,7 +623,7 @@ namespace Copernico
 					}
 					if(tracciaLinea && rgs[i].lastRigaGruppo)
 					{
-						if((int)Rotazione==0 || Rotazione==EditorSettings.ObjectRotation.INVERTED)
+						if(Rotazione==EditorSettings.ObjectRotation.NONE || Rotazione==EditorSettings.ObjectRotation.INVERTED)
 							g.DrawLine(new Pen(Color.Black,1),new PointF(6,ourVert+height+1),new PointF((this.Width-12),ourVert+height+1));
 						else
 							g.DrawLine(new Pen(Color.Black,1),new PointF(6,ourVert+height+1),new PointF((this.Height-12),ourVert+height+1));
@@ -707,7 +707,7 @@ namespace Copernico
 			if(this.autoDimension)
             {
                 suspendResize = true;
-				if((int)Rotazione==0 || Rotazione==EditorSettings.ObjectRotation.INVERTED && this.Height != ourVert + 6)
+				if(Rotazione==EditorSettings.ObjectRotation.NONE || Rotazione==EditorSettings.ObjectRotation.INVERTED && this.Height != ourVert + 6)
 					this.Height=Convert.ToInt32(ourVert+8);
 				else
 					this.Width=Convert.ToInt32(ourVert+8);
@@ -721,7 +721,7 @@ namespace Copernico
 				int posYErrore=this.Height/2;
 				// The triangle shows when the text bottom plus the 6 px margin passes the side the
 				// lines stack along.
-				if(((int)Rotazione==0 || Rotazione==EditorSettings.ObjectRotation.INVERTED) && ourVert + 6 > this.Height || (Rotazione ==EditorSettings.ObjectRotation.LEFT || Rotazione == EditorSettings.ObjectRotation.RIGHT) && ourVert + 6 > this.Width)
+				if((Rotazione==EditorSettings.ObjectRotation.NONE || Rotazione==EditorSettings.ObjectRotation.INVERTED) && ourVert + 6 > this.Height || (Rotazione ==EditorSettings.ObjectRotation.LEFT || Rotazione == EditorSettings.ObjectRotation.RIGHT) && ourVert + 6 > this.Width)
 				{
 					g.DrawLine(new Pen(Color.Red,3),new Point(posXErrore,posYErrore-20),new Point(posXErrore-20,posYErrore+15));
 					g.DrawLine(new Pen(Color.Red,3),new Point(posXErrore,posYErrore-20),new Point(posXErrore+20,posYErrore+15));
