@@ -158,7 +158,7 @@ namespace Aldeza
                                     if((w1) <=  freeSpace)
                                     {
                                          maxFont.Size = i;
-                                         maxFont.offsetY = (int)count / 2;
+                                         maxFont.offsetY = count / 2;
                                         break;
                                     }
            
@@ -182,7 +182,7 @@ namespace Aldeza
         
         {
            
-                 Font fnt = new Font(fontName, (float)fontSize, FontStyle.Bold);
+                 Font fnt = new Font(fontName, fontSize, FontStyle.Bold);
                  Bitmap bmp = new Bitmap(1, 1);
                  Graphics g = Graphics.FromImage(bmp);
                  SizeF sz = g.MeasureString(testo, fnt);

@@ -105,7 +105,7 @@ namespace Aldeza
             eth = (pagHeigth - ((etichetteVerticali - 1) * (pagInterlinea))) / etichetteVerticali;
             // Runs after eth is computed. The forced 3 px gap therefore changes only the row step
             // and the INTERLINEA arrow, not the label height.
-            if (SuddivisioniVerticali == 1)pagInterlinea = (float)3;
+            if (SuddivisioniVerticali == 1)pagInterlinea = 3;
             // Columns stop 10 page px short of the right margin of the visible width.
             for (float i = pagMargSIn; i < trueHoriz - pagMargDes- 10 ; i = i + etw + pagSpaziatura)
             {

@@ -137,7 +137,7 @@ namespace Copernico
                 if (!EditorSettings.UILanguage.Equals("Italiano"))
                 {
                     List<SdfManager.controllo> controls = SdfManager.LeggiControlli("Etich_Context");
-                    Tools.ApplyControlsNames((Control)this.Etich_Context, controls);
+                    Tools.ApplyControlsNames(this.Etich_Context, controls);
                 }
 
                 this.DragEnter += Etichetta_DragEnter;
@@ -279,7 +279,7 @@ namespace Copernico
                                     // Parent is first set to the outer container and then
                                     // reassigned to this canvas. Location is in canvas coordinates
                                     // either way.
-                                    t.Parent = (Control)this;
+                                    t.Parent = this;
                                     t.setSelected(true);
                                     _main.slSelectedObject.Text = t.Name;
 
@@ -349,7 +349,7 @@ namespace Copernico
                                     if (EditorSettings.tempPrompt)
                                         t.Name = "@" + t.Name;
 
-                                    t.Parent = (Control)this;
+                                    t.Parent = this;
                                     _main.slSelectedObject.Text = t.Name;
                                     addObject(t);
 
@@ -398,7 +398,7 @@ namespace Copernico
                                     if (EditorSettings.tempPrompt)
                                         t.Name = "@" + t.Name;
 
-                                    t.Parent = (Control)this;
+                                    t.Parent = this;
                                     _main.slSelectedObject.Text = t.Name;
                                     addObject(t);
 
@@ -418,7 +418,7 @@ namespace Copernico
                                 TextObject tt = new TextObject(_main, EditorSettings.tempString, null);
 
                                 tt.Resolution = EditorSettings.Resolution;
-                                tt.Parent = (Control)this;
+                                tt.Parent = this;
                                 tt.tuttoMaiuscolo = false;
                                 tt.Width = xStato + 5;
                                 tt.Height = yStato + 2;
@@ -472,7 +472,7 @@ namespace Copernico
                                 TextObject ftt = new TextObject(_main, EditorSettings.tempString, null);
 
                                 ftt.Resolution = EditorSettings.Resolution;
-                                ftt.Parent = (Control)this;
+                                ftt.Parent = this;
                                 ftt.tuttoMaiuscolo = false;
                                 ftt.Width = xStato + 5;
                                 ftt.Height = yStato + 20;
@@ -557,7 +557,7 @@ namespace Copernico
                             case EditorSettings.ObjectTypes.ADDRESS:
                                 TextObject ad = new TextObject(_main, EditorSettings.tempString, null);
                                 ad.Resolution = EditorSettings.Resolution;
-                                ad.Parent = (Control)this;
+                                ad.Parent = this;
                                 ad.tuttoMaiuscolo = false;
                                 ad.Width = xStato + 5;
                                 ad.Height = yStato + 20;
@@ -644,7 +644,7 @@ namespace Copernico
                                     FieldObject ff = new FieldObject(_main, EditorSettings.tempDatiCampo);
 
                                     ff.Resolution = EditorSettings.Resolution;
-                                    ff.Parent = (Control)this;
+                                    ff.Parent = this;
                                     ff.tuttoMaiuscolo = false;
                                     ff.Width = xStato + 5;
                                     ff.Height = yStato + 2;
@@ -687,7 +687,7 @@ namespace Copernico
                                     FieldObject ff = new FieldObject(_main, EditorSettings.tempDatiCampo);
 
                                     ff.Resolution = EditorSettings.Resolution;
-                                    ff.Parent = (Control)this;
+                                    ff.Parent = this;
                                     ff.tuttoMaiuscolo = false;
                                     ff.Width = xStato + 5;
                                     ff.Height = yStato + 2;
@@ -730,7 +730,7 @@ namespace Copernico
                                     FieldObject ff = new FieldObject(_main, EditorSettings.tempDatiCampo);
 
                                     ff.Resolution = EditorSettings.Resolution;
-                                    ff.Parent = (Control)this;
+                                    ff.Parent = this;
                                     ff.tuttoMaiuscolo = false;
                                     ff.Width = xStato + 5;
                                     ff.Height = yStato + 2;
@@ -781,7 +781,7 @@ namespace Copernico
                                 ot.zoom = EditorSettings.ZoomFactor;
                                 ot.setSelected(true);
                                 ot.Name = "REG_POLIGON" + _main.objectCounter.ToString().PadLeft(3, '0');
-                                ot.Parent = (Control)this;
+                                ot.Parent = this;
                                 _main.slSelectedObject.Text = ot.Name;
 
                                 ot.redraw();
@@ -898,7 +898,7 @@ namespace Copernico
                                     r.setSelected(true);
                                     r.Name = "SQUARE" + _main.objectCounter.ToString().PadLeft(3, '0');
                                     _main.slSelectedObject.Text = r.Name;
-                                    r.Parent = (Control)this;
+                                    r.Parent = this;
 
                                     addObject(r);
 
@@ -927,7 +927,7 @@ namespace Copernico
                                     ar.setSelected(true);
                                     ar.Name = "RNDSQUARE" + _main.objectCounter.ToString().PadLeft(3, '0');
                                     _main.slSelectedObject.Text = ar.Name;
-                                    ar.Parent = (Control)this;
+                                    ar.Parent = this;
 
                                     addObject(ar);
 
@@ -958,7 +958,7 @@ namespace Copernico
                                     c.zoom = EditorSettings.ZoomFactor;
                                     c.setSelected(true);
                                     c.Name = "CIRCLE" + _main.objectCounter.ToString().PadLeft(3, '0');
-                                    c.Parent = (Control)this;
+                                    c.Parent = this;
                                     _main.slSelectedObject.Text = c.Name;
 
                                     addObject(c);
@@ -988,7 +988,7 @@ namespace Copernico
                                     e.setSelected(true);
                                     e.Name = "ELLIPSE" + _main.objectCounter.ToString().PadLeft(3, '0');
                                     _main.slSelectedObject.Text = e.Name;
-                                    e.Parent = (Control)this;
+                                    e.Parent = this;
 
                                     addObject(e);
 
@@ -1016,7 +1016,7 @@ namespace Copernico
                                     fe.zoom = EditorSettings.ZoomFactor;
                                     fe.setSelected(true);
                                     fe.Name = "LINE" + _main.objectCounter.ToString().PadLeft(3, '0');
-                                    fe.Parent = (Control)this;
+                                    fe.Parent = this;
                                     _main.slSelectedObject.Text = fe.Name;
                                     addObject(fe);
 
@@ -1044,7 +1044,7 @@ namespace Copernico
                                     h.zoom = EditorSettings.ZoomFactor;
                                     h.setSelected(true);
                                     h.Name = "POLIGON" + _main.objectCounter.ToString().PadLeft(3, '0');
-                                    h.Parent = (Control)this;
+                                    h.Parent = this;
 
                                     _main.slSelectedObject.Text = h.Name;
                                     addObject(h);
@@ -1073,7 +1073,7 @@ namespace Copernico
                                     t.zoom = EditorSettings.ZoomFactor;
                                     t.setSelected(true);
                                     t.Name = "REG_POLIGON" + _main.objectCounter.ToString().PadLeft(3, '0');
-                                    t.Parent = (Control)this;
+                                    t.Parent = this;
                                     _main.slSelectedObject.Text = t.Name;
 
                                     t.redraw();
@@ -1724,7 +1724,7 @@ namespace Copernico
             {
                 if (current == null)
                     _main.slSelectedObject.Text = "Nessuno";
-                foreach (BaseObject bo in (this as PictureBox).Controls)
+                foreach (BaseObject bo in Controls)
                     if (current == null)
                     {
                         if (bo.isSelected())
@@ -1758,7 +1758,7 @@ namespace Copernico
             public void DeselectAllObject(BaseObject[] currents)
             {
                 bool esclusa = false;
-                foreach (BaseObject bo in (this as PictureBox).Controls)
+                foreach (BaseObject bo in Controls)
                 {
                     esclusa = false;
                     foreach (BaseObject current in currents)
@@ -4521,7 +4521,7 @@ namespace Copernico
                             BaseObject base_ =((BaseObject)bo);
                             base_.BringToFront();
                             base_.mustResfresh = true;
-                               base_.Parent = (Control)this;
+                               base_.Parent = this;
                         }
 
                     }
@@ -4535,7 +4535,7 @@ namespace Copernico
                             BaseObject base_ = ((BaseObject)bo);
                             base_.BringToFront();
                             base_.mustResfresh = true;
-                            base_.Parent = (Control)this;
+                            base_.Parent = this;
                         }
 
                         _main.disable("Undo");
@@ -4569,7 +4569,7 @@ namespace Copernico
                     foreach (BaseObject bo in this.Controls)
                     {
                         bo.BringToFront();
-                        bo.Parent = (Control)this;
+                        bo.Parent = this;
                         bo.mustResfresh = true;
 
                     }
@@ -4726,7 +4726,7 @@ namespace Copernico
                                 r.setSelected(true);
                                 r.Name = "SQUARE" + _main.objectCounter.ToString().PadLeft(3, '0');
                                 _main.slSelectedObject.Text = r.Name;
-                                r.Parent = (Control)this;
+                                r.Parent = this;
 
                                 addObject(r);
 
@@ -4756,7 +4756,7 @@ namespace Copernico
                                 ar.setSelected(true);
                                 ar.Name = "RNDSQUARE" + _main.objectCounter.ToString().PadLeft(3, '0');
                                 _main.slSelectedObject.Text = ar.Name;
-                                ar.Parent = (Control)this;
+                                ar.Parent = this;
 
                                 addObject(ar);
 
@@ -4784,7 +4784,7 @@ namespace Copernico
                                 c.zoom = EditorSettings.ZoomFactor;
                                 c.setSelected(true);
                                 c.Name = "CIRCLE" + _main.objectCounter.ToString().PadLeft(3, '0');
-                                c.Parent = (Control)this;
+                                c.Parent = this;
                                 _main.slSelectedObject.Text = c.Name;
                                 addObject(c);
 
@@ -4813,7 +4813,7 @@ namespace Copernico
                                 e_.setSelected(true);
                                 e_.Name = "ELLIPSE" + _main.objectCounter.ToString().PadLeft(3, '0');
                                 _main.slSelectedObject.Text = e_.Name;
-                                e_.Parent = (Control)this;
+                                e_.Parent = this;
 
                                 addObject(e_);
 
@@ -4844,7 +4844,7 @@ namespace Copernico
                                 p_.zoom = EditorSettings.ZoomFactor;
                                 p_.setSelected(true);
                                 p_.Name = "POLIGON" + _main.objectCounter.ToString().PadLeft(3, '0');
-                                p_.Parent = (Control)this;
+                                p_.Parent = this;
 
                                 _main.slSelectedObject.Text = p_.Name;
                                 addObject(p_);
@@ -4875,7 +4875,7 @@ namespace Copernico
                                 reg_.zoom = EditorSettings.ZoomFactor;
                                 reg_.setSelected(true);
                                 reg_.Name = "REG_POLIGON" + _main.objectCounter.ToString().PadLeft(3, '0');
-                                reg_.Parent = (Control)this;
+                                reg_.Parent = this;
                                 _main.slSelectedObject.Text = reg_.Name;
 
                                 reg_.redraw();
@@ -4982,7 +4982,7 @@ namespace Copernico
                             r.setSelected(true);
                             r.Name = "SQUARE" + _main.objectCounter.ToString().PadLeft(3, '0');
                             _main.slSelectedObject.Text = r.Name;
-                            r.Parent = (Control)this;
+                            r.Parent = this;
 
                             addObject(r);
 
@@ -5011,7 +5011,7 @@ namespace Copernico
                             ar.setSelected(true);
                             ar.Name = "RNDSQUARE" + _main.objectCounter.ToString().PadLeft(3, '0');
                             _main.slSelectedObject.Text = ar.Name;
-                            ar.Parent = (Control)this;
+                            ar.Parent = this;
 
                             addObject(ar);
 
@@ -5039,7 +5039,7 @@ namespace Copernico
                             c.zoom = EditorSettings.ZoomFactor;
                             c.setSelected(true);
                             c.Name = "CIRCLE" + _main.objectCounter.ToString().PadLeft(3, '0');
-                            c.Parent = (Control)this;
+                            c.Parent = this;
                             _main.slSelectedObject.Text = c.Name;
                             addObject(c);
 
@@ -5068,7 +5068,7 @@ namespace Copernico
                             e_.setSelected(true);
                             e_.Name = "ELLIPSE" + _main.objectCounter.ToString().PadLeft(3, '0');
                             _main.slSelectedObject.Text = e_.Name;
-                            e_.Parent = (Control)this;
+                            e_.Parent = this;
 
                             addObject(e_);
 
@@ -5096,7 +5096,7 @@ namespace Copernico
                             fe.zoom = EditorSettings.ZoomFactor;
                             fe.setSelected(true);
                             fe.Name = "LINE" + _main.objectCounter.ToString().PadLeft(3, '0');
-                            fe.Parent = (Control)this;
+                            fe.Parent = this;
                             _main.slSelectedObject.Text = fe.Name;
                             addObject(fe);
 
@@ -5125,7 +5125,7 @@ namespace Copernico
                             p_.zoom = EditorSettings.ZoomFactor;
                             p_.setSelected(true);
                             p_.Name = "POLIGON" + _main.objectCounter.ToString().PadLeft(3, '0');
-                            p_.Parent = (Control)this;
+                            p_.Parent = this;
                             _main.slSelectedObject.Text = p_.Name;
                             addObject(p_);
 
@@ -5154,7 +5154,7 @@ namespace Copernico
                             reg_.zoom = EditorSettings.ZoomFactor;
                             reg_.setSelected(true);
                             reg_.Name = "REG_POLIGON" + _main.objectCounter.ToString().PadLeft(3, '0');
-                            reg_.Parent = (Control)this;
+                            reg_.Parent = this;
                             _main.slSelectedObject.Text = reg_.Name;
 
                             reg_.redraw();

@@ -129,10 +129,10 @@ namespace Copernico
 
                         foreach (TextElement txtElmt in Gprup.Controls[0].Controls)
                         {
-                            if (((TextElement)txtElmt).Tag.Equals(comp.descrizione))
+                            if (txtElmt.Tag.Equals(comp.descrizione))
                             {
-                                ((TextElement)txtElmt).percentuale = comp.percentuale;
-                                ((TextElement)txtElmt).ordinale = comp.index;
+                                txtElmt.percentuale = comp.percentuale;
+                                txtElmt.ordinale = comp.index;
                             }
                         }
                     }

@@ -15,7 +15,7 @@ namespace Copernico
 			
 			foreach (byte b in Guid.NewGuid().ToByteArray())
 			{
-				i *= ((int)b + 1);
+				i *= (b + 1);
 			}
 			string id = (string.Format("{0:x}", i - DateTime.Now.Ticks));
 			return id;

@@ -343,11 +343,11 @@ namespace Copernico
             {
                 // The horizontal marker spans the top 10 px at x = cursor. It is not shifted by
                 // itemRulers or the origin.
-                plotter.DrawLine(tacca, (int)cursor, 0, (int)cursor, 10);
+                plotter.DrawLine(tacca, cursor, 0, cursor, 10);
             }
             else
             {
-                plotter.DrawLine(tacca, 0, (int)cursor, 10, (int)cursor);
+                plotter.DrawLine(tacca, 0, cursor, 10, cursor);
             }
             tacca.Dispose();
             plotter.Dispose();

@@ -697,7 +697,7 @@ namespace Copernico
             if (fronte != null)
                 foreach (Control c in fronte.Controls)
                 {
-                    part = ((Control)c);
+                    part = c;
                     if ((part is TextObject && ((TextObject)part).PromptSettings.attivo) ||
                         (part is BarcodeObject && ((BarcodeObject)part).PromptSettings.attivo))
                     {
@@ -710,7 +710,7 @@ namespace Copernico
             if (retro != null)
                 foreach (Control c in retro.Controls)
                 {
-                    part = ((Control)c);
+                    part = c;
                     if ((part is TextObject && ((TextObject)part).PromptSettings.attivo) ||
                         (part is BarcodeObject && ((BarcodeObject)part).PromptSettings.attivo))
                     {
@@ -736,7 +736,7 @@ namespace Copernico
             if (fronte != null)
                 foreach (Control c in fronte.Controls)
                 {
-                    part = ((Control)c);
+                    part = c;
                     if ((part is TextObject && ((TextObject)part).PromptSettings.attivo) ||
                         (part is BarcodeObject && ((BarcodeObject)part).PromptSettings.attivo))
                     {
@@ -749,7 +749,7 @@ namespace Copernico
             if (retro != null)
                 foreach (Control c in retro.Controls)
                 {
-                    part = ((Control)c);
+                    part = c;
                     if ((part is TextObject && ((TextObject)part).PromptSettings.attivo) ||
                         (part is BarcodeObject && ((BarcodeObject)part).PromptSettings.attivo))
                     {
@@ -775,7 +775,7 @@ namespace Copernico
             if (fronte != null)
                 foreach (Control c in fronte.Controls)
                 {
-                    part = ((Control)c);
+                    part = c;
                     if (part is FieldObject)
                     {
                         ret = true;
@@ -787,7 +787,7 @@ namespace Copernico
             if (retro != null)
                 foreach (Control c in retro.Controls)
                 {
-                    part = ((Control)c);
+                    part = c;
                     if (part is FieldObject)
                     {
                         ret = true;
@@ -813,7 +813,7 @@ namespace Copernico
             if (fronte != null)
                 foreach (Control c in fronte.Controls)
                 {
-                    part = ((Control)c);
+                    part = c;
                     if (part is FieldObject)
                     {
                         dtPop = ((FieldObject)part).FieldSettings;
@@ -829,7 +829,7 @@ namespace Copernico
             if (retro != null)
                 foreach (Control c in retro.Controls)
                 {
-                    part = ((Control)c);
+                    part = c;
                     if (part is FieldObject)
                     {
                         dtPop = ((FieldObject)part).FieldSettings;
@@ -859,7 +859,7 @@ namespace Copernico
             if (fronte != null)
                 foreach (Control c in fronte.Controls)
                 {
-                    part = ((Control)c);
+                    part = c;
                     if ((part is TextObject && ((TextObject)part).PromptSettings.attivo) ||
                         (part is BarcodeObject && ((BarcodeObject)part).PromptSettings.attivo))
                     {
@@ -889,7 +889,7 @@ namespace Copernico
             if (retro != null)
                 foreach (Control c in retro.Controls)
                 {
-                    part = ((Control)c);
+                    part = c;
                     if ((part is TextObject && ((TextObject)part).PromptSettings.attivo) ||
                         (part is BarcodeObject && ((BarcodeObject)part).PromptSettings.attivo))
                     {
@@ -1673,7 +1673,7 @@ namespace Copernico
                 if (((TabControl)FormName).TabPages.Count > 0)
                 {
                     foreach (TabPage c in ((TabControl)FormName).TabPages)
-                        ApplyControlsNames((Control)c, ControlsTexts);
+                        ApplyControlsNames(c, ControlsTexts);
                 }
 
             }
