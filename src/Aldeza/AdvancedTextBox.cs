@@ -195,8 +195,7 @@ namespace Aldeza
                  bmp.SetResolution (304F,304F);
                 
                 // ritorno il valore del testo in mm rispetto alla risoluzione
-                 decimal dd = (decimal)((sz.Width  *25.4) / (bmp.HorizontalResolution)) / 2 ;
-                 return dd;
+                 return (decimal)((sz.Width  *25.4) / (bmp.HorizontalResolution)) / 2 ;
         }
 
         #region Codice generato da Progettazione Windows Form

@@ -15,10 +15,7 @@ namespace Copernico
             String folderAppData = System.Environment.GetEnvironmentVariable("APPDATA");
             // Database lives under the per-user roaming AppData folder, so each Windows user gets
             // a separate file.
-            String datasource = "Datasource=" + folderAppData + "\\Copernico\\" + EditorSettings.dbName;
-            
-            string cstr = datasource;
-            return cstr;
+            return "Datasource=" + folderAppData + "\\Copernico\\" + EditorSettings.dbName;
         }
 
         /// <summary>
@@ -49,7 +46,6 @@ namespace Copernico
 
         public SqlCeDataReader runQuery(SqlCeConnection cnn, String sel)
         {
-            SqlCeDataReader dr;
             SqlCeCommand cmd;
 
             cmd = new SqlCeCommand();
@@ -58,8 +54,7 @@ namespace Copernico
 
             // Caller owns the reader and the connection; the connection must stay open until the
             // reader is closed.
-            dr = cmd.ExecuteReader();
-            return dr;
+            return cmd.ExecuteReader();
         }
 
         public void runInsert(SqlCeConnection cnn, string ins)

@@ -11,9 +11,7 @@ namespace Copernico
         public static int getDateTimeForInsertInDB(DateTime datetime)
         {
             string date = datetime.ToString("yyyyMMdd");
-            int numberDate = Convert.ToInt32(date);
-           
-            return numberDate;
+            return Convert.ToInt32(date);
         }
 
         /// <summary>
@@ -65,9 +63,7 @@ namespace Copernico
 
             string fatto = giorno + "/" + mese + "/" + anno;
 
-            DateTime converted = DateTime.ParseExact(fatto, "dd/MM/yyyy", CultureInfo.InvariantCulture);
-           
-            return converted;
+            return DateTime.ParseExact(fatto, "dd/MM/yyyy", CultureInfo.InvariantCulture);
         }
 
         /// <summary>

@@ -145,9 +145,7 @@ namespace Copernico
 
         public Image[] getArrayImage()
         {
-            Image[] all_images = new Image[5];
-
-            return all_images;
+            return new Image[5];
         }
 
         private void popolaListaMateriali(Panel p, bool importaTabellaDatabase)

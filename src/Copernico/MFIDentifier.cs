@@ -17,8 +17,7 @@ namespace Copernico
 			{
 				i *= (b + 1);
 			}
-			string id = (string.Format("{0:x}", i - DateTime.Now.Ticks));
-			return id;
+			return string.Format("{0:x}", i - DateTime.Now.Ticks);
 		}
 
 	}

@@ -31,10 +31,7 @@ namespace Copernico
         {
             // The stream is left open because the image keeps reading from it for its lifetime.
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            {
-                System.Drawing.Image returnImage = System.Drawing.Image.FromStream(ms);
-                return returnImage;
-            }
+            return System.Drawing.Image.FromStream(ms);
         } 
 
         public static string appData = System.Environment.GetEnvironmentVariable("APPDATA");

@@ -743,7 +743,6 @@ namespace Copernico
 		/// </summary>
 		private string ribalta(string inputString)
 		{
-			string r="";
 			string[] words=inputString.Split(' ');
 			List<string> toReturn=new List<string>();
 			for(int i=words.Length-1;i>=0;--i)
@@ -751,8 +750,7 @@ namespace Copernico
 				if(words[i]!=null && words[i].Trim().Length>0)
 					toReturn.Add(words[i].Trim());
 			}
-			r=string.Join(" ", toReturn.ToArray());
-			return r;
+			return string.Join(" ", toReturn.ToArray());
 		}
 		
 		/// <summary>

@@ -231,8 +231,7 @@ namespace Copernico
                 var offsetPoint = Offset(prev, point, next, offset);
                 translated[i] = offsetPoint;
             }
-            var translatedPath = new GraphicsPath(translated, path.PathTypes);
-            return translatedPath;
+            return new GraphicsPath(translated, path.PathTypes);
         }
 
         private static PointF? GetClosingPoint(GraphicsPath path, ref int index)
@@ -2092,8 +2091,7 @@ namespace Copernico
                 // offset of a repeated point collapses onto the point itself.
                 if (Length == 0)
                     return this;
-                var normalized = this / (float)Length;
-                return normalized;
+                return this / (float)Length;
             }
 
             #region Common
