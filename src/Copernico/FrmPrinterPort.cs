@@ -698,13 +698,13 @@ namespace Copernico
                 string fullpath = "\"" + System.IO.Directory.GetCurrentDirectory() + "\\4BARCODE\\4BARCODE.inf\"";
                 // PrintUIEntry: /if installs from an INF, /b sets the queue name, /f gives the INF
                 // file, /r the port and /m the driver model.
-                String command6 = " PRINTUI.DLL,PrintUIEntry /if /b \"" + MyDafaultPrinterInfo.printerName + "\" /f " + fullpath + " /r \"" + ports[0] + "\" /m \"" + MyDafaultPrinterInfo.DriverName + "\"";
-                int ret6 = this.ExecuteCommand(command6);
+                String installCommand = " PRINTUI.DLL,PrintUIEntry /if /b \"" + MyDafaultPrinterInfo.printerName + "\" /f " + fullpath + " /r \"" + ports[0] + "\" /m \"" + MyDafaultPrinterInfo.DriverName + "\"";
+                int installResult = this.ExecuteCommand(installCommand);
                 string result = string.Empty;
 
                 // ExecuteCommand returns -1 when rundll32 cannot be started. Any other exit code
                 // is treated as a successful install.
-                if (ret6 == -1)
+                if (installResult == -1)
                 {
                     result = "Problemi nell'istallazione della stampante!";
                     this.PrinterInstalled = false;
@@ -716,8 +716,8 @@ namespace Copernico
                     Thread.Sleep(3000);
                     String fullpathAdat = "\"" + System.IO.Directory.GetCurrentDirectory() + "\\4BARCODE\\garteviaLP.dat\"";
                     // Applies the saved printer settings from garteviaLP.dat to the new queue.
-                    String command7 = " PRINTUI.DLL,PrintUIEntry /Sr /n  \"" + MyDafaultPrinterInfo.printerName +"\" /a " + fullpathAdat + " d g r";
-                    int ret7 = this.ExecuteCommand(command7);
+                    String restoreCommand = " PRINTUI.DLL,PrintUIEntry /Sr /n  \"" + MyDafaultPrinterInfo.printerName +"\" /a " + fullpathAdat + " d g r";
+                    int restoreResult = this.ExecuteCommand(restoreCommand);
                     result = "Installazione stampante " + MyDafaultPrinterInfo.printerName + " Printer terminata!";
                     this.PrinterInstalled = true;
                 }
@@ -782,8 +782,8 @@ namespace Copernico
                     {
                         done = true;
                         String fullpathAdat = "\"" + System.IO.Directory.GetCurrentDirectory() + "\\4BARCODE\\garteviaLP.dat\"";
-                        String command7 = " PRINTUI.DLL,PrintUIEntry /Sr /n  \"" + MyDafaultPrinterInfo.printerName + "\" /a " + fullpathAdat + " d g r";
-                        int ret7 = this.ExecuteCommand(command7);
+                        String restoreCommand = " PRINTUI.DLL,PrintUIEntry /Sr /n  \"" + MyDafaultPrinterInfo.printerName + "\" /a " + fullpathAdat + " d g r";
+                        int restoreResult = this.ExecuteCommand(restoreCommand);
 
 
                         string msg_done = "Test stampante " + printerName + " su porta: " + startPort + " Terminato con Successo!";
@@ -837,8 +837,8 @@ namespace Copernico
                             {
                                done = true;
                                 String fullpathAdat = "\"" + System.IO.Directory.GetCurrentDirectory() + "\\4BARCODE\\garteviaLP.dat\"";
-                                String command7 = " PRINTUI.DLL,PrintUIEntry /Sr /n  \"" + MyDafaultPrinterInfo.printerName + "\" /a " + fullpathAdat + " d g r";
-                                int ret7 = this.ExecuteCommand(command7);
+                                String restoreCommand = " PRINTUI.DLL,PrintUIEntry /Sr /n  \"" + MyDafaultPrinterInfo.printerName + "\" /a " + fullpathAdat + " d g r";
+                                int restoreResult = this.ExecuteCommand(restoreCommand);
                                
 
                                 string msg_done = "Test stampante " + printerName + " su porta: " + selectedPort + " Terminato con Successo!";
