@@ -57,14 +57,8 @@ namespace Copernico
                 bt_annullaImp.Visible = false;
                 progressBar1.Value = 0;
             }
-            else if ("ANNULLATO".Equals(e.Result))
-            {
-                bt_chiudi.Enabled = true;
-                bt_importa.Enabled = true;
-                bt_importa.Visible = true;
-                bt_annullaImp.Visible = false;
-            }
-            else
+            // With nothing selected the ANNULLATO progress report has already re-enabled Importa.
+            else if (!"ANNULLATO".Equals(e.Result))
             {
                 MessageBox.Show("Importazione dati in rubrica effettuata!");
                 bt_chiudi.Enabled = true;
