@@ -1245,7 +1245,7 @@ namespace Copernico
             // righelloV
             // 
             this.righelloV.Dock = System.Windows.Forms.DockStyle.Left;
-            this.righelloV.MostraNumeri = false;
+            this.righelloV.MostraNumeri = true;
             this.righelloV.Name = "righelloV";
             this.righelloV.Orientamento = Copernico.Righello.orientation.VERTICAL;
             this.righelloV.Size = new System.Drawing.Size(25, 672);
@@ -1254,7 +1254,7 @@ namespace Copernico
             // righelloH
             // 
             this.righelloH.Dock = System.Windows.Forms.DockStyle.Top;
-            this.righelloH.MostraNumeri = false;
+            this.righelloH.MostraNumeri = true;
             this.righelloH.Name = "righelloH";
             this.righelloH.Orientamento = Copernico.Righello.orientation.HORIZONTAL;
             this.righelloH.Size = new System.Drawing.Size(920, 25);
