@@ -49,6 +49,7 @@ namespace Copernico
             this.lbRisoluzione = new System.Windows.Forms.Label();
             this.cboxRisoluzione = new System.Windows.Forms.ComboBox();
             this.ckFronteRetro = new System.Windows.Forms.CheckBox();
+            this.ckRuota90 = new System.Windows.Forms.CheckBox();
             this.lbDimensione = new System.Windows.Forms.Label();
             this.previewer = new Aldeza.Previewer();
             this.btOk = new System.Windows.Forms.Button();
@@ -262,12 +263,20 @@ namespace Copernico
             this.ckFronteRetro.TabIndex = 10;
             this.ckFronteRetro.Text = "Stampa fronte e retro";
             // 
+            // ckRuota90
+            // 
+            this.ckRuota90.Location = new System.Drawing.Point(12, 320);
+            this.ckRuota90.Name = "ckRuota90";
+            this.ckRuota90.Size = new System.Drawing.Size(204, 20);
+            this.ckRuota90.TabIndex = 11;
+            this.ckRuota90.Text = "Ruota di 90°";
+            // 
             // lbDimensione
             // 
             this.lbDimensione.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
-            this.lbDimensione.Location = new System.Drawing.Point(12, 326);
+            this.lbDimensione.Location = new System.Drawing.Point(12, 344);
             this.lbDimensione.Name = "lbDimensione";
-            this.lbDimensione.Size = new System.Drawing.Size(204, 36);
+            this.lbDimensione.Size = new System.Drawing.Size(204, 32);
             // 
             // previewer
             // 
@@ -282,7 +291,7 @@ namespace Copernico
             this.btOk.Location = new System.Drawing.Point(12, 380);
             this.btOk.Name = "btOk";
             this.btOk.Size = new System.Drawing.Size(96, 28);
-            this.btOk.TabIndex = 11;
+            this.btOk.TabIndex = 12;
             this.btOk.Text = "OK";
             this.btOk.Click += new System.EventHandler(this.btOk_Click);
             // 
@@ -292,7 +301,7 @@ namespace Copernico
             this.btAnnulla.Location = new System.Drawing.Point(120, 380);
             this.btAnnulla.Name = "btAnnulla";
             this.btAnnulla.Size = new System.Drawing.Size(96, 28);
-            this.btAnnulla.TabIndex = 12;
+            this.btAnnulla.TabIndex = 13;
             this.btAnnulla.Text = "Annulla";
             // 
             // FrmFormatoEtichetta
@@ -323,6 +332,7 @@ namespace Copernico
             this.Controls.Add(this.lbRisoluzione);
             this.Controls.Add(this.cboxRisoluzione);
             this.Controls.Add(this.ckFronteRetro);
+            this.Controls.Add(this.ckRuota90);
             this.Controls.Add(this.lbDimensione);
             this.Controls.Add(this.previewer);
             this.Controls.Add(this.btOk);
@@ -363,6 +373,7 @@ namespace Copernico
         private System.Windows.Forms.Label lbRisoluzione;
         private System.Windows.Forms.ComboBox cboxRisoluzione;
         private System.Windows.Forms.CheckBox ckFronteRetro;
+        private System.Windows.Forms.CheckBox ckRuota90;
         private System.Windows.Forms.Label lbDimensione;
         private Aldeza.Previewer previewer;
         private System.Windows.Forms.Button btOk;

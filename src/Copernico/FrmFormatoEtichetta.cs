@@ -6,8 +6,9 @@ namespace Copernico
 {
     /// <summary>
     /// Label format of a project: sheet size, margins, columns and rows with their spacing, unit,
-    /// resolution and faces. The Previewer draws the sheet and gives the size of one label, which
-    /// becomes the project's size. On OK the values are written into the ProgramSettings given.
+    /// resolution, faces and a print turned by 90°. The Previewer draws the sheet and gives the
+    /// size of one label, which becomes the project's size. On OK the values are written into the
+    /// ProgramSettings given.
     /// </summary>
     public partial class FrmFormatoEtichetta : Form
     {
@@ -31,6 +32,7 @@ namespace Copernico
             if (cboxRisoluzione.SelectedIndex < 0)
                 cboxRisoluzione.SelectedIndex = 0;
             ckFronteRetro.Checked = ps.FronteRetro;
+            ckRuota90.Checked = ps.Ruota90;
             caricamento = false;
             aggiornaAnteprima();
         }
@@ -86,6 +88,7 @@ namespace Copernico
             _ps.ProjectHeight = previewer.getEtichettaHeight();
             _ps.Resolution = int.Parse(cboxRisoluzione.SelectedItem.ToString());
             _ps.FronteRetro = ckFronteRetro.Checked;
+            _ps.Ruota90 = ckRuota90.Checked;
             DialogResult = DialogResult.OK;
         }
     }

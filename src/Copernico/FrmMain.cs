@@ -1045,6 +1045,8 @@ namespace Copernico
                 return;
             applicaImpostazioni(ps);
             cboxFacciata.Enabled = EditorSettings.FronteRetro;
+            if (!EditorSettings.FronteRetro)
+                cboxFacciata.SelectedIndex = 0;
             righelloH.Risoluzione = righelloV.Risoluzione = EditorSettings.Resolution;
             righelloH.SetScale(EditorSettings.MetricScale);
             righelloV.SetScale(EditorSettings.MetricScale);

@@ -1206,11 +1206,11 @@ namespace Copernico
                 }
                 else // se ruoto
                 {
-                    // In rotated layout the outer loop runs over vertical divisions and the inner
-                    // over horizontal ones, the reverse of the normal layout.
-                    for (int i = 0; i < EditorSettings.VerticalDivision; i++)
+                    // The block is laid out as in the normal layout, columns along X and rows
+                    // along Y, and turned by 90 degrees at the end.
+                    for (int i = 0; i < EditorSettings.HorizontalDivision; i++)
                     {
-                        for (int j = 0; j < EditorSettings.HorizontalDivision; j++)
+                        for (int j = 0; j < EditorSettings.VerticalDivision; j++)
                         {
                             if (cols >= moduli)
                                 break;
@@ -1358,9 +1358,9 @@ namespace Copernico
                 }
                 else // se ruoto
                 {
-                    for (int i = 0; i < EditorSettings.VerticalDivision; i++)
+                    for (int i = 0; i < EditorSettings.HorizontalDivision; i++)
                     {
-                        for (int j = 0; j < EditorSettings.HorizontalDivision; j++)
+                        for (int j = 0; j < EditorSettings.VerticalDivision; j++)
                         {
                             if (cols >= moduli)
                                 break;

@@ -81,6 +81,36 @@ namespace Copernico.Tests
         }
 
         [Fact]
+        public void UnFoglioRuotatoConDueColonneEUnaRigaTieneEntrambeLeEtichette()
+        {
+            FrmMain main;
+            Etichetta fronte = NuovaEtichetta(out main);
+            BarcodeObject barcode = new BarcodeObject(main, 200, 60);
+            barcode.Location = new Point(10, 10);
+            barcode.testo = "12345678";
+            fronte.addObject(barcode);
+            EditorSettings.totalWidth = 120;
+            EditorSettings.LeftMargin = EditorSettings.Interspace = 0;
+            EditorSettings.HorizontalDivision = 2;
+            EditorSettings.Ruota90 = true;
+            try
+            {
+                // As the print command composes a page of two copies.
+                Bitmap blocco = (Bitmap)Tools.Componi(fronte, null, 100, true, 2, false, 1).blocco;
+
+                // Turned by 90°, the two columns lie one under the other.
+                Assert.True(blocco.Height > blocco.Width);
+                int meta = blocco.Height / 2;
+                foreach (Rectangle parte in new[] { new Rectangle(0, 0, blocco.Width, meta), new Rectangle(0, meta, blocco.Width, meta) })
+                    Assert.True(TestiStampaTests.Inchiostro(blocco.Clone(parte, blocco.PixelFormat)).Width > 0, "nessuna etichetta in " + parte);
+            }
+            finally
+            {
+                EditorSettings.Ruota90 = false;
+            }
+        }
+
+        [Fact]
         public void PrinterUtilitySenzaWmiSiApreConUnMessaggioInveceDiFermareIlProgramma()
         {
             // Under Mono WMI is not implemented: the constructor tells it in a message box.

@@ -21,7 +21,7 @@ namespace Copernico.Tests
         }
 
         /// <summary>Bounds of the dark pixels of a drawing.</summary>
-        static Rectangle Inchiostro(Bitmap b)
+        internal static Rectangle Inchiostro(Bitmap b)
         {
             int x0 = b.Width, y0 = b.Height, x1 = -1, y1 = -1;
             for (int y = 0; y < b.Height; y++)
