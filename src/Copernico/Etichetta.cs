@@ -48,10 +48,9 @@ namespace Copernico
 
         public List<BaseObject> oggetti = new List<BaseObject>();
             /// <summary>
-            /// Static, so every Etichetta instance shares one undo history; clearing or trimming it
-            /// from one canvas affects all of them.
+            /// Each canvas (sheet face) keeps its own undo history, indexed by its UndoLevel.
             /// </summary>
-            public static List<List<BaseObject>> UndoMatrix = new List<List<BaseObject>>();
+            public List<List<BaseObject>> UndoMatrix = new List<List<BaseObject>>();
             /// <summary>
             /// Baseline list that RestoreUndo rebuilds from once UndoLevel drops below zero. It is
             /// never filled here, so the owner has to assign it before the first undo.
@@ -1938,7 +1937,7 @@ namespace Copernico
             bloccoStampa blocco = new bloccoStampa();
 
             // The bitmap covers the whole sheet (totalWidth x totalHeight) converted to pixels at
-            // Resolution. Separator mode adds 10 mm of height in millimetre mode.
+            // Resolution. Separator mode adds 10 mm of height in millimetre and inch mode.
             if (mode != CompositionMode.Separator)
             {
                 if (MetricScale == unities.MM)
@@ -1954,7 +1953,7 @@ namespace Copernico
                 if (MetricScale == unities.MM)
                     compo = new Bitmap(Convert.ToInt32(Tools.MMToPX((totalWidth), Resolution)), Convert.ToInt32(Tools.MMToPX((totalHeight + 10), Resolution)), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 else if (MetricScale == unities.POLLICI)
-                    compo = new Bitmap(Convert.ToInt32(Tools.INToPX((totalWidth), Resolution)), Convert.ToInt32(Tools.INToPX((totalHeight + Tools.MMToPX(10, Resolution)), Resolution)), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                    compo = new Bitmap(Convert.ToInt32(Tools.INToPX((totalWidth), Resolution)), Convert.ToInt32(Tools.INToPX(totalHeight, Resolution) + Tools.MMToPX(10, Resolution)), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 else
                     compo = new Bitmap(Convert.ToInt32(totalWidth), Convert.ToInt32(totalHeight), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             }
@@ -2164,7 +2163,7 @@ namespace Copernico
                     // lines up with the text after the "percentuale  " prefix.
                     for (int r = 0; r < lunghezza + 2; r++)
                         rientro.Append(" ");
-                    testo = rientro.ToString() + testo + riga.text + " - ";
+                    testo += rientro.ToString();
                 }
             }
 
@@ -2549,7 +2548,7 @@ namespace Copernico
                             bool presente = false;
                             for (int i = 0; i < list.Count; i++)
                             {
-                                if (((TextObject)bo).linkedObject.Equals(list[i].Name) || ((TextObject)bo).linkedObject.Equals("@" + list[i].Name))
+                                if (((TextObject)bo).linkedObject.Equals(list[i].Name) || list[i].Name.Equals("@" + ((TextObject)bo).linkedObject))
                                 {
                                     presente = true;
                                     break;
@@ -2571,8 +2570,8 @@ namespace Copernico
                         bool presente = false;
                         for (int i = 0; i < list.Count; i++)
                         {
-                            if ((bo is TextObject && (((TextObject)bo).sourceObject.Equals(list[i].Name) || ((TextObject)bo).sourceObject.Equals("@" + list[i].Name)))
-                                || (bo is BarcodeObject && (((BarcodeObject)bo).sourceObject.Equals(list[i].Name) || ((BarcodeObject)bo).sourceObject.Equals("@" + list[i].Name))))
+                            if ((bo is TextObject && (((TextObject)bo).sourceObject.Equals(list[i].Name) || list[i].Name.Equals("@" + ((TextObject)bo).sourceObject)))
+                                || (bo is BarcodeObject && (((BarcodeObject)bo).sourceObject.Equals(list[i].Name) || list[i].Name.Equals("@" + ((BarcodeObject)bo).sourceObject))))
                             {
                                 presente = true;
                                 break;
@@ -3604,9 +3603,9 @@ namespace Copernico
 
                                                 // When the scan reaches the last row, the group is
                                                 // closed: its last line is marked and the object is
-                                                // created. This needs at least one matching row, or
-                                                // the index -1 throws.
-                                                if (k == righe_tmp.Length - 1)
+                                                // created. A text with no row in the chosen
+                                                // languages gets no object.
+                                                if (k == righe_tmp.Length - 1 && lista_righe.Count > 0)
                                                 {
                                                     TipoRiga t = new TipoRiga();
                                                     t = lista_righe[lista_righe.Count - 1];
@@ -3628,11 +3627,11 @@ namespace Copernico
             }
             /// <summary>
             /// Creates or updates one OTHER text for a group of lines. The existing object is
-            /// looked up among the PRODUCTION texts.
+            /// looked up among the OTHER texts by description.
             /// </summary>
             private void AggiungiAltro(List<TipoRiga> righe, Point posizione)
             {
-                TextObject[] ll = getTextList(MultitextType.PRODUCTION);
+                TextObject[] ll = getTextList(MultitextType.OTHER);
                 TextObject produzioneEsistente = null;
                 for (int o = ll.Length - 1; o >= 0; o--)
                 {

@@ -214,122 +214,130 @@ namespace Copernico
                         else
                         {
                             List<string[]> Vallist = new List<string[]>();
+                            string[] lineSplit = line.Split(EditorSettings.TxtSet.Separator);
                             if (EditorSettings.TxtSet.isFixed) //se il file è a lunghezza fissa non divido ma utilizzo le larghezze preimpostate
                             {
-                                this.richTextBoxPreview.Text += line + Environment.NewLine + Environment.NewLine;
-                            }
-                            else
-                            {
-                                string[] lineSplit = line.Split(EditorSettings.TxtSet.Separator);
-
-                                int y = 0;
-                                string importLine = string.Empty;
-                                foreach (string conv in lineSplit)
+                                // SpacesPosition holds the end offset of every field but the last, which
+                                // runs to the end of the line; the fields then go through the same choice as
+                                // the separated ones.
+                                List<string> campi = new List<string>();
+                                int inizio = 0;
+                                foreach (int pos in EditorSettings.TxtSet.SpacesPosition)
                                 {
-                                    // Field y matches grid row y. The grid is filled in
-                                    // TxtSet.Columns order and users cannot add or delete rows, so
-                                    // the two stay aligned.
-                                    if (selectedCols.Contains(y)) //se la colonna y fa parte di quelle selezionate effettuo conversione/salvataggio in rubrica
-                                    {
-                                        if (buffetti) //CASO FILE NON STANDARD APPOSITO buffetti
-                                        {
-                                            string rigaValore = string.Empty;
-                                            // Each quoted piece becomes its own line and empty
-                                            // pieces are dropped. "Via Roma" gives Via Roma
-                                            // followed by a newline, and "" gives nothing. A value
-                                            // with no quote is kept as is, with no newline added.
-                                            string[] rigaControllo = conv.Split(new string[] { "\"" }, StringSplitOptions.None);
-                                            if (rigaControllo.Length > 1)
-                                            {
-                                                for (int cic = 0; cic < rigaControllo.Length; cic++)
-                                                {
-                                                    if (!string.IsNullOrEmpty(rigaControllo[cic]))
-                                                    {
-                                                        rigaValore += rigaControllo[cic] + Environment.NewLine;
-                                                    }
-                                                }
-                                            }
-                                            else
-                                            {
-                                                rigaValore = conv;
-                                            }
-                                            // Buffetti fields are joined with no separator, since
-                                            // each quoted piece already ends in a newline.
-                                            importLine += rigaValore;
-                                        }
-                                        else //FILE STANDARD
-                                        {
-                                            string acoCurr = conv;
-                                            if (ck_eliminaPrimo.Checked)
-                                            {
-                                                // All double quotes in the value are removed, not
-                                                // only the outer ones, and only when it has more
-                                                // than one character. "Roma" becomes Roma, while a
-                                                // lone " is kept.
-                                                if (acoCurr.Length > 1)
-                                                {
-                                                    acoCurr = conv.Replace("\"", "");
-                                                }
-                                            }
-                                            // This box is hidden on the form, so users cannot tick
-                                            // it. When it is set, it drops the last character of
-                                            // what is left after quote removal, again only above
-                                            // one character.
-                                            if (ck_eliminaUltimo.Checked)
-                                            {
-                                                if (acoCurr.Length > 1)
-                                                {
-                                                    acoCurr = acoCurr.Substring(0, acoCurr.Length - 1);
-                                                }
-                                            }
+                                    campi.Add(line.Substring(inizio, pos - inizio).Trim());
+                                    inizio = pos;
+                                }
+                                campi.Add(line.Substring(inizio).Trim());
+                                lineSplit = campi.ToArray();
+                            }
 
-                                            // Every selected field is followed by its separator, a
-                                            // space or a newline, including the last field. Mario
-                                            // and Rossi give "Mario Rossi ".
-                                            if (!ck_accapo.Checked)
+                            int y = 0;
+                            string importLine = string.Empty;
+                            foreach (string conv in lineSplit)
+                            {
+                                // Field y matches grid row y. The grid is filled in
+                                // TxtSet.Columns order and users cannot add or delete rows, so
+                                // the two stay aligned.
+                                if (selectedCols.Contains(y)) //se la colonna y fa parte di quelle selezionate effettuo conversione/salvataggio in rubrica
+                                {
+                                    if (buffetti) //CASO FILE NON STANDARD APPOSITO buffetti
+                                    {
+                                        string rigaValore = string.Empty;
+                                        // Each quoted piece becomes its own line and empty
+                                        // pieces are dropped. "Via Roma" gives Via Roma
+                                        // followed by a newline, and "" gives nothing. A value
+                                        // with no quote is kept as is, with no newline added.
+                                        string[] rigaControllo = conv.Split(new string[] { "\"" }, StringSplitOptions.None);
+                                        if (rigaControllo.Length > 1)
+                                        {
+                                            for (int cic = 0; cic < rigaControllo.Length; cic++)
                                             {
-                                                importLine = importLine + acoCurr + " ";
+                                                if (!string.IsNullOrEmpty(rigaControllo[cic]))
+                                                {
+                                                    rigaValore += rigaControllo[cic] + Environment.NewLine;
+                                                }
                                             }
-                                            else
+                                        }
+                                        else
+                                        {
+                                            rigaValore = conv;
+                                        }
+                                        // Buffetti fields are joined with no separator, since
+                                        // each quoted piece already ends in a newline.
+                                        importLine += rigaValore;
+                                    }
+                                    else //FILE STANDARD
+                                    {
+                                        string acoCurr = conv;
+                                        if (ck_eliminaPrimo.Checked)
+                                        {
+                                            // All double quotes in the value are removed, not
+                                            // only the outer ones, and only when it has more
+                                            // than one character. "Roma" becomes Roma, while a
+                                            // lone " is kept.
+                                            if (acoCurr.Length > 1)
                                             {
-                                                importLine = importLine + acoCurr + Environment.NewLine;
+                                                acoCurr = conv.Replace("\"", "");
                                             }
+                                        }
+                                        // This box is hidden on the form, so users cannot tick
+                                        // it. When it is set, it drops the last character of
+                                        // what is left after quote removal, again only above
+                                        // one character.
+                                        if (ck_eliminaUltimo.Checked)
+                                        {
+                                            if (acoCurr.Length > 1)
+                                            {
+                                                acoCurr = acoCurr.Substring(0, acoCurr.Length - 1);
+                                            }
+                                        }
+
+                                        // Every selected field is followed by its separator, a
+                                        // space or a newline, including the last field. Mario
+                                        // and Rossi give "Mario Rossi ".
+                                        if (!ck_accapo.Checked)
+                                        {
+                                            importLine = importLine + acoCurr + " ";
+                                        }
+                                        else
+                                        {
+                                            importLine = importLine + acoCurr + Environment.NewLine;
                                         }
                                     }
-                                    y++;
                                 }
+                                y++;
+                            }
 
-                                Decimal frac = totRows;
+                            Decimal frac = totRows;
 
-                                // crows counts data rows from 1 and leaves out the title, while
-                                // totRows includes it. With totRows 200, the 50th data row gives
-                                // 50 / 200 * 100 = 25.
-                                Decimal divi = crows / frac;
-                                decimal mult = divi * 100;
+                            // crows counts data rows from 1 and leaves out the title, while
+                            // totRows includes it. With totRows 200, the 50th data row gives
+                            // 50 / 200 * 100 = 25.
+                            Decimal divi = crows / frac;
+                            decimal mult = divi * 100;
 
-                                decimal percent = Math.Round(mult, 0);
-                                string fixedtesto = importLine;
+                            decimal percent = Math.Round(mult, 0);
+                            string fixedtesto = importLine;
 
-                                // Convert.ToInt64 rounds the decimal to the nearest whole number,
-                                // with halves going to the even number, so 12.5 reports 12.
-                                int pval = (int)Convert.ToInt64(mult);
-                                backgroundWorkerMain.ReportProgress(pval, fixedtesto);
+                            // Convert.ToInt64 rounds the decimal to the nearest whole number,
+                            // with halves going to the even number, so 12.5 reports 12.
+                            int pval = (int)Convert.ToInt64(mult);
+                            backgroundWorkerMain.ReportProgress(pval, fixedtesto);
 
-                                
-                                // importLine is empty only when the line has no field at any
-                                // selected index, or when every selected buffetti field held
-                                // nothing but quotes. In the standard path each selected field
-                                // adds at least its separator.
-                                if (!String.IsNullOrEmpty(importLine)) //EFFETTUA INSERIMENTO RIGA ESTERNA NELLA TABELLA rubrica
-                                {
-                                    sql = " INSERT INTO rubrica (rubrica_indirizzo) VALUES(" + SQLUtility.validateSQLString(importLine) + ") ";
-                                    // Each row opens and closes its own connection, so rows
-                                    // inserted before a cancel stay in the table.
-                                    DBManager dbm = new DBManager();
-                                    var conn = dbm.openConnection();
-                                    dbm.runInsert(conn, sql);
-                                    dbm.closeConnection(conn);
-                                }
+                            
+                            // importLine is empty only when the line has no field at any
+                            // selected index, or when every selected buffetti field held
+                            // nothing but quotes. In the standard path each selected field
+                            // adds at least its separator.
+                            if (!String.IsNullOrEmpty(importLine)) //EFFETTUA INSERIMENTO RIGA ESTERNA NELLA TABELLA rubrica
+                            {
+                                sql = " INSERT INTO rubrica (rubrica_indirizzo) VALUES(" + SQLUtility.validateSQLString(importLine) + ") ";
+                                // Each row opens and closes its own connection, so rows
+                                // inserted before a cancel stay in the table.
+                                DBManager dbm = new DBManager();
+                                var conn = dbm.openConnection();
+                                dbm.runInsert(conn, sql);
+                                dbm.closeConnection(conn);
                             }
                             crows++;
                         }

@@ -736,8 +736,7 @@ namespace Copernico
                 foreach (Control c in fronte.Controls)
                 {
                     part = c;
-                    if ((part is TextObject && ((TextObject)part).PromptSettings.attivo) ||
-                        (part is BarcodeObject && ((BarcodeObject)part).PromptSettings.attivo))
+                    if (part is TextObject && ((TextObject)part).AddressType)
                     {
                         ret = true;
                         break;
@@ -749,8 +748,7 @@ namespace Copernico
                 foreach (Control c in retro.Controls)
                 {
                     part = c;
-                    if ((part is TextObject && ((TextObject)part).PromptSettings.attivo) ||
-                        (part is BarcodeObject && ((BarcodeObject)part).PromptSettings.attivo))
+                    if (part is TextObject && ((TextObject)part).AddressType)
                     {
                         ret = true;
                         break;

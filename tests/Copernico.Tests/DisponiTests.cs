@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -168,16 +169,24 @@ namespace Copernico.Tests
             Assert.Equal("Cotone - Cotton - ", semplice.testo);
             Assert.False(main.Saved);
             Assert.Equal("Cotone - Cotton - ", Oggetto<TextObject>(Riapri(main), semplice.Name).testo);
+
+            // Grouped by language with a line break per group: each group on its own line, once.
+            main = new FrmMain();
+            ml = Aggiungi(main, new TextObject(main, "", righe) { Multilanguage = true, raggruppaLingua = true, capoCiclo = true }, "MLTEXT", new Rectangle(10, 10, 200, 60));
+            ml.setSelected(true);
+            Comando(main, "tsTrasforma");
+            Assert.Equal("Cotone - " + Environment.NewLine + "  Cotton - ", main.getList().OfType<TextObject>().Single(o => o != ml).testo);
         }
 
         [Fact]
         public void UnDoppioClicSulQRcodeRiapreLeSueImpostazioniECambiaIlTesto()
         {
-            EditorSettings.QRCodeSettings = new QRCodeEncoder { QRCodeEncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE, QRCodeVersion = 5 };
+            EditorSettings.QRCodeSettings = new QRCodeEncoder { QRCodeEncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE, QRCodeVersion = 5, QRCodeForegroundColor = Color.Blue };
             EditorSettings.QRCodeText = "PRIMO";
             FrmMain main = new FrmMain();
             QRcodeObject q = Aggiungi(main, new QRcodeObject(main, 213, 213), "QRCODE", new Rectangle(10, 10, 213, 213));
             string letto = null;
+            bool anteprimaBlu = false;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -187,6 +196,10 @@ namespace Copernico.Tests
                 timer.Stop();
                 Control testo = frm.Controls.Find("tboxTestoQr", true)[0];
                 letto = testo.Text;
+                // The preview opens with the code's own colour.
+                Bitmap anteprima = new Bitmap(((PictureBox)frm.Controls.Find("pbAnteprimaQr", true)[0]).BackgroundImage);
+                for (int x = 0; x < anteprima.Width; x++)
+                    anteprimaBlu |= anteprima.GetPixel(x, anteprima.Height / 2).ToArgb() == Color.Blue.ToArgb();
                 testo.Text = "SECONDO";
                 ((Button)frm.Controls.Find("btOKQr", true)[0]).PerformClick();
             };
@@ -194,6 +207,7 @@ namespace Copernico.Tests
 
             Mouse(q, "OnMouseDoubleClick", 50, 50);
             Assert.Equal("PRIMO", letto);
+            Assert.True(anteprimaBlu);
             Assert.Equal("SECONDO", q.testo);
             Assert.False(main.Saved);
             Assert.Equal("SECONDO", Oggetto<QRcodeObject>(Riapri(main), q.Name).QRcode.QRText);

@@ -2,6 +2,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 // The program keeps its state in the static EditorSettings (a load rewrites it): test classes
@@ -89,6 +91,30 @@ namespace Copernico.Tests
             main.corrente.RestoreUndo();
             Assert.Equal(t.Name, main.getList().Single().Name);
             Assert.Same(main.corrente, main.getList().Single().Parent);
+
+            // A code whose source is a prompt text, named with its "@", keeps it when another
+            // object is deleted.
+            TextObject prompt = testo(main, "Prompt");
+            string sorgente = prompt.Name;
+            prompt.Name = "@" + sorgente;
+            BarcodeObject codice = new BarcodeObject(main, 149, 60) { Name = nome(main, "BARCODE"), sourceObject = sorgente };
+            main.corrente.addObject(codice);
+            TextObject altro = testo(main, "Altro");
+            main.corrente.DeselectAllObject(altro);
+            altro.setSelected(true);
+            main.DeleteObjects();
+            Assert.Equal(sorgente, codice.sourceObject);
+
+            // Each face keeps its own history: an edit on the back does not change what Annulla
+            // restores on the front.
+            string[] prima = main.getList().Select(o => o.Name).OrderBy(n => n).ToArray();
+            testo(main, "Ultimo");
+            ToolStripComboBox facciata = (ToolStripComboBox)typeof(FrmMain).GetField("cboxFacciata", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+            facciata.SelectedIndex = 1;
+            testo(main, "Retro");
+            facciata.SelectedIndex = 0;
+            main.corrente.RestoreUndo();
+            Assert.Equal(prima, main.getList().Select(o => o.Name).OrderBy(n => n));
         }
 
         [Fact]

@@ -21,8 +21,8 @@ namespace Copernico.Tests
         static void Clic(object form, string gestore) { form.GetType().GetMethod(gestore, Privati).Invoke(form, new object[] { null, EventArgs.Empty }); }
 
         /// <summary>FrmDBText as the user fills it: file (read as the file button does), code page, ';'
-        /// and a header row; then Avanti.</summary>
-        static FrmDBText Passo1(FrmDBText passo1, string contenuto, int codePage)
+        /// or, with breaks, fixed width, and a header row; then Avanti.</summary>
+        static FrmDBText Passo1(FrmDBText passo1, string contenuto, int codePage, params int[] interruzioni)
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
             File.WriteAllBytes(file, Encoding.GetEncoding(codePage).GetBytes(contenuto));
@@ -30,6 +30,9 @@ namespace Copernico.Tests
             ComboBox codifiche = Campo<ComboBox>(passo1, "cboxCodifiche");
             codifiche.SelectedIndex = codifiche.FindString(codePage.ToString());
             passo1.GetType().GetMethod("updatePreview", Privati).Invoke(passo1, new object[] { true });
+            Campo<CheckBox>(passo1, "ckFixSpaced").Checked = interruzioni.Length > 0;
+            foreach (int colonna in interruzioni)
+                passo1.checkInterval(colonna);
             Clic(passo1, "btNext_Click");
             return passo1;
         }
@@ -65,11 +68,15 @@ namespace Copernico.Tests
             FrmImportDataStep2 passo2 = new FrmImportDataStep2();
             object avvio = Activator.CreateInstance(typeof(FrmImportDataStep2).GetNestedType("actionInfo", BindingFlags.NonPublic));
             typeof(FrmImportDataStep2).GetMethod("backgroundWorkerMain_DoWork", Privati).Invoke(passo2, new object[] { null, new DoWorkEventArgs(avvio) });
+            // A fixed-width file: its fields are cut at the breaks set on the columns.
+            Passo1(new FrmDBText(true), string.Format("{0,-12}{1,-15}{2}\n{3,-12}{4,-15}{5}\n", "Nome", "Via", "Citta", "Luca Verdi", "Via Po 3", "Asti"), 65001, 12, 27);
+            typeof(FrmImportDataStep2).GetMethod("backgroundWorkerMain_DoWork", Privati).Invoke(new FrmImportDataStep2(), new object[] { null, new DoWorkEventArgs(avvio) });
 
             ListBox indirizzi = Campo<ListBox>(new FrmRubrica(), "lb_addresses");
             var elenco = indirizzi.Items.Cast<object>().Select(indirizzi.GetItemText).ToList();
             Assert.Contains("Mario Rossi Via Roma 1 Milano ", elenco);
             Assert.Contains("Anna Bianchi Corso Italia 5 Torino ", elenco);
+            Assert.Contains("Luca Verdi Via Po 3 Asti ", elenco);
         }
 
         [Fact]

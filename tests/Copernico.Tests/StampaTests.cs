@@ -111,6 +111,26 @@ namespace Copernico.Tests
         }
 
         [Fact]
+        public void IlSeparatoreDiUnEtichettaInPolliciEAltoDieciMillimetriInPiu()
+        {
+            FrmMain main;
+            Etichetta fronte = NuovaEtichetta(out main);
+            EditorSettings.MetricScale = EditorSettings.unities.POLLICI;
+            EditorSettings.totalWidth = 2;
+            EditorSettings.totalHeight = 1.5;
+            try
+            {
+                // The block that precedes a page of the other front/back types.
+                Image separatore = fronte.Componi(1, EditorSettings.CompositionMode.Separator, 1).blocco;
+                Assert.Equal(Convert.ToInt32(Tools.INToPX(1.5, 200) + Tools.MMToPX(10, 200)), separatore.Height);
+            }
+            finally
+            {
+                EditorSettings.MetricScale = EditorSettings.unities.MM;
+            }
+        }
+
+        [Fact]
         public void PrinterUtilitySenzaWmiSiApreConUnMessaggioInveceDiFermareIlProgramma()
         {
             // Under Mono WMI is not implemented: the constructor tells it in a message box.

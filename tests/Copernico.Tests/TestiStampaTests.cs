@@ -100,6 +100,25 @@ namespace Copernico.Tests
         }
 
         [Fact]
+        public void GliAltriTestiAggiuntiDiNuovoSiAggiornanoSenzaDoppioni()
+        {
+            DatabaseDiProva.Prepara();
+            Formato(200, 297, 100);
+            EditorSettings.SelectedLanguages = new[] { "Italiano", "Inglese" };
+            EditorSettings.LinguaPrimaria = "Italiano";
+            FrmMain main = new FrmMain();
+            // The first text has no translation in the chosen languages: it gets no object.
+            EditorSettings.ArrayTesti = new[] {
+                new EditorSettings.TipoTesto { descrizione = "Lavare a vapore", testo = "Lavare a vapore", tipo = EditorSettings.MultitextType.OTHER },
+                new EditorSettings.TipoTesto { descrizione = "Lavare separatamente", testo = "Lavare separatamente", tipo = EditorSettings.MultitextType.OTHER } };
+            main.addTesti();
+            main.addTesti();
+
+            TextObject altro = Assert.Single(main.getList().OfType<TextObject>());
+            Assert.Equal(new[] { "Lavare separatamente", "Wash separately" }, altro.righe.Select(r => r.text));
+        }
+
+        [Fact]
         public void IDialoghiConUnaMisuraMassimaTengonoDentroTuttiIControlli()
         {
             foreach (Form f in new Form[] { new FrmSelectSource(), new FrmProperties(null) })
