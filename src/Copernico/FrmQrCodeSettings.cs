@@ -50,6 +50,10 @@ namespace Copernico
 
             if (encoder != null)
             {
+                // The colours come first: every combo and text change below redraws the preview
+                // with the panels' colours.
+                pnlSfondoQr.BackColor = encoder.QRcode.QRBackgroundColor;
+                pnlColoreQr.BackColor = encoder.QRcode.QRForegroundColor;
                 switch (encoder.QRcode.EncoderMode)
                 {
                     case QRCodeEncoder.ENCODE_MODE.ALPHA_NUMERIC:
@@ -94,10 +98,8 @@ namespace Copernico
                 // Versions 1–40 sit at indices 0–39, so version 5 selects index 4; a version
                 // outside 1–40 makes this assignment throw.
                 cboxVersioneQr.SelectedIndex = encoder.QRcode.Version - 1;
-                // The combos and colours are set before the text because the text change redraws
-                // the preview with whatever they hold at that moment.
-                pnlSfondoQr.BackColor = encoder.QRcode.QRBackgroundColor;
-                pnlColoreQr.BackColor = encoder.QRcode.QRForegroundColor;
+                // The combos are set before the text because the text change redraws the preview
+                // with whatever the combos hold at that moment.
                 tboxTestoQr.Text = encoder.QRcode.QRText;
             }
             else

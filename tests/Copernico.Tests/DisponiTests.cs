@@ -182,7 +182,7 @@ namespace Copernico.Tests
         public void UnDoppioClicSulQRcodeRiapreLeSueImpostazioniECambiaIlTesto()
         {
             EditorSettings.QRCodeSettings = new QRCodeEncoder { QRCodeEncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE, QRCodeVersion = 5, QRCodeForegroundColor = Color.Blue };
-            EditorSettings.QRCodeText = "PRIMO";
+            EditorSettings.QRCodeText = "12345";
             FrmMain main = new FrmMain();
             QRcodeObject q = Aggiungi(main, new QRcodeObject(main, 213, 213), "QRCODE", new Rectangle(10, 10, 213, 213));
             string letto = null;
@@ -206,7 +206,7 @@ namespace Copernico.Tests
             timer.Start();
 
             Mouse(q, "OnMouseDoubleClick", 50, 50);
-            Assert.Equal("PRIMO", letto);
+            Assert.Equal("12345", letto);
             Assert.True(anteprimaBlu);
             Assert.Equal("SECONDO", q.testo);
             Assert.False(main.Saved);
