@@ -126,7 +126,10 @@ namespace Copernico.Tests
             }
             finally
             {
+                // Back to the label that NuovaEtichetta sets, which the other tests print on.
                 EditorSettings.MetricScale = EditorSettings.unities.MM;
+                EditorSettings.totalWidth = 60;
+                EditorSettings.totalHeight = 40;
             }
         }
 
