@@ -214,12 +214,12 @@ namespace Copernico
                         else
                         {
                             List<string[]> Vallist = new List<string[]>();
-                            string[] lineSplit = line.Split(EditorSettings.TxtSet.Separator);
+                            string[] lineSplit;
                             if (EditorSettings.TxtSet.isFixed) //se il file è a lunghezza fissa non divido ma utilizzo le larghezze preimpostate
                             {
-                                // SpacesPosition holds the end offset of every field but the last, which
-                                // runs to the end of the line; the fields then go through the same choice as
-                                // the separated ones.
+                                // SpacesPosition holds the end offset of every field but the last,
+                                // which runs to the end of the line; the fields then go through the
+                                // same choice as the separated ones.
                                 List<string> campi = new List<string>();
                                 int inizio = 0;
                                 foreach (int pos in EditorSettings.TxtSet.SpacesPosition)
@@ -230,6 +230,8 @@ namespace Copernico
                                 campi.Add(line.Substring(inizio).Trim());
                                 lineSplit = campi.ToArray();
                             }
+                            else
+                                lineSplit = line.Split(EditorSettings.TxtSet.Separator);
 
                             int y = 0;
                             string importLine = string.Empty;
